@@ -19,12 +19,10 @@ namespace ProBIDplus
     using System.Web;
     using System.Windows.Forms;
 
-    using MachMobDataSetTableAdapters;
 
     using Microsoft.VisualBasic;
 
     using MSProject;
-    using ProBIDBasic;
 
     #endregion
 

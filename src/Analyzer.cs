@@ -5,7 +5,7 @@ using System.Data.OleDb;
 using Microsoft.Office.Interop.Excel;
 using Excel1 = Microsoft.Office.Interop.Excel;
 using System.Data.Odbc;
-using MSProject1 = Microsoft.Office.Interop.MSProject;
+using MSProject1 = MSProject;
 using Microsoft.Reporting.WinForms;
 using System.Drawing.Printing;
 using System.Data.SqlClient;

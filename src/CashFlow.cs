@@ -10,6 +10,7 @@ using System.IO;
 using System.Reflection;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
+using Excel = Microsoft.Office.Interop.Excel;
 
 #endregion
 

@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using ProBIDplus;
 using System.IO;
-using ADODB;
 
 namespace ProBIDplus
 {
@@ -354,7 +353,7 @@ namespace ProBIDplus
                     ProBIDMDI.isSaved = false;
                     if (ProBIDMDI.wContMsgBoxOkCancel("Do you want to copy Coefficients into current Task?") == DialogResult.OK)
                     {
-                        Analyzer frmAnalyzer = (Analyzer)Owner.ActiveMdiChild;
+                        Analyzer frmAnalyzer = (Analyzer)Owner;
                         string s = "";
                         try
                         {
@@ -707,7 +706,7 @@ namespace ProBIDplus
                 {
                     e.Cancel = true;
                 }
-                Analyzer frmAnalyzer = (Analyzer)Owner.ActiveMdiChild;
+                Analyzer frmAnalyzer = (Analyzer)Owner;
                 setres(frmAnalyzer, worker, e);
             }
             catch

@@ -4,27 +4,14 @@ using System.Data;
 using System.Drawing;
 using System.Management;
 using System.Windows.Forms;
-using Excel;
+using Excel = Microsoft.Office.Interop.Excel;
 using System.Reflection;
 namespace ProBIDplus
 {
 	public partial class ProBIDMDI : Form
 	{
-		internal static ProjectDataSet dsProject;
-		public static ProBIDplus.Analyzer objAnalyzer;
-		internal static double RAQty;
-		internal static string SavePath;
-		internal static string strFullName;
-		internal static decimal Fuel;
-		public static bool UserLoginCk;
-		internal static string CurrencyLabel;
-		
-		protected internal System.Windows.Forms.ToolStripStatusLabel tsStatus;
-		
-		protected internal System.Windows.Forms.ToolStripProgressBar tsProgressBar;
 
 		#region "Machinery Summary"
-		private System.ComponentModel.BackgroundWorker bwgXLResourcesSummery;
 		/// <summary>
 		/// Builds the Machinery Summary sheet: a title, the project name, headers, one row per
 		/// machinery resource, then total, fuel required and fuel cost rows. It reports progress to

@@ -1,12 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using PMS_PBMDataSet;
-using myProjectMan;
-using ProBID;
-using Budget;
-using MsgBox;
 using Microsoft.Win32;
+using Excel = Microsoft.Office.Interop.Excel;
 
 
 namespace ProBIDplus

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using RateanalysisBIS;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
-using paxReport.Core;
 using System.Data;
 using System.Data.OleDb;
 using System.Reflection;

@@ -3,35 +3,14 @@ using System.Data;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.IO;
-using DBase;
 using System.Runtime.Serialization.Formatters.Binary;
-using ProBID;
-using ProBIDProject;
-using Mres;
 using Microsoft.Win32;
-using Project;
-using Norms;
 using System.Xml.Serialization;
-using ProBIDMaster;
-using DecimalPlaces;
-using NormsQuery;
-using Method;
-using Budget;
-using MachMob;
-using Risk;
-using Summery;
-using ValraRenAcad;
-using TPR;
-using PMS_PBMDataSet;
-using myMachineery;
-using NetWorkComputers;
 using System.Net.NetworkInformation;
 using System.Management;
 using Microsoft.Office.Interop.Excel;
-using DataUtilities;
 
 using System.Data.OleDb;
-using myProject;
 
 namespace ProBIDplus
 {
@@ -218,10 +197,11 @@ namespace ProBIDplus
         static ProBIDMasterFile PMFDeserialize(string path)
         {
             ProBIDMasterFile mf = new ProBIDMasterFile();
-            FileStream readerFileStream = new FileStream(path, FileMode.OpenOrCreate);
-            BinaryFormatter binary = new BinaryFormatter();
-            mf = (ProBIDMasterFile)binary.Deserialize(readerFileStream);
-            readerFileStream.Close();
+            using (FileStream readerFileStream = new FileStream(path, FileMode.OpenOrCreate))
+            {
+                BinaryFormatter binary = new BinaryFormatter();
+                mf = (ProBIDMasterFile)binary.Deserialize(readerFileStream);
+            }
             return mf;
 
 
@@ -308,7 +288,7 @@ namespace ProBIDplus
 
                             ProBIDMasterFile toSave = new ProBIDMasterFile();
                             toSave.Data = dsMaster;
-                            PMFDeserialize(strApplicationPath + @"ProBIDMaster.pbm");
+                            PMFSerialize(strApplicationPath + @"ProBIDMaster.pbm", toSave);
                         }
                         break;
                     case "lan":
@@ -863,7 +843,7 @@ namespace ProBIDplus
                 else
                 {
                     
-                    this.iMsgBox("");
+                    iMsgBox("");
                     LoginVersionCheck();
                 }
 

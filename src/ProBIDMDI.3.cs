@@ -8,7 +8,7 @@ using System.IO;
 using System.Diagnostics;//for process
 using System.DirectoryServices;
 using System.Net.NetworkInformation;
-using Microsoft.Office.Interop;
+using NewDataSet = dsProject.NewDataSet;
 namespace ProBIDplus
 {
     public partial class ProBIDMDI : Form

@@ -10,34 +10,16 @@ using System.IO;
 using System.Windows.Forms;
 using System.Security.Permissions;
 using System.Diagnostics;
-using Network_Computers;
 using System.Text.RegularExpressions;
 using System.Reflection;
 using System.Web.Services;
 
 
-using BudgetTool;
-using Method;
-using proBID;
-using ProBIDMaster;
-using Mres;
-using Summery;
-using NormsQuery;
-using MapExcel;
-using MachMob;
-using ProBIDPLUS;
-using ProBIDPROJECT;
 using System.Management;
-using ADODB;
 using System.Web;
-using ProBIDPlus;
 
 using MSProject;
-using TPR;
-using ValraRenAcad;
-using ValraRenAcad;
 
-using VALRARENAutocad;
 using System.Linq;
 #endregion
 

@@ -5,11 +5,8 @@ using System.Data;
 using System.ComponentModel;
 using System.Management;
 using System.Reflection;
-using Summery;
-using PMS_PBMDataSet;
 using System.Xml.Serialization;
 using System.Diagnostics;
-using MappleExcel;
 
 namespace ProBIDplus
 {

@@ -5,6 +5,7 @@ namespace ProBIDplus
     using System.Data;
     using System.Windows.Forms;
     using System.Windows.Forms.Design;
+    using Excel = Microsoft.Office.Interop.Excel;
 
     public partial class ProBIDMDI : Form
     {
@@ -111,7 +112,7 @@ namespace ProBIDplus
             worker.ReportProgress(12);
             if (excelApp == null)
             {
-                this.iMsgBox("Excel could not be started.\nCheck for Excel installed on your system.");
+                iMsgBox("Excel could not be started.\nCheck for Excel installed on your system.");
                 return;
             }
 
@@ -119,7 +120,7 @@ namespace ProBIDplus
             Excel._Worksheet sheet = (Excel._Worksheet)workbook.Worksheets.get_Item(1);
             if (sheet == null)
             {
-                this.iMsgBox("ERROR: worksheet == null");
+                iMsgBox("ERROR: worksheet == null");
             }
             sheet.Name = "Summary Cost";
 
@@ -487,11 +488,11 @@ namespace ProBIDplus
                 {
                     if (strNameRp_gen == "Fuel Consumption Summary")
                     {
-                        this.iMsgBox("Wait! already " + strNameRp_gen + " Report generating ......");
+                        iMsgBox("Wait! already " + strNameRp_gen + " Report generating ......");
                     }
                     else
                     {
-                        this.iMsgBox("Wait! " + strNameRp_gen + " Report generating ......");
+                        iMsgBox("Wait! " + strNameRp_gen + " Report generating ......");
                     }
                 }
             }
@@ -508,7 +509,7 @@ namespace ProBIDplus
         {
             if (!UserLoginCk)
             {
-                this.iMsgBox("Dongle Missing or Invalid Dongle");
+                iMsgBox("Dongle Missing or Invalid Dongle");
             }
             else
             {
@@ -601,21 +602,21 @@ namespace ProBIDplus
                             }
                             else
                             {
-                                this.wMsgBox("Wait! This process is already running...");
+                                wMsgBox("Wait! This process is already running...");
                             }
                         }
                     }
                 }
                 catch (Exception exception)
                 {
-                    this.iMsgBox(exception.Message);
+                    iMsgBox(exception.Message);
                 }
             }
             else
             {
                 // Without a valid login, any running cost summary is asked to stop.
                 this.bgwXLCostSummery.CancelAsync();
-                this.iMsgBox("Dongle Missing or Invalid Dongle");
+                iMsgBox("Dongle Missing or Invalid Dongle");
             }
         }
 
@@ -636,7 +637,7 @@ namespace ProBIDplus
         {
             if (!UserLoginCk)
             {
-                this.iMsgBox("Dongle Missing or Invalid Dongle");
+                iMsgBox("Dongle Missing or Invalid Dongle");
             }
             else
             {
@@ -653,7 +654,7 @@ namespace ProBIDplus
                             if (this.bgwMachinerySummery.IsBusy)
                             {
                                 this.bgwMachinerySummery.CancelAsync();
-                                this.wMsgBox("Wait! This process is already running...");
+                                wMsgBox("Wait! This process is already running...");
                             }
                             else
                             {
@@ -669,7 +670,7 @@ namespace ProBIDplus
                 }
                 catch (Exception exception)
                 {
-                    this.iMsgBox(exception.Message);
+                    iMsgBox(exception.Message);
                 }
             }
         }
@@ -678,7 +679,7 @@ namespace ProBIDplus
         {
             if (!UserLoginCk)
             {
-                this.iMsgBox("Dongle Missing or Invalid Dongle");
+                iMsgBox("Dongle Missing or Invalid Dongle");
             }
             else
             {
@@ -715,7 +716,7 @@ namespace ProBIDplus
         {
             if (!UserLoginCk)
             {
-                this.iMsgBox("Dongle Missing or Invalid Dongle");
+                iMsgBox("Dongle Missing or Invalid Dongle");
             }
             else
             {
@@ -738,16 +739,16 @@ namespace ProBIDplus
                     }
                     else if (strNameRp_gen == "Plant && Machinery")
                     {
-                        this.iMsgBox("Wait! already " + strNameRp_gen + " Report generating ......");
+                        iMsgBox("Wait! already " + strNameRp_gen + " Report generating ......");
                     }
                     else
                     {
-                        this.iMsgBox("Wait! " + strNameRp_gen + " Report generating ......");
+                        iMsgBox("Wait! " + strNameRp_gen + " Report generating ......");
                     }
                 }
                 catch (Exception exception)
                 {
-                    this.iMsgBox(exception.Message);
+                    iMsgBox(exception.Message);
                 }
             }
         }

@@ -66,6 +66,8 @@ namespace ProBIDplus
         public static BudgetDataSet dsRpBudget;
         public static MachMobDataSet dsRpMachMob;
         public static MethodDataSet dsrpMeth;
+        internal static ArrayList arrValueChance = new ArrayList();
+        internal static ArrayList arrValueChanceCaption = new ArrayList();
 		
         public static string CurrentDBName = "", CurrentRpName = "", CurrentReport = "";
         public static bool isinCompose = false;

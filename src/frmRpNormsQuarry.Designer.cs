@@ -39,7 +39,7 @@ namespace ProBIDplus
             // NormsQueryBindingSource
             // 
             this.NormsQueryBindingSource.DataMember = "NormsQuery";
-            this.NormsQueryBindingSource.DataSource = typeof(ProBIDplus.LabourReports.NormsQueryDataSet);
+            this.NormsQueryBindingSource.DataSource = typeof(ProBIDplus.NormsQueryDataSet);
             // 
             // reportViewer1
             // 

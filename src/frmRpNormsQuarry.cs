@@ -3,9 +3,7 @@
 using System;
 using Microsoft.Reporting.WinForms;
 using System.Windows.Forms;
-using ProBID;
 #endregion
-using ProBIDplus.LabourReports;
 
 namespace ProBIDplus
 {

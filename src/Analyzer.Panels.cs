@@ -1,0 +1,75 @@
+using System;
+using System.IO;
+
+namespace ProBIDplus
+{
+    /// <summary>
+    /// The Analyzer's panel switches of the View menu and the master resource save.
+    /// </summary>
+    public partial class Analyzer
+    {
+        protected internal void AutoHid_ClickResorces(bool hide)
+        {
+            splitContainer3.Panel2Collapsed = hide;
+        }
+
+        protected internal void AutoHid_ClickLinks(bool hide)
+        {
+            gbCopyNorms.Visible = !hide;
+        }
+
+        protected internal void AutoHid_ClickSearchNorm(bool hide)
+        {
+            btnNormsSearch.Visible = !hide;
+        }
+
+        protected internal void AutoHid_ClickFormula(bool hide)
+        {
+            groupBox1.Visible = !hide;
+        }
+
+        protected internal void AutoHid_ClickAddFix()
+        {
+            tableLayoutPanel6.Visible = !tableLayoutPanel6.Visible;
+        }
+
+        /// <summary>
+        /// Writes the resource values edited in this project into the master library's resources.
+        /// </summary>
+        protected internal void MasterValusChange()
+        {
+            try
+            {
+                objProBIDMDI.LoadMaster();
+                foreach (ProjectDataSet.ResourcesRow drProj in ProBIDMDI.dsProject.Resources.Rows)
+                {
+                    MasterDataSet.ResourcesRow drMaster = ProBIDMDI.dsMaster.Resources.FindByResId(drProj.ResId);
+                    if (drMaster == null)
+                        continue;
+                    drMaster.ResRate = drProj.ResRate;
+                    drMaster.ResUnit = drProj.ResUnit;
+                    drMaster.MakeOrBrand = drProj.MakeOrBrand;
+                    drMaster.ResLPH = drProj.ResLPH;
+                    drMaster.Lead = drProj.Lead;
+                    drMaster.LeadRate = drProj.LeadRate;
+                    drMaster.ResOutPut = drProj.ResOutPut;
+                    drMaster.ResRemarks = drProj.ResRemarks;
+                }
+                ProBIDMasterFile pmf = new ProBIDMasterFile();
+                pmf.Data = ProBIDMDI.dsMaster;
+                ProBIDMDI.PMFSerialize(ProBIDMDI.strApplicationPath + "ProBIDMaster.pbm", pmf);
+                ProBIDMDI.iMsgBox("Master resources saved");
+            }
+            catch (Exception er)
+            {
+                StreamReader Logread = new StreamReader(ProBIDMDI.strApplicationPath + "Log.txt");
+                string strErrorMsg = Logread.ReadToEnd() + " \n ";
+                Logread.Close();
+                strErrorMsg = strErrorMsg + " \n MasterValusChange \t " + er.Message + "\t Date:" + DateTime.Today.ToLongTimeString();
+                StreamWriter sw = new StreamWriter(ProBIDMDI.strApplicationPath + "Log.txt");
+                sw.Write(strErrorMsg);
+                sw.Close();
+            }
+        }
+    }
+}
