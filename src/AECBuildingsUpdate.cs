@@ -11,7 +11,7 @@ namespace ProESTPlus
         public AECBuildingsUpdate()
         {
             InitializeComponent();
-            lblVersion.Text = ProBIDplus.Properties.Settings.Default.ProductName + " version " + Application.ProductVersion + " is running.";
+            lblVersion.Text = ProBIDplus.Properties.Settings.Default.ProductName + " version " + typeof(AECBuildingsUpdate).Assembly.GetName().Version + " is running.";
         }
 
         private void btnClose_Click(object sender, EventArgs e)

@@ -13,7 +13,7 @@ namespace ProBIDplus
             InitializeComponent();
             this.Text = "About " + Properties.Settings.Default.ProductName;
             lblProductName.Text = Properties.Settings.Default.ProductName;
-            lblVersion.Text = "Version " + Application.ProductVersion;
+            lblVersion.Text = "Version " + typeof(AboutBox).Assembly.GetName().Version;
         }
     }
 }

@@ -39,7 +39,7 @@ namespace ProBIDplus
             this.colUnit = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colRAQty = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dgvNorms = new System.Windows.Forms.DataGridView();
-            this.colResId = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.colResId = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colNormsQty = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colNormsRemarks = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.pnlNorm = new System.Windows.Forms.Panel();
@@ -143,6 +143,7 @@ namespace ProBIDplus
             this.dgvNorms.TabIndex = 1;
             this.dgvNorms.Name = "dgvNorms";
             this.dgvNorms.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgv_DataError);
+            this.dgvNorms.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvNorms_CellFormatting);
             // 
             // colResId
             // 
@@ -151,7 +152,6 @@ namespace ProBIDplus
             this.colResId.Name = "colResId";
             this.colResId.Width = 300;
             this.colResId.ReadOnly = true;
-            this.colResId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             // 
             // colNormsQty
             // 
@@ -315,7 +315,7 @@ namespace ProBIDplus
         private System.Windows.Forms.DataGridViewTextBoxColumn colUnit;
         private System.Windows.Forms.DataGridViewTextBoxColumn colRAQty;
         private System.Windows.Forms.DataGridView dgvNorms;
-        private System.Windows.Forms.DataGridViewComboBoxColumn colResId;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colResId;
         private System.Windows.Forms.DataGridViewTextBoxColumn colNormsQty;
         private System.Windows.Forms.DataGridViewTextBoxColumn colNormsRemarks;
         private System.Windows.Forms.Panel pnlNorm;

@@ -19,9 +19,6 @@ namespace ProBIDplus
         {
             try
             {
-                colResId.DataSource = ProBIDMDI.dsMaster.Resources;
-                colResId.ValueMember = "ResId";
-                colResId.DisplayMember = "ResItem";
                 cmbResource.DataSource = new DataView(ProBIDMDI.dsMaster.Resources, "", "ResItem", DataViewRowState.CurrentRows);
                 cmbResource.ValueMember = "ResId";
                 cmbResource.DisplayMember = "ResItem";
@@ -110,6 +107,19 @@ namespace ProBIDplus
         private void btnClose_Click(object sender, EventArgs e)
         {
             Close();
+        }
+
+        private void dgvNorms_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.ColumnIndex == colResId.Index && e.Value is int)
+            {
+                MasterDataSet.ResourcesRow res = ProBIDMDI.dsMaster.Resources.FindByResId((int)e.Value);
+                if (res != null)
+                {
+                    e.Value = res.ResItem;
+                    e.FormattingApplied = true;
+                }
+            }
         }
 
         private void dgv_DataError(object sender, DataGridViewDataErrorEventArgs e)

@@ -644,7 +644,7 @@ namespace ProBIDplus
             this.splitContainer2.Panel1.Controls.Add(this.grbBOQ);
             this.splitContainer2.Panel2.Controls.Add(this.splitContainer3);
             this.splitContainer2.Size = new System.Drawing.Size(600, 680);
-            this.splitContainer2.SplitterDistance = 230;
+            this.splitContainer2.SplitterDistance = 250;
             this.splitContainer2.TabIndex = 0;
             // 
             // grbBOQ
@@ -665,7 +665,7 @@ namespace ProBIDplus
             this.splitContainer6.Name = "splitContainer6";
             this.splitContainer6.Panel1.Controls.Add(this.tableLayoutPanel1);
             this.splitContainer6.Panel2.Controls.Add(this.tableLayoutPanel7);
-            this.splitContainer6.Size = new System.Drawing.Size(594, 211);
+            this.splitContainer6.Size = new System.Drawing.Size(594, 231);
             this.splitContainer6.SplitterDistance = 330;
             this.splitContainer6.TabIndex = 0;
             // 
@@ -702,30 +702,28 @@ namespace ProBIDplus
             this.tblBoq1.Controls.Add(this.txtActivityBrief, 1, 1);
             this.tblBoq1.Controls.Add(this.label4, 0, 2);
             this.tblBoq1.Controls.Add(this.txtSection, 1, 2);
-            this.tblBoq1.Controls.Add(this.label6, 0, 3);
-            this.tblBoq1.Controls.Add(this.txtUnit, 1, 3);
-            this.tblBoq1.Controls.Add(this.label7, 2, 3);
-            this.tblBoq1.Controls.Add(this.txtQuantity, 3, 3);
-            this.tblBoq1.Controls.Add(this.label8, 0, 4);
-            this.tblBoq1.Controls.Add(this.txtRAQty, 1, 4);
-            this.tblBoq1.Controls.Add(this.label9, 2, 4);
-            this.tblBoq1.Controls.Add(this.txtRARate, 3, 4);
-            this.tblBoq1.Controls.Add(this.lblAmount, 0, 5);
-            this.tblBoq1.Controls.Add(this.txtAmount, 1, 5);
+            this.tblBoq1.Controls.Add(this.label6, 2, 2);
+            this.tblBoq1.Controls.Add(this.txtUnit, 3, 2);
+            this.tblBoq1.Controls.Add(this.label7, 0, 3);
+            this.tblBoq1.Controls.Add(this.txtQuantity, 1, 3);
+            this.tblBoq1.Controls.Add(this.label8, 2, 3);
+            this.tblBoq1.Controls.Add(this.txtRAQty, 3, 3);
+            this.tblBoq1.Controls.Add(this.label9, 0, 4);
+            this.tblBoq1.Controls.Add(this.txtRARate, 1, 4);
+            this.tblBoq1.Controls.Add(this.lblAmount, 2, 4);
+            this.tblBoq1.Controls.Add(this.txtAmount, 3, 4);
             this.tblBoq1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tblBoq1.Location = new System.Drawing.Point(0, 0);
             this.tblBoq1.Name = "tblBoq1";
-            this.tblBoq1.RowCount = 6;
+            this.tblBoq1.RowCount = 5;
             this.tblBoq1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             this.tblBoq1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             this.tblBoq1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             this.tblBoq1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             this.tblBoq1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
-            this.tblBoq1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
-            this.tblBoq1.Size = new System.Drawing.Size(324, 160);
+            this.tblBoq1.Size = new System.Drawing.Size(324, 135);
             this.tblBoq1.TabIndex = 0;
             this.tblBoq1.SetColumnSpan(this.txtActivityBrief, 3);
-            this.tblBoq1.SetColumnSpan(this.txtSection, 3);
             // 
             // tableLayoutPanel7
             // 
@@ -831,7 +829,8 @@ namespace ProBIDplus
             // 
             // label15
             // 
-            this.label15.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.label15.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label15.AutoSize = true;
             this.label15.Name = "label15";
             this.label15.Size = new System.Drawing.Size(64, 13);
             this.label15.TabIndex = 1;
@@ -847,7 +846,8 @@ namespace ProBIDplus
             // 
             // label2
             // 
-            this.label2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.label2.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label2.AutoSize = true;
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(64, 13);
             this.label2.TabIndex = 3;
@@ -863,7 +863,8 @@ namespace ProBIDplus
             // 
             // label8
             // 
-            this.label8.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.label8.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label8.AutoSize = true;
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(64, 13);
             this.label8.TabIndex = 5;
@@ -871,7 +872,8 @@ namespace ProBIDplus
             // 
             // label3
             // 
-            this.label3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.label3.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label3.AutoSize = true;
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(64, 13);
             this.label3.TabIndex = 6;
@@ -879,7 +881,8 @@ namespace ProBIDplus
             // 
             // label7
             // 
-            this.label7.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.label7.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label7.AutoSize = true;
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(64, 13);
             this.label7.TabIndex = 7;
@@ -904,7 +907,8 @@ namespace ProBIDplus
             // 
             // label4
             // 
-            this.label4.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.label4.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label4.AutoSize = true;
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(64, 13);
             this.label4.TabIndex = 10;
@@ -920,7 +924,8 @@ namespace ProBIDplus
             // 
             // label6
             // 
-            this.label6.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.label6.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label6.AutoSize = true;
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(64, 13);
             this.label6.TabIndex = 12;
@@ -928,7 +933,8 @@ namespace ProBIDplus
             // 
             // label5
             // 
-            this.label5.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.label5.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label5.AutoSize = true;
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(64, 13);
             this.label5.TabIndex = 13;
@@ -944,7 +950,8 @@ namespace ProBIDplus
             // 
             // label9
             // 
-            this.label9.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.label9.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label9.AutoSize = true;
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(64, 13);
             this.label9.TabIndex = 15;
@@ -977,7 +984,8 @@ namespace ProBIDplus
             // 
             // lblAmount
             // 
-            this.lblAmount.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblAmount.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblAmount.AutoSize = true;
             this.lblAmount.Name = "lblAmount";
             this.lblAmount.Size = new System.Drawing.Size(64, 13);
             this.lblAmount.TabIndex = 19;
@@ -985,7 +993,8 @@ namespace ProBIDplus
             // 
             // label17
             // 
-            this.label17.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.label17.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label17.AutoSize = true;
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(64, 13);
             this.label17.TabIndex = 20;
@@ -993,7 +1002,8 @@ namespace ProBIDplus
             // 
             // label18
             // 
-            this.label18.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.label18.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label18.AutoSize = true;
             this.label18.Name = "label18";
             this.label18.Size = new System.Drawing.Size(64, 13);
             this.label18.TabIndex = 21;
@@ -1001,7 +1011,8 @@ namespace ProBIDplus
             // 
             // label14
             // 
-            this.label14.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.label14.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label14.AutoSize = true;
             this.label14.Name = "label14";
             this.label14.Size = new System.Drawing.Size(64, 13);
             this.label14.TabIndex = 22;
@@ -1033,7 +1044,8 @@ namespace ProBIDplus
             // 
             // label16
             // 
-            this.label16.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.label16.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label16.AutoSize = true;
             this.label16.Name = "label16";
             this.label16.Size = new System.Drawing.Size(64, 13);
             this.label16.TabIndex = 26;
@@ -1041,7 +1053,8 @@ namespace ProBIDplus
             // 
             // label13
             // 
-            this.label13.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.label13.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label13.AutoSize = true;
             this.label13.Name = "label13";
             this.label13.Size = new System.Drawing.Size(64, 13);
             this.label13.TabIndex = 27;
@@ -1076,7 +1089,8 @@ namespace ProBIDplus
             // 
             // label11
             // 
-            this.label11.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.label11.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label11.AutoSize = true;
             this.label11.Name = "label11";
             this.label11.Size = new System.Drawing.Size(64, 13);
             this.label11.TabIndex = 31;
@@ -1084,7 +1098,8 @@ namespace ProBIDplus
             // 
             // label10
             // 
-            this.label10.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.label10.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label10.AutoSize = true;
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(64, 13);
             this.label10.TabIndex = 32;
@@ -1092,7 +1107,8 @@ namespace ProBIDplus
             // 
             // label12
             // 
-            this.label12.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.label12.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label12.AutoSize = true;
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(64, 13);
             this.label12.TabIndex = 33;
@@ -1100,7 +1116,8 @@ namespace ProBIDplus
             // 
             // lblMethodology
             // 
-            this.lblMethodology.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblMethodology.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblMethodology.AutoSize = true;
             this.lblMethodology.Name = "lblMethodology";
             this.lblMethodology.Size = new System.Drawing.Size(64, 13);
             this.lblMethodology.TabIndex = 34;
@@ -1459,7 +1476,7 @@ namespace ProBIDplus
             this.dgvCurTaskResources.Size = new System.Drawing.Size(592, 196);
             this.dgvCurTaskResources.TabIndex = 0;
             this.dgvCurTaskResources.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvCurTaskResources_CellEnter);
-            this.dgvCurTaskResources.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvCurTaskResources_CellValueChanged);
+            this.dgvCurTaskResources.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvCurTaskResources_CellValueChanged);
             this.dgvCurTaskResources.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgvCurTaskResources_DataError);
             this.dgvCurTaskResources.RowLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvCurTaskResources_RowLeave);
             this.dgvCurTaskResources.DoubleClick += new System.EventHandler(this.dgvCurTaskResources_DoubleClick);
@@ -2219,6 +2236,11 @@ namespace ProBIDplus
             this.boqDataTableBindingSource.DataSource = typeof(ProBIDplus.ProjectDataSet.BoqDataTable);
             this.boqDataTableBindingSource.CurrentChanged += new System.EventHandler(this.boqDataTableBindingSource_CurrentChanged);
             this.boqDataTableBindingSource.CurrentItemChanged += new System.EventHandler(this.boqDataTableBindingSource_CurrentItemChanged);
+            this.boqDataTableBindingSource.DataSourceChanged += new System.EventHandler(this.boqDataTableBindingSource_DataSourceChanged);
+            // 
+            // normsBindingSource
+            // 
+            this.normsBindingSource.DataSourceChanged += new System.EventHandler(this.normsBindingSource_DataSourceChanged);
             // 
             // bgAnalyzerLoad
             // 

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 
 namespace ProBIDplus
@@ -31,6 +32,30 @@ namespace ProBIDplus
         protected internal void AutoHid_ClickAddFix()
         {
             tableLayoutPanel6.Visible = !tableLayoutPanel6.Visible;
+        }
+
+        // Under Mono a grid maps its columns to the list only when it binds, and a binding source
+        // given its first list clears that list's filter: the grid is bound again and the
+        // current task's filter set back.
+        private void boqDataTableBindingSource_DataSourceChanged(object sender, EventArgs e)
+        {
+            if (!dvgGrid.Columns[0].IsDataBound)
+            {
+                dvgGrid.DataSource = null;
+                dvgGrid.DataSource = boqDataTableBindingSource;
+            }
+        }
+
+        private void normsBindingSource_DataSourceChanged(object sender, EventArgs e)
+        {
+            DataView dv = normsBindingSource.DataSource as DataView;
+            if (dv != null)
+                dv.RowFilter = "BoqId=" + CurBOQID;
+            if (!dgNorms.Columns[0].IsDataBound)
+            {
+                dgNorms.DataSource = null;
+                dgNorms.DataSource = normsBindingSource;
+            }
         }
 
         /// <summary>

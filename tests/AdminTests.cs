@@ -18,7 +18,10 @@ namespace ProBIDplus.Tests
     {
         static readonly Type MsgForm = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic);
         readonly List<string> messages = new List<string>();
-        readonly string dir, oldPath;
+        readonly string dir, oldPath = ProBIDMDI.strApplicationPath, oldSavePath = ProBIDMDI.SavePath;
+        readonly MasterDataSet oldMaster = ProBIDMDI.dsMaster;
+        readonly ProjectDataSet oldProject = ProBIDMDI.dsProject;
+        readonly DataSet oldConfig = ProBIDMDI.dsAppConfig;
 
         public AdminTests()
         {
@@ -27,7 +30,6 @@ namespace ProBIDplus.Tests
             Directory.CreateDirectory(dir);
             foreach (string f in new[] { "AppConfig.xml", "temp.xml", "Log.txt" })
                 File.Copy(Path.Combine(bin, f), dir + f);
-            oldPath = ProBIDMDI.strApplicationPath;
             ProBIDMDI.strApplicationPath = dir;
             ProBIDMDI.dsAppConfig = new DataSet();
             ProBIDMDI.dsAppConfig.ReadXml(dir + "AppConfig.xml");
@@ -41,7 +43,14 @@ namespace ProBIDplus.Tests
         public void Dispose()
         {
             ProBIDMDI.strApplicationPath = oldPath;
+            ProBIDMDI.SavePath = oldSavePath;
+            ProBIDMDI.dsMaster = oldMaster;
+            ProBIDMDI.dsProject = oldProject;
+            ProBIDMDI.dsAppConfig = oldConfig;
+            ProBIDMDI.flgPassword = false;
             foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
+            Application.DoEvents();
+            Directory.Delete(dir, true);
         }
 
         // Runs code that opens modal windows; each step acts on the window on top once it is the
@@ -235,10 +244,26 @@ namespace ProBIDplus.Tests
             MasterDataSet.ResourcesRow m = (MasterDataSet.ResourcesRow)ProBIDMDI.dsMaster.Resources.Rows[0];
             ProBIDMDI.dsProject.Resources.ImportRow(m);
             ProBIDMDI.dsProject.Resources.FindByResId(m.ResId).ResRate = 123.45m;
-            foreach (Form f in Application.OpenForms) Console.WriteLine("DBG open " + f.Name + " vis " + f.Visible);
-            try { Drive(() => new Password().ShowDialog(mdi), Pass("admin")); } catch (Exception ex) { Console.WriteLine("DBG " + ex); }
             Drive(() => Menu(mdi, "setCurrentsRatesSetToDatabaseToolStripMenuItem_Click"), Pass("admin"));
             Assert.Equal(123.45m, MasterOnDisk().Resources.FindByResId(m.ResId).ResRate);
+        }
+
+        [Fact]
+        public void AddToMasterCopiesAProjectTaskWithItsNorms()
+        {
+            ProBIDMDI mdi = new ProBIDMDI();
+            MasterDataSet.BoqRow m = (MasterDataSet.BoqRow)ProBIDMDI.dsMaster.Boq.Rows[1];
+            ProBIDMDI.dsProject.Boq.ImportRow(m);
+            foreach (MasterDataSet.NormsRow n in m.GetNormsRows())
+            {
+                ProBIDMDI.dsProject.Resources.ImportRow(ProBIDMDI.dsMaster.Resources.FindByResId(n.ResId));
+                ProBIDMDI.dsProject.Norms.ImportRow(n);
+            }
+            int max = ProBIDMDI.dsMaster.Boq.Cast<MasterDataSet.BoqRow>().Max(b => b.BoqId);
+            new Analyzer().AddToMaster(m.BoqId, max);
+            MasterDataSet.BoqRow added = MasterOnDisk().Boq.FindByBoqId(max + 1);
+            Assert.Equal(m.ActivityBrief, added.ActivityBrief);
+            Assert.Equal(m.GetNormsRows().Length, added.GetNormsRows().Length);
         }
 
         [Fact]
@@ -286,7 +311,7 @@ namespace ProBIDplus.Tests
             ProBIDMDI mdi = new ProBIDMDI();
             string version = null;
             Drive(() => Menu(mdi, "aboutToolStripMenuItem_Click"), On<AboutBox>(a => { version = C<Label>(a, "lblVersion").Text; Click(a, "btnOk"); }));
-            Assert.Equal("Version " + Application.ProductVersion, version);
+            Assert.Equal("Version " + typeof(AboutBox).Assembly.GetName().Version, version);
 
             Drive(() => Menu(mdi, "feeBackToolStripMenuItem_Click"), On<FeedBack>(f =>
             {
@@ -301,7 +326,7 @@ namespace ProBIDplus.Tests
 
             Menu(mdi, "updateNowToolStripMenuItem_Click");
             ProESTPlus.AECBuildingsUpdate u = Application.OpenForms.OfType<ProESTPlus.AECBuildingsUpdate>().Single();
-            Assert.Contains(Application.ProductVersion, C<Label>(u, "lblVersion").Text);
+            Assert.Contains(typeof(AboutBox).Assembly.GetName().Version.ToString(), C<Label>(u, "lblVersion").Text);
         }
     }
 }

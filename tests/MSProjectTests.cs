@@ -20,6 +20,8 @@ namespace ProBIDplus.Tests
         readonly string dir, oldPath, mpp;
         readonly ProBIDMDI mdi;
         readonly object M = Missing.Value;
+        readonly List<Func<Form, bool>> steps = new List<Func<Form, bool>>();
+        readonly Timer answer;
 
         public MSProjectTests()
         {
@@ -30,8 +32,11 @@ namespace ProBIDplus.Tests
                 File.Copy(Path.Combine(bin, f), dir + f);
             oldPath = ProBIDMDI.strApplicationPath;
             ProBIDMDI.strApplicationPath = dir;
-            ProBIDMDI.dsMaster = new MasterDataSet();
-            ProBIDMDI.dsMaster.ReadXml(dir + "temp.xml");
+            answer = StartAnswering();
+            mdi = new ProBIDMDI();
+            mdi.Show();
+            Drive(() => { }, () => !((System.ComponentModel.BackgroundWorker)typeof(ProBIDMDI).GetField("bgDataLoad", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(mdi)).IsBusy
+                && mdi.tsStatus.Text.StartsWith("Ready"));
             ProBIDMDI.dsProject = new ProjectDataSet();
             ProjectDataSet.ProjectInfoRow info = ProBIDMDI.dsProject.ProjectInfo.NewProjectInfoRow();
             info.PrjName = "Road";
@@ -52,8 +57,6 @@ namespace ProBIDplus.Tests
             ProBIDMDI.SavePath = dir.Replace('/', '\\') + "Road.pbd";
             ProBIDMDI.strProjectPath = dir.Replace('/', '\\').TrimEnd('\\');
             mpp = dir + "Road.mpp";
-            mdi = new ProBIDMDI();
-            mdi.Show();
             ProBIDMDI.objAnalyzer = new Analyzer { MdiParent = mdi };
             ProBIDMDI.objAnalyzer.Show();
             ProBIDMDI.objAnalyzer.Activate();
@@ -62,20 +65,20 @@ namespace ProBIDplus.Tests
 
         public void Dispose()
         {
+            answer.Stop();
             ProBIDMDI.strApplicationPath = oldPath;
             ProBIDMDI.flgProgress = false;
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
+            foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToArray()) f.Dispose();
         }
 
-        // Runs an action, answers message boxes (Yes/OK) and the steps' windows, and waits until done() holds.
-        void Drive(Action run, Func<bool> done, params Func<Form, bool>[] steps)
+        // Answers message boxes (Yes/OK) and hands other modal windows to the current steps, all test long.
+        Timer StartAnswering()
         {
-            int next = 0;
             bool busy = false;
             Timer t = new Timer { Interval = 100 };
             t.Tick += (s, e) =>
             {
-                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !(f is Welcome));
                 if (top == null) return;
                 if (MsgForm.IsInstanceOfType(top))
                 {
@@ -84,22 +87,24 @@ namespace ProBIDplus.Tests
                     MessageBoxButtons b = (MessageBoxButtons)MsgForm.GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(top);
                     top.DialogResult = b == MessageBoxButtons.YesNo || b == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
                 }
-                else if (!busy && next < steps.Length)
+                else if (!busy && steps.Count > 0)
                 {
                     busy = true;
-                    top.BeginInvoke(new Action(() => { if (steps[next](top)) next++; busy = false; }));
+                    top.BeginInvoke(new Action(() => { if (steps[0](top)) steps.RemoveAt(0); busy = false; }));
                 }
             };
             t.Start();
-            try
-            {
-                run();
-                DateTime end = DateTime.Now.AddSeconds(60);
-                while (!done() && DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
-            }
-            finally { t.Stop(); }
-            Assert.Equal(steps.Length, next);
-            Assert.True(done(), "job did not finish: " + string.Join(" | ", messages));
+            return t;
+        }
+
+        // Runs an action whose modal windows the steps handle, and waits until done() holds.
+        void Drive(Action run, Func<bool> done, params Func<Form, bool>[] todo)
+        {
+            steps.AddRange(todo);
+            run();
+            DateTime end = DateTime.Now.AddSeconds(60);
+            while (!(done() && steps.Count == 0) && DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            Assert.True(done() && steps.Count == 0, "job did not finish: " + string.Join(" | ", messages));
         }
 
         static Func<Form, bool> FileDialog(string path)

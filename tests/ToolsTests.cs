@@ -16,6 +16,7 @@ namespace ProBIDplus.Tests
     /// </summary>
     public class ToolsTests : IDisposable
     {
+        static readonly Type MsgForm = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic);
         readonly string dir, oldPath;
         readonly ProBIDMDI mdi;
 
@@ -28,12 +29,26 @@ namespace ProBIDplus.Tests
                 File.Copy(Path.Combine(bin, f), dir + f);
             oldPath = ProBIDMDI.strApplicationPath;
             ProBIDMDI.strApplicationPath = dir;
+            // A fresh start, as the program's static forms are at its first start.
+            ProBIDMDI.objAnalyzer = new Analyzer();
+            ProBIDMDI.objCompose = new Compose();
+            ProBIDMDI.objStartUp = new StartUp();
             mdi = new ProBIDMDI();
             mdi.Show();
+            // The start-up reads the test host's arguments as a project to open; its message is answered.
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
+            t.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType() == MsgForm).ToList())
+                    f.DialogResult = DialogResult.OK;
+            };
+            t.Start();
             System.ComponentModel.BackgroundWorker load = Get<System.ComponentModel.BackgroundWorker>(mdi, "bgDataLoad");
             DateTime end = DateTime.Now.AddSeconds(60);
-            while ((load.IsBusy || !mdi.tsStatus.Text.StartsWith("Ready")) && DateTime.Now < end)
+            while ((load.IsBusy || mdi.tsStatus.Text != "Ready") && DateTime.Now < end)
                 Pump(100);
+            Pump(300);
+            t.Stop();
         }
 
         public void Dispose()
@@ -65,7 +80,9 @@ namespace ProBIDplus.Tests
 
         static Button ButtonText(Form f, string text)
         {
-            return AllControls(f).OfType<Button>().First(b => b.Text.Replace("&", "") == text);
+            Button btn = AllControls(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == text);
+            Assert.True(btn != null, "no button " + text + " on " + f.GetType().FullName + " " + f.Text);
+            return btn;
         }
 
         static IEnumerable<Control> AllControls(Control c)
@@ -75,25 +92,26 @@ namespace ProBIDplus.Tests
 
         /// <summary>
         /// Runs the action; each modal dialog it opens (forms and message boxes) is handed in turn to
-        /// the next step. Returns the texts of the message boxes seen.
+        /// the next step (one more is cancelled). Returns the message box texts and form names seen.
         /// </summary>
         static List<string> WithDialogs(Action act, params Action<Form>[] steps)
         {
             List<string> messages = new List<string>();
-            HashSet<Form> seen = new HashSet<Form>();
+            HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             int next = 0;
             System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
             t.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (!f.Visible || !f.Modal || seen.Contains(f) || next >= steps.Length)
+                    if (!f.Visible || !f.Modal || seen.Contains(f))
                         continue;
                     seen.Add(f);
-                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                    if (text != null)
-                        messages.Add((string)text.GetValue(f));
-                    steps[next++](f);
+                    messages.Add(f.GetType() == MsgForm ? (string)MsgForm.GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f) : f.Name);
+                    if (next < steps.Length)
+                        steps[next++](f);
+                    else
+                        f.DialogResult = DialogResult.Cancel;
                 }
             };
             t.Start();
@@ -103,7 +121,16 @@ namespace ProBIDplus.Tests
             return messages;
         }
 
-        static Action<Form> Answer(string button) { return f => ButtonText(f, button).PerformClick(); }
+        static Action<Form> Answer(string button)
+        {
+            return f =>
+            {
+                if (f.GetType() == MsgForm)
+                    f.DialogResult = (DialogResult)Enum.Parse(typeof(DialogResult), button);
+                else
+                    ButtonText(f, button).PerformClick();
+            };
+        }
 
         static Action<Form> Fill(string okButton, params string[] nameValues)
         {
@@ -146,8 +173,6 @@ namespace ProBIDplus.Tests
             typeof(ProBIDMDI).GetMethod("PBFSerialize", BindingFlags.Static | BindingFlags.NonPublic)
                 .Invoke(null, new object[] { ProBIDMDI.SavePath, new ProBIDFile { Data = ProBIDMDI.dsProject } });
 
-            ProBIDMDI.objAnalyzer = new Analyzer();
-            ProBIDMDI.objAnalyzer.MdiParent = mdi;
             mdi.openProject();
             Pump(500);
             Analyzer a = ProBIDMDI.objAnalyzer;
@@ -244,7 +269,7 @@ namespace ProBIDplus.Tests
                 List<string> msg = WithDialogs(() => Call(mdi, "outputCalculatorToolStripMenuItem_Click", mdi, EventArgs.Empty),
                     Fill("OK", "txt0", "2", "txt1", "3", "txt2", "75"), Answer("OK"));
                 Assert.Equal("30.00", ProBIDMDI.dsProject.Resources.FindByResId(id).ResOutPut);
-                Assert.Contains("30.00 per hour", msg[0]);
+                Assert.Contains("30.00 per hour", msg.Last());
             });
         }
 
@@ -262,7 +287,7 @@ namespace ProBIDplus.Tests
                     ButtonText(f, "OK").PerformClick();
                     ButtonText(f, "Cancel").PerformClick();
                 }, Answer("OK"));
-                Assert.Equal("Invalid Data", msg[0]);
+                Assert.Equal("Invalid Data", msg[1]);
                 Assert.Equal(before, ProBIDMDI.dsProject.Resources.FindByResId(id).ResOutPut);
             });
         }
@@ -280,7 +305,7 @@ namespace ProBIDplus.Tests
                     Fill("OK", "txt0", "10", "txt1", "5", "txt2", "25", "txt3", "12"), Answer("OK"));
                 Assert.Equal("16.67", r.ResOutPut);
                 decimal perUnit = (r.ResRate + r.ResLPH * ProBIDMDI.Fuel) / (60m / 36m * 10m);
-                Assert.Contains("Carriage cost per unit : " + perUnit.ToString("N2"), msg[0]);
+                Assert.Contains("Carriage cost per unit : " + perUnit.ToString("N2"), msg.Last());
             });
         }
 
@@ -295,7 +320,7 @@ namespace ProBIDplus.Tests
                 List<string> msg = WithDialogs(() => Call(mdi, "rentCalculatorToolStripMenuItem_Click", mdi, EventArgs.Empty),
                     Fill("OK", "txt0", "100000", "txt1", "10", "txt2", "5", "txt3", "50", "txt4", "10", "txt5", "2"), Answer("OK"));
                 Assert.Equal(100000m, ProBIDMDI.dsProject.Resources.FindByResId(id).ResBasicCost);
-                Assert.Contains(" : 7,200.00", msg[0]);
+                Assert.Contains(" : 7,200.00", msg.Last());
             });
         }
 
