@@ -86,7 +86,7 @@ namespace ProBIDplus
                     }
                 }
                 ProBIDMDI.isSaved = false;
-                Analyzer objA = (Analyzer)this.Owner;
+                Analyzer objA = ProBIDMDI.objAnalyzer;
                 objA.CurrentTasksResourcesLoad();
                 objA.CalculateRA();
                 objA.CalcPercent();

@@ -23,7 +23,7 @@ namespace ProBIDplus
         {
             try
             {
-                objA = (Analyzer)this.Owner;
+                objA = ProBIDMDI.objAnalyzer;
                 resRow = ProBIDMDI.dsProject.Resources.FindByResId(objA.CurrentRes);
                 txtResource.Text = resRow.ResItem + " (" + resRow.ResUnit + ")";
                 // A rate not yet built up here counts as all basic cost.

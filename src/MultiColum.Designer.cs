@@ -92,7 +92,7 @@ namespace ProBIDplus
             "Material",
             "Machinery",
             "Lumpsum"});
-            this.cmbCategory.Location = new System.Drawing.Point(145, 4);
+            this.cmbCategory.Location = new System.Drawing.Point(160, 4);
             this.cmbCategory.Name = "cmbCategory";
             this.cmbCategory.Size = new System.Drawing.Size(100, 21);
             this.cmbCategory.TabIndex = 2;
@@ -101,13 +101,13 @@ namespace ProBIDplus
             // lblSearch
             // 
             this.lblSearch.AutoSize = true;
-            this.lblSearch.Location = new System.Drawing.Point(255, 8);
+            this.lblSearch.Location = new System.Drawing.Point(272, 8);
             this.lblSearch.Name = "lblSearch";
             this.lblSearch.Text = "Search";
             // 
             // txtSearch
             // 
-            this.txtSearch.Location = new System.Drawing.Point(300, 5);
+            this.txtSearch.Location = new System.Drawing.Point(320, 5);
             this.txtSearch.Name = "txtSearch";
             this.txtSearch.Size = new System.Drawing.Size(180, 20);
             this.txtSearch.TabIndex = 3;
@@ -219,6 +219,7 @@ namespace ProBIDplus
             this.Controls.Add(this.pnlTop);
             this.MaximizeBox = false;
             this.MinimizeBox = false;
+            this.MinimumSize = new System.Drawing.Size(520, 260);
             this.Name = "MultiColum";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;

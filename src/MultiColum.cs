@@ -7,7 +7,7 @@ namespace ProBIDplus
     /// <summary>
     /// Resource picker of the norms grid: master or project resources in several columns, with a
     /// category choice and a search on the name. The chosen resource id goes back to the Analyzer
-    /// that opened it in ResIdOfMCol, with DialogResult OK.
+    /// in ResIdOfMCol, with DialogResult OK.
     /// </summary>
     public partial class MultiColum : Form
     {
@@ -20,6 +20,8 @@ namespace ProBIDplus
 
         private void MultiColum_Load(object sender, EventArgs e)
         {
+            // The caller sizes it like the norms grid; it keeps room for a few rows.
+            this.Size = new System.Drawing.Size(Math.Max(Width, MinimumSize.Width), Math.Max(Height, MinimumSize.Height));
             cmbCategory.SelectedIndex = 0;
             LoadResources();
         }
@@ -34,7 +36,7 @@ namespace ProBIDplus
                 txtSearch_TextChanged(null, null);
                 // The norm's present resource, if any, starts selected.
                 foreach (DataGridViewRow dr in dgvResources.Rows)
-                    if (Convert.ToInt32(dr.Cells[0].Value) == ((Analyzer)this.Owner).ResIdOfMCol)
+                    if (Convert.ToInt32(dr.Cells[0].Value) == ProBIDMDI.objAnalyzer.ResIdOfMCol)
                         dgvResources.CurrentCell = dr.Cells[1];
             }
             catch (Exception ex)
@@ -65,7 +67,7 @@ namespace ProBIDplus
                 ProBIDMDI.iMsgBox("Select a resource");
                 return;
             }
-            ((Analyzer)this.Owner).ResIdOfMCol = Convert.ToInt32(dgvResources.CurrentRow.Cells[0].Value);
+            ProBIDMDI.objAnalyzer.ResIdOfMCol = Convert.ToInt32(dgvResources.CurrentRow.Cells[0].Value);
             this.DialogResult = DialogResult.OK;
         }
 

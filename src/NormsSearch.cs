@@ -353,7 +353,7 @@ namespace ProBIDplus
                     ProBIDMDI.isSaved = false;
                     if (ProBIDMDI.wContMsgBoxOkCancel("Do you want to copy Coefficients into current Task?") == DialogResult.OK)
                     {
-                        Analyzer frmAnalyzer = (Analyzer)Owner;
+                        Analyzer frmAnalyzer = ProBIDMDI.objAnalyzer;
                         string s = "";
                         try
                         {
@@ -706,7 +706,7 @@ namespace ProBIDplus
                 {
                     e.Cancel = true;
                 }
-                Analyzer frmAnalyzer = (Analyzer)Owner;
+                Analyzer frmAnalyzer = ProBIDMDI.objAnalyzer;
                 setres(frmAnalyzer, worker, e);
             }
             catch

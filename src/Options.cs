@@ -80,7 +80,7 @@ namespace ProBIDplus
                 }
                 ProBIDMDI.Fuel = values[0];
                 ProBIDMDI.dsProject.ProjectInfo.Rows[0]["FuelValue"] = values[0];
-                Analyzer objA = (Analyzer)this.Owner;
+                Analyzer objA = ProBIDMDI.objAnalyzer;
                 TextBox[] analyzerBoxes = { objA.txtAdminFixed, objA.txtAdminRunning, objA.txtOperationProfit };
                 for (int i = 0; i < 3; i++)
                 {

@@ -48,23 +48,27 @@ namespace ProBIDplus.Tests
             ProBIDMDI.dsProject = oldProject;
             ProBIDMDI.dsAppConfig = oldConfig;
             ProBIDMDI.flgPassword = false;
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToArray()) f.Dispose();
             Application.DoEvents();
             Directory.Delete(dir, true);
         }
 
         // Runs code that opens modal windows; each step acts on the window on top once it is the
-        // step's type. Message boxes are recorded and answered Yes (or OK).
+        // step's type. Message boxes are recorded and answered Yes (or OK); after a minute the
+        // windows are closed so that a stuck job fails instead of hanging.
         void Drive(Action run, params Func<Form, bool>[] steps)
         {
             int next = 0;
             bool busy = false;
+            DateTime giveUp = DateTime.Now.AddSeconds(60);
             Timer t = new Timer { Interval = 100 };
             t.Tick += (s, e) =>
             {
-                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !f.InvokeRequired);
                 if (top == null) return;
-                if (MsgForm.IsInstanceOfType(top))
+                if (DateTime.Now > giveUp)
+                    top.Close();
+                else if (MsgForm.IsInstanceOfType(top))
                 {
                     if (top.DialogResult != DialogResult.None) return;
                     messages.Add((string)MsgForm.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(top));

@@ -207,5 +207,33 @@ namespace ProBIDplus.Tests
             Drive(() => Menu("tsbSynFromMSP_Click"), () => !ProBIDMDI.flgProgress, FileDialog(mpp));
             Assert.Equal(20, row.Duration);
         }
+        [Fact]
+        public void CashFlowWritesTheMonthlyCumulativeCostsOfTheSchedule()
+        {
+            Export();
+            Drive(() => Menu("tsvCashFlow_Click"), () => true, f =>
+            {
+                if (!(f is CashFlow)) return false;
+                ((Button)f.Controls.Find("btnCashFlow", true)[0]).PerformClick();
+                return true;
+            }, FileDialog(mpp), f =>
+            {
+                if (!(f is CashFlow) || !File.Exists(dir + "CashFlow.xls")) return false;
+                f.Close();
+                return true;
+            });
+            string[] section = File.ReadAllLines(dir + "CashFlow.xls").Select(l => l.Split('\t')).First(l => l[0] == "S1: " + ((ProjectDataSet.BoqRow)ProBIDMDI.dsProject.Boq.Rows[0]).Section);
+            double expected = 0;
+            foreach (ProjectDataSet.NormsRow n in ProBIDMDI.dsProject.Norms.Rows)
+            {
+                ProjectDataSet.ResourcesRow r = n.ResourcesRow;
+                double qty = (double)(n.NormsQty * n.BoqRow.Quantity / n.BoqRow.RAQty);
+                expected += qty * (double)(r.ResCat.ToLower() == "material" ? r.ResRate + r.Lead * r.LeadRate : r.ResRate);
+                if (r.ResCat.ToLower() == "machinery") expected += qty * (double)(r.ResLPH * ProBIDMDI.Fuel);
+            }
+            double[] months = section.Skip(1).Where(v => v != "").Select(double.Parse).ToArray();
+            Assert.True(months.Length > 1);
+            Assert.Equal(expected, months.Last(), 2);
+        }
     }
 }

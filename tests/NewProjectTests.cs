@@ -225,7 +225,7 @@ namespace ProBIDplus.Tests
         [Fact]
         public void EveryStartUpSampleOpensAndDefaultSettingsLoadsTheDefaultProject()
         {
-            ProBIDMDI.strSamplePjrPath = bin;
+            ProBIDMDI.strSamplePjrPath = bin + Path.DirectorySeparatorChar;
             foreach (string type in new[] { "HighWay", "Bridge", "Building", "Dam", "Canal", "Tunnel" })
             {
                 string name = Path.GetFileName(Directory.GetFiles(Path.Combine(bin, "Samples", type), "*.pbd").Single());

@@ -38,6 +38,7 @@ namespace ProBIDplus.Tests
             info.PrjName = "Road";
             info.PrjStartDate = new DateTime(2027, 1, 4);
             info.DurationMonths = 6;
+            info.ClientName = info.ClientAddress = info.PrjLocation = info.PrjBrief = info.SpecialConditions = info.RiskAnalysis = "";
             ProBIDMDI.dsProject.ProjectInfo.AddProjectInfoRow(info);
             Compose compose = new Compose();
             foreach (MasterDataSet.BoqRow m in ProBIDMDI.dsMaster.Boq.Cast<MasterDataSet.BoqRow>().Take(5))
@@ -77,6 +78,7 @@ namespace ProBIDplus.Tests
         void Drive(Action run, Func<bool> done, params Func<Form, bool>[] steps)
         {
             int next = 0;
+            bool busy = false;
             Timer t = new Timer { Interval = 100 };
             t.Tick += (s, e) =>
             {
@@ -89,7 +91,11 @@ namespace ProBIDplus.Tests
                     MessageBoxButtons b = (MessageBoxButtons)MsgForm.GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(top);
                     top.DialogResult = b == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK;
                 }
-                else if (next < steps.Length) try { if (steps[next](top)) next++; } catch (Exception ex) { messages.Add(ex.ToString()); }
+                else if (!busy && next < steps.Length)
+                {
+                    busy = true;
+                    top.BeginInvoke(new Action(() => { if (steps[next](top)) next++; busy = false; }));
+                }
             };
             t.Start();
             try

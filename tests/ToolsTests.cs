@@ -26,7 +26,8 @@ namespace ProBIDplus.Tests
             dir = Path.Combine(Path.GetTempPath(), "tools" + Guid.NewGuid().ToString("N")) + "/";
             Directory.CreateDirectory(dir);
             foreach (string f in new[] { "AppConfig.xml", "temp.xml", "Log.txt", "cou.exe", "calculator.exe" })
-                File.Copy(Path.Combine(bin, f), dir + f);
+                if (File.Exists(Path.Combine(bin, f)))
+                    File.Copy(Path.Combine(bin, f), dir + f);
             oldPath = ProBIDMDI.strApplicationPath;
             ProBIDMDI.strApplicationPath = dir;
             // A fresh start, as the program's static forms are at its first start.
@@ -99,6 +100,7 @@ namespace ProBIDplus.Tests
             List<string> messages = new List<string>();
             HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             int next = 0;
+            Exception error = null;
             System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
             t.Tick += delegate
             {
@@ -109,7 +111,14 @@ namespace ProBIDplus.Tests
                     seen.Add(f);
                     messages.Add(f.GetType() == MsgForm ? (string)MsgForm.GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f) : f.Name);
                     if (next < steps.Length)
-                        steps[next++](f);
+                    {
+                        Action<Form> step = steps[next++];
+                        f.BeginInvoke((Action)(() =>
+                        {
+                            try { step(f); }
+                            catch (Exception e) { error = error ?? e; f.DialogResult = DialogResult.Cancel; }
+                        }));
+                    }
                     else
                         f.DialogResult = DialogResult.Cancel;
                 }
@@ -117,6 +126,8 @@ namespace ProBIDplus.Tests
             t.Start();
             try { act(); }
             finally { t.Stop(); }
+            if (error != null)
+                throw new Exception("dialog step failed", error);
             Assert.Equal(steps.Length, next);
             return messages;
         }
@@ -146,7 +157,7 @@ namespace ProBIDplus.Tests
         /// Opens a project of three master tasks (one with a material, one with machinery) made by
         /// Compose and written by PBFSerialize, through openProject; returns the Analyzer on the task given.
         /// </summary>
-        Analyzer OpenProject(int taskNo = 1)
+        Analyzer OpenProject(int taskNo = 1, string withCat = null)
         {
             ProBIDMDI.objMDI = mdi;
             MasterDataSet m = ProBIDMDI.dsMaster;
@@ -176,7 +187,7 @@ namespace ProBIDplus.Tests
             mdi.openProject();
             Pump(500);
             Analyzer a = ProBIDMDI.objAnalyzer;
-            Get<BindingSource>(a, "boqDataTableBindingSource").Position = taskNo - 1;
+            Get<BindingSource>(a, "boqDataTableBindingSource").Position = (withCat == null ? taskNo : TaskOf(withCat)) - 1;
             Pump(300);
             return a;
         }
@@ -263,7 +274,7 @@ namespace ProBIDplus.Tests
         {
             OnUi(() =>
             {
-                Analyzer a = OpenProject(TaskOf("machinery"));
+                Analyzer a = OpenProject(withCat: "machinery");
                 int id = Convert.ToInt32(SelectResource(a, "machinery").Cells[0].Value);
                 // 2 per cycle, 3-minute cycles, 75 % efficiency: 2 x 20 x 0.75 = 30 per hour.
                 List<string> msg = WithDialogs(() => Call(mdi, "outputCalculatorToolStripMenuItem_Click", mdi, EventArgs.Empty),
@@ -278,7 +289,7 @@ namespace ProBIDplus.Tests
         {
             OnUi(() =>
             {
-                Analyzer a = OpenProject(TaskOf("machinery"));
+                Analyzer a = OpenProject(withCat: "machinery");
                 int id = Convert.ToInt32(SelectResource(a, "machinery").Cells[0].Value);
                 string before = ProBIDMDI.dsProject.Resources.FindByResId(id).ResOutPut;
                 List<string> msg = WithDialogs(() => a.OutputCalculator(), f =>
@@ -297,7 +308,7 @@ namespace ProBIDplus.Tests
         {
             OnUi(() =>
             {
-                Analyzer a = OpenProject(TaskOf("machinery"));
+                Analyzer a = OpenProject(withCat: "machinery");
                 int id = Convert.ToInt32(SelectResource(a, "machinery").Cells[0].Value);
                 ProjectDataSet.ResourcesRow r = ProBIDMDI.dsProject.Resources.FindByResId(id);
                 // 10 per trip, 5 km at 25 km/h, 12 minutes loading: 60 / (12 + 24) trips = 16.67 per hour.
@@ -314,7 +325,7 @@ namespace ProBIDplus.Tests
         {
             OnUi(() =>
             {
-                Analyzer a = OpenProject(TaskOf("machinery"));
+                Analyzer a = OpenProject(withCat: "machinery");
                 int id = Convert.ToInt32(SelectResource(a, "machinery").Cells[0].Value);
                 // 100000 at 10 % over 5 years, maintenance 50 %, 10 % interest for 2 years: 2000 + 1000 + 4200.
                 List<string> msg = WithDialogs(() => Call(mdi, "rentCalculatorToolStripMenuItem_Click", mdi, EventArgs.Empty),
@@ -349,7 +360,7 @@ namespace ProBIDplus.Tests
         {
             OnUi(() =>
             {
-                Analyzer a = OpenProject(TaskOf("material"));
+                Analyzer a = OpenProject(withCat: "material");
                 int id = Convert.ToInt32(SelectResource(a, "material").Cells[0].Value);
                 WithDialogs(() => Call(a, "materialRateToolStripMenuItem_Click", a, EventArgs.Empty),
                     Fill("OK", "txtBasicCost", "200", "txtOther", "20", "txtLead", "10", "txtLeadRate", "3"));
@@ -366,7 +377,7 @@ namespace ProBIDplus.Tests
         {
             OnUi(() =>
             {
-                Analyzer a = OpenProject(TaskOf("material"));
+                Analyzer a = OpenProject(withCat: "material");
                 int id = Convert.ToInt32(SelectResource(a, "material").Cells[0].Value);
                 ProjectDataSet.ResourcesRow r = ProBIDMDI.dsProject.Resources.FindByResId(id);
                 r.Lead = 10;
@@ -395,18 +406,16 @@ namespace ProBIDplus.Tests
                 foreach (DataRow n in cur.GetChildRows("Boq_Norms").Skip(1))
                     n.Delete();
                 ProBIDMDI.dsProject.Norms.AcceptChanges();
-                Form search = null;
                 WithDialogs(() => a.SearchNorms(), f =>
                 {
-                    search = f;
                     DataGridView tasks = (DataGridView)Find(f, "dgvTasks");
                     DataGridViewRow row = tasks.Rows.Cast<DataGridViewRow>().First(r => r.Cells[2].Value.ToString() == cur.PriceDescription);
                     tasks.CurrentCell = row.Cells[2];
-                    WithDialogs(() => ButtonText(f, "Set Assignments to Current Task").PerformClick(), Answer("OK"));
+                    ButtonText(f, "Set Assignments to Current Task").PerformClick();
                     System.ComponentModel.BackgroundWorker bg = Get<System.ComponentModel.BackgroundWorker>(f, "bgGen");
                     while (bg.IsBusy) Pump(100);
                     f.Close();
-                });
+                }, Answer("OK"));
                 int masterNorms = ProBIDMDI.dsMaster.Norms.Select("BoqId=" + cur.BoqId).Length;
                 Assert.Equal(masterNorms, cur.GetChildRows("Boq_Norms").Length);
             });

@@ -1,0 +1,516 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ProBIDplus.Tests
+{
+    /// <summary>
+    /// The Analyzer's jobs (issue 3), run on one UI thread against the main window and a project
+    /// made from the master library; modal dialogs are answered by a timer.
+    /// </summary>
+    public class AnalyzerTests : IDisposable
+    {
+        static readonly Type MsgForm = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic);
+        readonly Queue<Func<Form, bool>> answers = new Queue<Func<Form, bool>>();
+        readonly List<string> messages = new List<string>();
+        readonly string dir, oldPath = ProBIDMDI.strApplicationPath;
+        readonly ProBIDMDI mdi;
+        readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+
+        public AnalyzerTests()
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            dir = Path.Combine(Path.GetTempPath(), "analyzer" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(dir);
+            foreach (string f in new[] { "AppConfig.xml", "temp.xml", "Log.txt" })
+                System.IO.File.Copy(Path.Combine(bin, f), dir + f);
+            ProBIDMDI.strApplicationPath = dir;
+            ProBIDMDI.dsMaster = new MasterDataSet();
+            ProBIDMDI.dsMaster.ReadXml(dir + "temp.xml");
+            ProBIDMDI.PMFSerialize(dir + "ProBIDMaster.pbm", new ProBIDMasterFile { Data = ProBIDMDI.dsMaster });
+            timer.Tick += (s, e) => AnswerDialogs();
+            timer.Start();
+            mdi = new ProBIDMDI();
+            ProBIDMDI.objAnalyzer = new Analyzer();
+            ProBIDMDI.objCompose = new Compose();
+            ProBIDMDI.objStartUp = new StartUp();
+            bool loaded = false;
+            Get<System.ComponentModel.BackgroundWorker>(mdi, "bgDataLoad").RunWorkerCompleted += (s, e) => loaded = true;
+            mdi.Show();
+            Pump(() => loaded);
+            ProBIDMDI.strUserFolderPath = dir;
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+            ProBIDMDI.isSaved = true;
+            ProBIDMDI.IsYesNoCancell = true;
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
+            Application.DoEvents();
+            ProBIDMDI.strApplicationPath = oldPath;
+            Directory.Delete(dir, true);
+        }
+
+        // ---- harness -------------------------------------------------------------------------
+
+        static void Pump(Func<bool> until, int ms = 20000)
+        {
+            var end = DateTime.Now.AddMilliseconds(ms);
+            while (!until() && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(20); }
+            Assert.True(until(), "timed out");
+        }
+
+        void AnswerDialogs()
+        {
+            Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && x.Modal);
+            if (f == null || f.DialogResult != DialogResult.None) return;
+            bool box = MsgForm.IsInstanceOfType(f);
+            if (box) messages.Add((string)MsgForm.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+            if (answers.Count > 0 && answers.Peek()(f)) { answers.Dequeue(); return; }
+            if (box)
+            {
+                var b = (MessageBoxButtons)MsgForm.GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                f.DialogResult = b == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.Yes;
+            }
+        }
+
+        /// <summary>Queues answers to the next modal dialogs, in order.</summary>
+        void Answer(params Func<Form, bool>[] a) { foreach (var x in a) answers.Enqueue(x); }
+
+        static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+
+        static Func<Form, bool> Click(string text, string type = null, string fill = null) => f =>
+        {
+            if (type != null && f.GetType().Name != type) return false;
+            if (fill != null) All(f).OfType<TextBox>().First().Text = fill;
+            var b = All(f).OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == text);
+            if (b == null) return false;
+            b.PerformClick();
+            return true;
+        };
+
+        static Func<Form, bool> Reply(DialogResult r) => f =>
+        {
+            if (!MsgForm.IsInstanceOfType(f)) return false;
+            f.DialogResult = r;
+            return true;
+        };
+
+        /// <summary>Answers a file dialog with the given path.</summary>
+        static Func<Form, bool> File(string path) => f =>
+        {
+            var box = All(f).OfType<ComboBox>().FirstOrDefault(c => c.Name == "fileNameComboBox") ?? All(f).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+            if (box == null) return false;
+            box.Text = path;
+            All(f).OfType<Button>().First(b => new[] { "Open", "Save" }.Contains(b.Text.Replace("&", ""))).PerformClick();
+            return true;
+        };
+
+        static object Call(object o, string name, params object[] args) =>
+            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+
+        static T Get<T>(object o, string name) =>
+            (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+
+        static Analyzer An => ProBIDMDI.objAnalyzer;
+
+        /// <summary>
+        /// A project of four master tasks (one twice), resources of every category, saved by the
+        /// program's own writer.
+        /// </summary>
+        string MakeProject(string name, string password = "")
+        {
+            ProBIDMDI.dsProject = new ProjectDataSet();
+            var compose = new Compose();
+            foreach (int id in new[] { 1, 3, 5, 3 })
+                compose.AddTask(ProBIDMDI.dsMaster.Boq.FindByBoqId(id));
+            foreach (ProjectDataSet.BoqRow r in ProBIDMDI.dsProject.Boq.Rows)
+                r.Quantity = 1000 * r.BoqId;
+            ProBIDMDI.dsProject.ProjectInfo.AddProjectInfoRow(name, DateTime.Today, 12, "12", "Client", "Address", "Site",
+                DateTime.Today, 0, "", "", "", "", "", password, "", "", 0, 0, 0, 90m);
+            string folder = Path.Combine(dir, name);
+            if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            Directory.CreateDirectory(folder);
+            string path = Path.Combine(folder, name + ".pbd");
+            Call(mdi, "PBFSerialize", path, new ProBIDFile { Data = ProBIDMDI.dsProject });
+            return path.Replace('/', '\\');
+        }
+
+        /// <summary>Opens a project as the Start Up page's Open link does.</summary>
+        void Open(string path)
+        {
+            if (An != null && !An.IsDisposed && An.Visible) { ProBIDMDI.isinCompose = true; An.Close(); ProBIDMDI.isinCompose = false; }
+            ProBIDMDI.SavePath = path;
+            ProBIDMDI.ProjectName = Path.GetFileNameWithoutExtension(path);
+            ProBIDMDI.objAnalyzer = new Analyzer();
+            ProBIDMDI.objAnalyzer.MdiParent = mdi;
+            mdi.openProject();
+            Application.DoEvents();
+        }
+
+        void OpenNew(string name = "Road") { Open(MakeProject(name)); }
+
+        static ProjectDataSet Saved(string path) => ProBIDMDI.PBFDeserialize(path).Data;
+
+        /// <summary>Moves to a task as the navigator does.</summary>
+        static void Go(int position)
+        {
+            Get<BindingSource>(An, "boqDataTableBindingSource").Position = position;
+            Application.DoEvents();
+        }
+
+        static decimal Num(string s) => decimal.Parse(s, System.Globalization.NumberStyles.Any);
+
+        static Func<Form, bool> Fill(string type, string box, string text, string button) => f =>
+        {
+            if (f.GetType().Name != type) return false;
+            All(f).OfType<TextBox>().First(t => t.Name == box).Text = text;
+            All(f).OfType<Button>().First(b => b.Name == button).PerformClick();
+            return true;
+        };
+
+        T Field<T>(string name) => Get<T>(An, name);
+
+        ProjectDataSet.BoqRow Task(int boqId) => ProBIDMDI.dsProject.Boq.FindByBoqId(boqId);
+
+        decimal[] NormQty(int boqId) => ProBIDMDI.dsProject.Norms.Select("BoqId=" + boqId, "ResId").Select(r => (decimal)r["NormsQty"]).ToArray();
+
+        // The rate a task's norms give, worked out here from the project's resources.
+        decimal Rate(int boqId)
+        {
+            var b = Task(boqId);
+            decimal sum = 0;
+            foreach (ProjectDataSet.NormsRow n in ProBIDMDI.dsProject.Norms.Select("BoqId=" + boqId))
+            {
+                var r = ProBIDMDI.dsProject.Resources.FindByResId(n.ResId);
+                sum += n.NormsQty * (r.ResRate + ProBIDMDI.Fuel * r.ResLPH + r.LeadRate * r.Lead);
+            }
+            return Math.Round(sum * (100 + b.AdminFixed + b.AdminRuning + b.OperatingProfit) / 100 / b.RAQty, 2);
+        }
+
+        // ---- A: project -------------------------------------------------------------------
+
+        [Fact]
+        public void A2_OpenProject_AlsoWithItsPassword()
+        {
+            OpenNew();
+            Assert.True(An.Visible);
+            Assert.Equal("Analyzer", mdi.ActiveMdiChild.Name);
+            Assert.Equal("Analyzer-Road", An.Text);
+            Assert.Equal(new[] { "1", "2", "3", "4" }, Enumerable.Range(1, 4).Select(i => An.tvBOQTree.Nodes.Find(i.ToString(), true)[0].Name));
+
+            string secret = MakeProject("Secret", "pw1");
+            Answer(Fill("Password", "txtPassword", "wrong", "btnOk"), Fill("Password", "txtPassword", "pw1", "btnOk"));
+            Open(secret);
+            Assert.Contains("Invalid Password!", messages);
+            Assert.True(An.Visible);
+            Assert.Equal("Secret", ProBIDMDI.ProjectName);
+        }
+
+        [Fact]
+        public void A5_A6_SaveAndSaveAs_WriteTheProjectFile()
+        {
+            OpenNew();
+            Task(1).Quantity = 1234;
+            An.SaveProject();
+            Pump(() => !Field<System.ComponentModel.BackgroundWorker>("bgwSave").IsBusy);
+            Assert.Equal(1234m, Saved(ProBIDMDI.SavePath).Boq.FindByBoqId(1).Quantity);
+
+            Task(1).Quantity = 4321;
+            string copy = (dir + "Copy.pbd").Replace('/', '\\');
+            Answer(File(copy), Reply(DialogResult.OK));
+            Call(mdi, "SaveAsToolStripMenuItem_Click", mdi, EventArgs.Empty);
+            Assert.EndsWith("Copy" + "\\" + "Copy.pbd", ProBIDMDI.SavePath);
+            Assert.Equal(4321m, Saved(ProBIDMDI.SavePath).Boq.FindByBoqId(1).Quantity);
+            Assert.Equal("Analyzer-Copy", An.Text);
+        }
+
+        [Fact]
+        public void A7_CloseAsksToSave_YesSavesAndCancelKeepsTheProject()
+        {
+            OpenNew();
+            string path = ProBIDMDI.SavePath;
+            Task(2).Quantity = 777;
+            ProBIDMDI.isSaved = false;
+            Answer(Reply(DialogResult.Cancel));
+            Call(mdi, "toolStripMenuItem7_Click", mdi, EventArgs.Empty);
+            Assert.False(An.IsDisposed);
+
+            Answer(Reply(DialogResult.Yes));
+            Call(mdi, "toolStripMenuItem7_Click", mdi, EventArgs.Empty);
+            Assert.True(An.IsDisposed);
+            Assert.Contains("Project saved", messages);
+            Assert.Equal(777m, Saved(path).Boq.FindByBoqId(2).Quantity);
+            Assert.Equal(0, ProBIDMDI.dsProject.Boq.Rows.Count);
+        }
+
+        [Fact]
+        public void A8_Quit_AsksForTheOpenProjectAndEnds()
+        {
+            OpenNew();
+            ProBIDMDI.isSaved = false;
+            ProBIDMDI.IsYesNoCancell = false;
+            Answer(Reply(DialogResult.No));
+            mdi.Close();
+            Application.DoEvents();
+            Assert.True(mdi.IsDisposed);
+            Assert.Contains(messages, m => m.StartsWith("Do you want to save the changes"));
+        }
+
+        [Fact]
+        public void A9_OmsFile_WritesTheProjectAsXml()
+        {
+            OpenNew();
+            Call(mdi, "xMLToolStripMenuItem_Click", mdi, EventArgs.Empty);
+            var oms = new ProjectDataSet();
+            oms.ReadXml(ProBIDMDI.SavePath.Replace(".pbd", "_OMS.pbd"));
+            Assert.Equal(4, oms.Boq.Rows.Count);
+            Assert.Equal(ProBIDMDI.dsProject.Norms.Rows.Count, oms.Norms.Rows.Count);
+        }
+
+        [Fact]
+        public void A10_StartUpPage_ShowsAndHides()
+        {
+            Call(mdi, "startUpToolStripMenuItem_Click", mdi, EventArgs.Empty);
+            bool first = ProBIDMDI.objStartUp.Visible;
+            Call(mdi, "startUpToolStripMenuItem_Click", mdi, EventArgs.Empty);
+            Assert.NotEqual(first, ProBIDMDI.objStartUp.Visible);
+            Assert.Equal(ProBIDMDI.objStartUp.Visible, mdi.startUpToolStripMenuItem.Checked);
+        }
+
+        [Fact]
+        public void A11_ProjectInformation_EditsTheOpenProject()
+        {
+            OpenNew();
+            Answer(Fill("ProjectInformation", "txtProjFullName", "Ring Road Phase 2", "btnNext"));
+            Call(mdi, "tsbProjInfo_Click", mdi, EventArgs.Empty);
+            Assert.Equal("Ring Road Phase 2", ProBIDMDI.dsProject.ProjectInfo[0].PrjName);
+        }
+
+        [Fact]
+        public void A13_ChangeFolder_IsKeptInAppConfig()
+        {
+            string folder = dir + "Bids";
+            Directory.CreateDirectory(folder);
+            ProBIDMDI.strUserFolderPath = folder;
+            Answer(Click("OK"));
+            Call(new ProjectInformation(), "btnBrose_Click", null, EventArgs.Empty);
+            var config = new DataSet();
+            config.ReadXml(dir + "AppConfig.xml");
+            Assert.Equal(folder, config.Tables["Settings"].Rows[0]["Path"]);
+        }
+
+        // ---- B: working in the Analyzer -----------------------------------------------------
+
+        [Fact]
+        public void B1_NavigateTasks_RecomputesRateAmountShareAndContract()
+        {
+            OpenNew();
+            Go(2);
+            decimal total = ProBIDMDI.dsProject.Boq.Cast<ProjectDataSet.BoqRow>().Sum(b => Rate(b.BoqId) * b.Quantity);
+            Assert.Equal(3, An.CurBOQID);
+            Assert.Equal(Rate(3), Num(Field<TextBox>("txtRARate").Text));
+            Assert.Equal(Rate(3) * 3000, Num(Field<TextBox>("txtAmount").Text));
+            Assert.Equal(Math.Round(total), Num(An.txtCA.Text));
+            Assert.Equal(Math.Round(Rate(3) * 3000 * 100 / total, 2), Math.Round(Num(An.txtPercentage.Text), 2));
+            Assert.Equal(NormQty(3).Length, Field<DataGridView>("dgActualNorms").Rows.Count);
+            Assert.Equal(NormQty(3).Length, An.dgvCurTaskResources.Rows.Count);
+        }
+
+        string[] Leaves() => Field<TreeView>("tvBOQTree").Nodes[0].Nodes.Cast<TreeNode>()
+            .SelectMany(n => n.Nodes.Count == 0 ? new[] { n } : n.Nodes.Cast<TreeNode>()).Select(n => n.Text).ToArray();
+
+        [Fact]
+        public void B2_SortTheTree_FourWays()
+        {
+            OpenNew();
+            Call(An, "sortByTaskCodeToolStripMenuItem_Click", An, EventArgs.Empty);
+            Assert.Equal(new[] { "1. Clearing and grubbing", "2. Embankment construction", "4. Embankment construction", "3. Granular sub-base" }, Leaves());
+            Call(An, "sortByActivityToolStripMenuItem_Click", An, EventArgs.Empty);
+            Assert.True(An.sortByActivityToolStripMenuItem.Checked);
+            Assert.Equal("3. Granular sub-base", Leaves().Last());
+            Call(An, "sortByGroupToolStripMenuItem_Click", An, EventArgs.Empty);
+            Assert.Equal(new[] { "1. Clearing and grubbing", "2. Embankment construction", "4. Embankment construction", "3. Granular sub-base" }, Leaves());
+            Call(An, "sortBySlNoToolStripMenuItem_Click", An, EventArgs.Empty);
+            Assert.True(An.sortBySlNoToolStripMenuItem.Checked && !An.sortByGroupToolStripMenuItem.Checked);
+            Assert.Equal(new[] { "Earthwork", "Sub-base and Base", "Earthwork" }, An.tvBOQTree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text.Substring(3)));
+        }
+
+        [Fact]
+        public void B3_TreeHeadings_AddRenameDelete()
+        {
+            OpenNew();
+            var tree = An.tvBOQTree;
+            tree.SelectedNode = tree.Nodes.Find("2", true)[0];
+            Answer(Fill("TextBox_Text", "txtSection", "Borrow areas", "btnOk"));
+            Call(An, "addParentSectionToolStripMenuItem_Click", An, EventArgs.Empty);
+            Assert.Equal("Borrow areas", ProBIDMDI.dsProject.MorthBoq[0].MBoq);
+            Assert.Equal("1. Borrow areas", tree.Nodes.Find("2", true)[0].Parent.Text);
+
+            tree.SelectedNode = tree.Nodes.Find("2", true)[0].Parent;
+            Answer(Fill("TextBox_Text", "txtSection", "Borrow pits", "btnOk"));
+            Call(An, "reNameToolStripMenuItem_Click", An, EventArgs.Empty);
+            Assert.Equal("Borrow pits", ProBIDMDI.dsProject.MorthBoq[0].MBoq);
+
+            tree.SelectedNode = tree.Nodes.Find("2", true)[0].Parent;
+            Call(An, "deleteToolStripMenuItem_Click", An, EventArgs.Empty);
+            Assert.Equal(0, ProBIDMDI.dsProject.MorthBoq.Rows.Count);
+        }
+
+        [Fact]
+        public void B4_EditQuantityAndOverheads_RecomputesTheTask()
+        {
+            OpenNew();
+            Go(1);
+            Field<TextBox>("txtQuantity").Text = "500";
+            Call(An, "txtOperationProfit_Leave", Field<TextBox>("txtQuantity"), EventArgs.Empty);
+            An.txtAdminFixed.Text = "10";
+            Call(An, "txtOperationProfit_Leave", An.txtAdminFixed, EventArgs.Empty);
+            An.txtOperationProfit.Text = "150";
+            Call(An, "txtOperationProfit_Leave", An.txtOperationProfit, EventArgs.Empty);
+            Assert.Equal(500m, Task(2).Quantity);
+            Assert.Equal(10m, Task(2).AdminFixed);
+            Assert.Equal(0m, Task(2).OperatingProfit);
+            Assert.Equal(Rate(2), Num(Field<TextBox>("txtRARate").Text));
+            Assert.Equal(Rate(2) * 500, Num(Field<TextBox>("txtAmount").Text));
+        }
+
+        [Fact]
+        public void B7_LinkCoefficients_CopiesTheNormsOfTheLinkedTask()
+        {
+            OpenNew();
+            Go(3);
+            An.rbLink.Checked = true;
+            An.nddLink.Value = 1;
+            Call(An, "btnCopy_Click", An, EventArgs.Empty);
+            Assert.Equal("TRUE", Task(4).LinkStatus);
+            Assert.Equal(1, Task(4).LinkTo);
+            Assert.Equal(NormQty(1), NormQty(4));
+            Assert.Equal(Task(1).RAQty, Task(4).RAQty);
+        }
+
+        [Fact]
+        public void B8_AutoCopyLink_LinksTasksWithTheSameDescription()
+        {
+            OpenNew();
+            var grid = Field<DataGridView>("dvgGrid");
+            grid.ClearSelection();
+            grid.Rows[1].Selected = true;
+            Answer(Reply(DialogResult.Yes));
+            Call(An, "autoCopyLinkToolStripMenuItem_Click", An, EventArgs.Empty);
+            Assert.Equal("TRUE", Task(4).LinkStatus);
+            Assert.Equal(2, Task(4).LinkTo);
+            Assert.Contains(messages, m => m.Contains("Link to 4"));
+        }
+
+        [Fact]
+        public void B9_SimilarMasterTask_ReplacesTheNorms()
+        {
+            OpenNew();
+            An.ClearNorms(1);
+            An.AddNewNorm(6, 99, "", 1);
+            Call(An, "tsmNormSear_Click", An, EventArgs.Empty);
+            var master = ProBIDMDI.dsMaster.Norms.Select("BoqId=1", "ResId").Select(r => (decimal)r["NormsQty"]).ToArray();
+            Assert.Equal(master, NormQty(1));
+        }
+
+        [Fact]
+        public void B12_ResourcePicture_IsStoredOnTheResource()
+        {
+            OpenNew();
+            string jpg = dir + "dozer.jpg";
+            new System.Drawing.Bitmap(40, 30).Save(jpg, System.Drawing.Imaging.ImageFormat.Jpeg);
+            var norms = An.dgNorms;
+            norms.ClearSelection();
+            norms.Rows[0].Cells[1].Selected = true;
+            int resId = Convert.ToInt32(norms.Rows[0].Cells["ResId"].Value);
+            Answer(File(jpg));
+            Call(An, "pbResource_DoubleClick", An, EventArgs.Empty);
+            byte[] stored = ProBIDMDI.dsProject.Resources.FindByResId(resId).Image;
+            Assert.Equal(30, new System.Drawing.Bitmap(new MemoryStream(stored)).Height);
+        }
+
+        [Fact]
+        public void B13_GridAndFormView_Toggle()
+        {
+            OpenNew();
+            Assert.True(An.isGridView);
+            Call(An, "formViewToolStripMenuItem_Click", An, EventArgs.Empty);
+            Assert.False(An.isGridView);
+            Assert.False(Field<GroupBox>("groupBox2").Visible);
+            Call(mdi, "gridViewToolStripMenuItem_Click", mdi, EventArgs.Empty);
+            Assert.True(Field<GroupBox>("groupBox2").Visible);
+        }
+
+        [Fact]
+        public void B14_ViewMenu_ShowsAndHidesThePanels()
+        {
+            OpenNew();
+            Call(An, "formViewToolStripMenuItem_Click", An, EventArgs.Empty);
+            var panels = new (string item, Func<bool> shown)[]
+            {
+                ("resourceTableToolStripMenuItem_Click", () => !Field<SplitContainer>("splitContainer3").Panel2Collapsed),
+                ("linkToToolStripMenuItem_Click", () => Field<GroupBox>("gbCopyNorms").Visible),
+                ("searchSimilarTaskToolStripMenuItem_Click", () => Field<Button>("btnNormsSearch").Visible),
+                ("evalateFormulaToolStripMenuItem_Click", () => Field<GroupBox>("groupBox1").Visible),
+                ("overHeadsToolStripMenuItem_Click", () => Field<TableLayoutPanel>("tableLayoutPanel6").Visible),
+                ("resourceImageToolStripMenuItem_Click", () => !An.splitContainer5.Panel2Collapsed),
+                ("leftPanToolStripMenuItem_Click", () => !An.splitContainer4.Panel2Collapsed),
+            };
+            foreach (var p in panels)
+            {
+                Assert.True(p.shown(), p.item);
+                Call(mdi, p.item, mdi, EventArgs.Empty);
+                Assert.False(p.shown(), p.item);
+                Call(mdi, p.item, mdi, EventArgs.Empty);
+                Assert.True(p.shown(), p.item);
+            }
+        }
+
+        [Fact]
+        public void B16_RemoveTask_DropsItAndItsNorms()
+        {
+            OpenNew();
+            Go(2);
+            Call(mdi, "reToolStripMenuItem_Click", mdi, EventArgs.Empty);
+            Assert.Null(Task(3));
+            Assert.Empty(NormQty(3));
+            Assert.Equal(3, ProBIDMDI.dsProject.Boq.Rows.Count);
+        }
+
+        [Fact]
+        public void B20_B21_ValuesAndNormsFromAnotherProject()
+        {
+            OpenNew("Other");
+            ProBIDMDI.dsProject.Resources.FindByResId(6).ResRate = 600;
+            ((ProjectDataSet.NormsRow)ProBIDMDI.dsProject.Norms.Select("BoqId=1 and ResId=6")[0]).NormsQty = 12;
+            Call(mdi, "PBFSerialize", ProBIDMDI.SavePath, new ProBIDFile { Data = ProBIDMDI.dsProject });
+            string other = ProBIDMDI.SavePath;
+
+            OpenNew();
+            Answer(File(other), Reply(DialogResult.OK));
+            Call(mdi, "testToolStripMenuItem_Click", mdi, EventArgs.Empty);
+            Assert.Equal(600m, ProBIDMDI.dsProject.Resources.FindByResId(6).ResRate);
+            Answer(File(other));
+            Call(mdi, "autoLinkTasksToolStripMenuItem_Click", mdi, EventArgs.Empty);
+            Assert.Equal(12m, ((ProjectDataSet.NormsRow)ProBIDMDI.dsProject.Norms.Select("BoqId=1 and ResId=6")[0]).NormsQty);
+        }
+
+        [Fact]
+        public void B22_Refresh_ReloadsTheTree()
+        {
+            OpenNew();
+            new Compose().AddTask(ProBIDMDI.dsMaster.Boq.FindByBoqId(5));
+            Call(mdi, "refreshToolStripMenuItem_Click", mdi, EventArgs.Empty);
+            Assert.NotEmpty(An.tvBOQTree.Nodes.Find("5", true));
+        }
+    }
+}
