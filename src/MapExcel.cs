@@ -49,6 +49,7 @@ namespace ProBIDplus
                 cmbQty.SelectedItem = "D";
                 ReadSheet();
                 dgvSheet.DataSource = dtSheet;
+                dgvSheet.Columns[0].Width = 40;
                 nudStart.Maximum = nudEnd.Maximum = Math.Max(1, dtSheet.Rows.Count);
                 nudEnd.Value = nudEnd.Maximum;
                 // A first row whose quantity is not a number is taken for the heading row.

@@ -28,7 +28,9 @@ namespace ProBIDplus
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             this.lblName = new System.Windows.Forms.Label();
+            this.tmrClose = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             // 
             // lblName
@@ -39,6 +41,12 @@ namespace ProBIDplus
             this.lblName.Text = "AEC Budget";
             this.lblName.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblName.Name = "lblName";
+            // 
+            // tmrClose
+            // 
+            this.tmrClose.Enabled = true;
+            this.tmrClose.Interval = 1500;
+            this.tmrClose.Tick += new System.EventHandler(this.tmrClose_Tick);
             // 
             // Welcome
             // 
@@ -61,5 +69,6 @@ namespace ProBIDplus
         #endregion
 
         private System.Windows.Forms.Label lblName;
+        private System.Windows.Forms.Timer tmrClose;
     }
 }

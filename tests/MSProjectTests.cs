@@ -21,6 +21,7 @@ namespace ProBIDplus.Tests
         readonly ProBIDMDI mdi;
         readonly object M = Missing.Value;
         readonly List<Func<Form, bool>> steps = new List<Func<Form, bool>>();
+        readonly HashSet<Form> answered = new HashSet<Form>();
         readonly Timer answer;
 
         public MSProjectTests()
@@ -82,10 +83,12 @@ namespace ProBIDplus.Tests
                 if (top == null) return;
                 if (MsgForm.IsInstanceOfType(top))
                 {
-                    if (top.DialogResult != DialogResult.None) return;
+                    if (top.DialogResult != DialogResult.None || answered.Contains(top)) return;
+                    answered.Add(top);
                     messages.Add((string)MsgForm.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(top));
                     MessageBoxButtons b = (MessageBoxButtons)MsgForm.GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(top);
-                    top.DialogResult = b == MessageBoxButtons.YesNo || b == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
+                    DialogResult r = b == MessageBoxButtons.YesNo || b == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
+                    if (top.InvokeRequired) top.BeginInvoke(new Action(() => top.DialogResult = r)); else top.DialogResult = r;
                 }
                 else if (!busy && steps.Count > 0)
                 {
@@ -211,17 +214,12 @@ namespace ProBIDplus.Tests
         public void CashFlowWritesTheMonthlyCumulativeCostsOfTheSchedule()
         {
             Export();
-            Drive(() => Menu("tsvCashFlow_Click"), () => true, f =>
+            Drive(() => Menu("tsvCashFlow_Click"), () => File.Exists(dir + "CashFlow.xls") && !Application.OpenForms.OfType<CashFlow>().Any(), f =>
             {
                 if (!(f is CashFlow)) return false;
-                ((Button)f.Controls.Find("btnCashFlow", true)[0]).PerformClick();
+                f.BeginInvoke(new Action(((Button)f.Controls.Find("btnCashFlow", true)[0]).PerformClick));
                 return true;
-            }, FileDialog(mpp), f =>
-            {
-                if (!(f is CashFlow) || !File.Exists(dir + "CashFlow.xls")) return false;
-                f.Close();
-                return true;
-            });
+            }, FileDialog(mpp));
             string[] section = File.ReadAllLines(dir + "CashFlow.xls").Select(l => l.Split('\t')).First(l => l[0] == "S1: " + ((ProjectDataSet.BoqRow)ProBIDMDI.dsProject.Boq.Rows[0]).Section);
             double expected = 0;
             foreach (ProjectDataSet.NormsRow n in ProBIDMDI.dsProject.Norms.Rows)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -38,10 +39,15 @@ namespace ProBIDplus.Tests
             ProBIDMDI.dsProject = new ProjectDataSet();
             ProBIDMDI.ProjectName = "";
             ProBIDMDI.strPassword = "";
+            // The main window is shown (MDI children load only in a visible parent) without its
+            // start-up worker: the settings and master above stand in for what it loads.
             mdi = new ProBIDMDI();
+            BackgroundWorker bg = (BackgroundWorker)typeof(ProBIDMDI).GetField("bgDataLoad", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(mdi);
+            bg.DoWork -= (DoWorkEventHandler)Delegate.CreateDelegate(typeof(DoWorkEventHandler), mdi, "bgDataLoad_DoWork");
+            bg.RunWorkerCompleted -= (RunWorkerCompletedEventHandler)Delegate.CreateDelegate(typeof(RunWorkerCompletedEventHandler), mdi, "bgDataLoad_RunWorkerCompleted");
             ProBIDMDI.objCompose = new Compose();
             ProBIDMDI.objAnalyzer = new Analyzer();
-            ProBIDMDI.objAnalyzer.MdiParent = mdi;
+            mdi.Show();
         }
 
         public void Dispose()
@@ -136,8 +142,22 @@ namespace ProBIDplus.Tests
 
             Assert.True(ProBIDMDI.isPrjAnalyzed);
             Assert.Equal("Analyzer-Alpha", ProBIDMDI.objAnalyzer.Text);
-            TreeNode[] tasks = ProBIDMDI.objAnalyzer.tvBOQTree.Nodes[0].Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).ToArray();
-            Assert.Equal(4, tasks.Length);
+            Assert.Equal(4, TaskNodes());
+
+            // Edit > Add/Remove Task goes back to Compose; the Analyzer comes back with the new task.
+            mdi.GetType().GetMethod("addRemoveTaskBoqToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mdi, new object[] { null, EventArgs.Empty });
+            Assert.True(c.Visible);
+            Assert.False(ProBIDMDI.objAnalyzer.Visible);
+            SelectMaster(c, "RD-03");
+            Click(c, "btnAdd");
+            Click(c, "btnAnalyzer");
+            Assert.True(ProBIDMDI.objAnalyzer.Visible);
+            Assert.Equal(5, TaskNodes());
+        }
+
+        static int TaskNodes()
+        {
+            return ProBIDMDI.objAnalyzer.tvBOQTree.Nodes[0].Nodes.Cast<TreeNode>().Sum(n => n.Nodes.Count);
         }
 
         [Fact]
@@ -171,9 +191,10 @@ namespace ProBIDplus.Tests
             g.ClearSelection();
             g.CurrentCell = g.Rows[0].Cells["colPDesc"];
             g.Rows[0].Selected = true;
+            int primeId = prime.BoqId;
             Click(c, "btnRemove");
-            Assert.Null(ProBIDMDI.dsProject.Boq.FindByBoqId(prime.BoqId));
-            Assert.Empty(ProBIDMDI.dsProject.Norms.Select("BoqId=" + prime.BoqId));
+            Assert.Null(ProBIDMDI.dsProject.Boq.FindByBoqId(primeId));
+            Assert.Empty(Norms(primeId));
             Assert.Equal("Tasks in project: 2", C<Label>(c, "lblCount").Text);
         }
 
@@ -201,7 +222,7 @@ namespace ProBIDplus.Tests
         {
             ProjectInformation info = new ProjectInformation();
             Drive(() => info.ShowDialog(),
-                On<ProjectInformation>(p => { C<TextBox>(p, "txtNameofProject").Text = "Locked"; Click(p, "btnSec"); }),
+                On<ProjectInformation>(p => { C<TextBox>(p, "txtNameofProject").Text = "Locked"; p.BeginInvoke(new Action(() => Click(p, "btnSec"))); }),
                 Secure("abc", "abd"), Secure("abc", "abc"),
                 On<ProjectInformation>(p => Click(p, "btnNext")));
             Assert.Equal(new[] { "The passwords do not match!" }, messages);

@@ -236,8 +236,8 @@ namespace ProBIDplus.Tests
                 OpenProject();
                 ToolStripMenuItem mi = Get<ToolStripMenuItem>(mdi, item);
                 mi.Checked = false;
-                Call(mdi, handler, mdi, EventArgs.Empty);
-                Assert.True(mi.Checked, exe + " was not started from " + ProBIDMDI.strApplicationPath);
+                List<string> msg = WithDialogs(() => Call(mdi, handler, mdi, EventArgs.Empty));
+                Assert.True(mi.Checked, exe + " was not started from " + ProBIDMDI.strApplicationPath + " " + string.Join(" ", msg));
                 Pump(500);
                 int me = System.Diagnostics.Process.GetCurrentProcess().Id;
                 bool found = false;

@@ -9,7 +9,6 @@ using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;
-using System.Threading;
 using System.Windows.Forms;
 
 namespace Microsoft.Office.Interop.Excel
@@ -56,16 +55,15 @@ namespace Microsoft.Office.Interop.Excel
             books.Close();
         }
 
-        // Shows the active sheet in a grid on a thread of its own, as a separate program would.
+        // Shows the active sheet in a grid, on the program's window thread when a worker asks for it.
         internal void ShowWindow()
         {
             Worksheet ws = ActiveSheet as Worksheet;
             string title = active == null ? "Book" : active.Name + (ws == null ? "" : " - " + ws.Name);
             string[,] cells = ws == null ? new string[0, 0] : ws.Snapshot();
-            if (window == null)
+            OnWindowThread(() =>
             {
-                ManualResetEvent made = new ManualResetEvent(false);
-                Thread t = new Thread(() =>
+                if (window == null)
                 {
                     window = new Form();
                     window.Size = new System.Drawing.Size(800, 500);
@@ -74,18 +72,21 @@ namespace Microsoft.Office.Interop.Excel
                     grid.ReadOnly = true;
                     grid.AllowUserToAddRows = false;
                     window.Controls.Add(grid);
-                    window.HandleCreated += (s, e) => made.Set();
                     window.FormClosed += (s, e) => { window = null; visible = false; };
-                    System.Windows.Forms.Application.Run(window);
-                });
-                t.IsBackground = true;
-                t.SetApartmentState(ApartmentState.STA);
-                t.Start();
-                made.WaitOne(10000);
-            }
-            Form w = window;
-            if (w != null)
-                w.BeginInvoke((MethodInvoker)(() => Fill(w, title, cells)));
+                    window.Show();
+                }
+                Fill(window, title, cells);
+            });
+        }
+
+        private static void OnWindowThread(MethodInvoker action)
+        {
+            FormCollection open = System.Windows.Forms.Application.OpenForms;
+            Form main = open.Count > 0 ? open[0] : null;
+            if (main != null && main.InvokeRequired)
+                main.Invoke(action);
+            else
+                action();
         }
 
         private void Fill(Form w, string title, string[,] cells)
@@ -109,7 +110,7 @@ namespace Microsoft.Office.Interop.Excel
         {
             Form w = window;
             if (w != null)
-                w.BeginInvoke((MethodInvoker)(() => w.Close()));
+                OnWindowThread(() => w.Close());
         }
     }
 
