@@ -320,7 +320,7 @@ namespace ProBIDplus
                 MethodTOPNPercent = Convert.ToDecimal(dsAppConfig.Tables[0].Rows[0]["NPercentage"]);
 
 
-                strUserFolderPath = dsAppConfig.Tables[0].Rows[0]["Path"].ToString();
+                strUserFolderPath = Path.Combine(strApplicationPath, dsAppConfig.Tables[0].Rows[0]["Path"].ToString());
 
                 MethodologyHeader = dsAppConfig.Tables[0].Rows[0]["MethodName"].ToString();
                 AdminFixed = Convert.ToDecimal(dsAppConfig.Tables[0].Rows[0]["AdminFixed"]);

@@ -740,8 +740,8 @@ namespace ProBIDplus
             {
                 if (!flgProgress)
                 {
-                    // The generation flag is taken before the resource dialog opens. If the dialog
-                    // is cancelled, it stays cleared here.
+                    // The generation flag is taken before the resource dialog opens and given back
+                    // when the dialog is cancelled.
                     if (flgRp_gen)
                     {
                         flgRp_gen = false;
@@ -773,6 +773,11 @@ namespace ProBIDplus
                             {
                                 iMsgBox("Dongle Missing or Invalid Dongle");
                             }
+                        }
+                        else
+                        {
+                            flgRp_gen = true;
+                            strNameRp_gen = "";
                         }
                     }
                     else

@@ -77,7 +77,7 @@ namespace ProBIDplus
 
                         }
                     }
-                    NormsQueryBindingSource.DataSource = p;
+                    NormsQueryBindingSource.DataSource = p.NormsQuery;
                 }
                 else
                 {

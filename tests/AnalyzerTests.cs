@@ -4,7 +4,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -12,8 +11,8 @@ using Xunit;
 namespace ProBIDplus.Tests
 {
     /// <summary>
-    /// The Analyzer's jobs (issue 3), run on one UI thread against the main window and a project
-    /// made from the master library; modal dialogs are answered by a timer.
+    /// The Analyzer's jobs (issue 3) on the main window and a project made from the master library,
+    /// in a copy of the program's folder; modal dialogs and message boxes are answered by a timer.
     /// </summary>
     public class AnalyzerTests : IDisposable
     {

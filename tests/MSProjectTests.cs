@@ -69,6 +69,7 @@ namespace ProBIDplus.Tests
             answer.Stop();
             ProBIDMDI.strApplicationPath = oldPath;
             ProBIDMDI.flgProgress = false;
+            ProBIDMDI.isSaved = true;
             foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToArray()) f.Dispose();
         }
 
@@ -221,7 +222,8 @@ namespace ProBIDplus.Tests
                 return true;
             }, FileDialog(mpp));
             string[] section = File.ReadAllLines(dir + "CashFlow.xls").Select(l => l.Split('\t')).First(l => l[0] == "S1: " + ((ProjectDataSet.BoqRow)ProBIDMDI.dsProject.Boq.Rows[0]).Section);
-            double expected = 0;
+            // The export puts Operating Profit (a fixed cost) under the last section, here the only one.
+            double expected = ProBIDMDI.amtOperationProfit;
             foreach (ProjectDataSet.NormsRow n in ProBIDMDI.dsProject.Norms.Rows)
             {
                 ProjectDataSet.ResourcesRow r = n.ResourcesRow;

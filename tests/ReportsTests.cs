@@ -65,7 +65,9 @@ namespace ProBIDplus.Tests
             ProBIDMDI.strApplicationPath = oldPath;
             ProBIDMDI.flgProgress = false;
             ProBIDMDI.flgRp_gen = true;
-            foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToArray()) f.Dispose();
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != mdi && f.MdiParent == null && !(f is Welcome)).ToArray()) f.Dispose();
+            foreach (Form f in mdi.MdiChildren) { f.WindowState = FormWindowState.Normal; f.Dispose(); }
+            mdi.Dispose();
         }
 
         static object Field(object o, string name)

@@ -59,8 +59,6 @@ namespace ProBIDplus.Tests
             foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
         }
 
-        static void OnUi(Action step) { step(); }
-
         static void Pump(int ms)
         {
             DateTime end = DateTime.Now.AddMilliseconds(ms);
@@ -210,51 +208,46 @@ namespace ProBIDplus.Tests
         [Fact]
         public void F2_LeadCalculator_GivesLeadChargePerUnitAndTotal()
         {
-            OnUi(() =>
-            {
-                OpenProject();
-                Call(mdi, "leadCalculatorToolStripMenuItem_Click", mdi, EventArgs.Empty);
-                Form lc = Application.OpenForms.Cast<Form>().Last(f => f is LeadCalculator);
-                Find(lc, "txtLead").Text = "12";
-                Find(lc, "txtLeadRate").Text = "3.5";
-                Find(lc, "txtQuantity").Text = "10";
-                ButtonText(lc, "Calculate").PerformClick();
-                Assert.Equal("42.00", Find(lc, "txtCharge").Text);
-                Assert.Equal("420.00", Find(lc, "txtTotal").Text);
+            OpenProject();
+            Call(mdi, "leadCalculatorToolStripMenuItem_Click", mdi, EventArgs.Empty);
+            Form lc = Application.OpenForms.Cast<Form>().Last(f => f is LeadCalculator);
+            Find(lc, "txtLead").Text = "12";
+            Find(lc, "txtLeadRate").Text = "3.5";
+            Find(lc, "txtQuantity").Text = "10";
+            ButtonText(lc, "Calculate").PerformClick();
+            Assert.Equal("42.00", Find(lc, "txtCharge").Text);
+            Assert.Equal("420.00", Find(lc, "txtTotal").Text);
 
-                Find(lc, "txtLeadRate").Text = "";
-                List<string> msg = WithDialogs(() => ButtonText(lc, "Calculate").PerformClick(), Answer("OK"));
-                Assert.Equal("Enter All Fields .....", msg[0]);
-                lc.Close();
-            });
+            Find(lc, "txtLeadRate").Text = "";
+            List<string> msg = WithDialogs(() => ButtonText(lc, "Calculate").PerformClick(), Answer("OK"));
+            Assert.Equal("Enter All Fields .....", msg[0]);
+            lc.Close();
         }
 
         void StartsToolBesideProgram(string handler, string item, string exe)
         {
-            OnUi(() =>
+            OpenProject();
+            ToolStripMenuItem mi = Get<ToolStripMenuItem>(mdi, item);
+            mi.Checked = false;
+            List<string> msg = WithDialogs(() => Call(mdi, handler, mdi, EventArgs.Empty));
+            Assert.True(mi.Checked, exe + " was not started from " + ProBIDMDI.strApplicationPath + " " + string.Join(" ", msg));
+            Pump(500);
+            int me = System.Diagnostics.Process.GetCurrentProcess().Id;
+            bool found = false;
+            foreach (string d in Directory.GetDirectories("/proc"))
             {
-                OpenProject();
-                ToolStripMenuItem mi = Get<ToolStripMenuItem>(mdi, item);
-                mi.Checked = false;
-                List<string> msg = WithDialogs(() => Call(mdi, handler, mdi, EventArgs.Empty));
-                Assert.True(mi.Checked, exe + " was not started from " + ProBIDMDI.strApplicationPath + " " + string.Join(" ", msg));
-                Pump(500);
-                int me = System.Diagnostics.Process.GetCurrentProcess().Id;
-                bool found = false;
-                foreach (string d in Directory.GetDirectories("/proc"))
+                try
                 {
-                    try
-                    {
-                        if (!File.ReadAllText(d + "/cmdline").Contains(exe))
-                            continue;
-                        found = true;
-                        System.Diagnostics.Process.GetProcessById(int.Parse(Path.GetFileName(d))).Kill();
-                    }
-                    catch (Exception) { }
+                    // Only the program's own child process is ended.
+                    if (!File.ReadAllText(d + "/cmdline").Contains(exe) || File.ReadAllText(d + "/stat").Split(' ')[3] != me.ToString())
+                        continue;
+                    found = true;
+                    System.Diagnostics.Process.GetProcessById(int.Parse(Path.GetFileName(d))).Kill();
                 }
-                Assert.True(found);
-                mi.Checked = false;
-            });
+                catch (Exception) { }
+            }
+            Assert.True(found);
+            mi.Checked = false;
         }
 
         [Fact]
@@ -272,190 +265,160 @@ namespace ProBIDplus.Tests
         [Fact]
         public void F7_OutputCalculator_KeepsOutputPerHourInTheResource()
         {
-            OnUi(() =>
-            {
-                Analyzer a = OpenProject(withCat: "machinery");
-                int id = Convert.ToInt32(SelectResource(a, "machinery").Cells[0].Value);
-                // 2 per cycle, 3-minute cycles, 75 % efficiency: 2 x 20 x 0.75 = 30 per hour.
-                List<string> msg = WithDialogs(() => Call(mdi, "outputCalculatorToolStripMenuItem_Click", mdi, EventArgs.Empty),
-                    Fill("OK", "txt0", "2", "txt1", "3", "txt2", "75"), Answer("OK"));
-                Assert.Equal("30.00", ProBIDMDI.dsProject.Resources.FindByResId(id).ResOutPut);
-                Assert.Contains("30.00 per hour", msg.Last());
-            });
+            Analyzer a = OpenProject(withCat: "machinery");
+            int id = Convert.ToInt32(SelectResource(a, "machinery").Cells[0].Value);
+            // 2 per cycle, 3-minute cycles, 75 % efficiency: 2 x 20 x 0.75 = 30 per hour.
+            List<string> msg = WithDialogs(() => Call(mdi, "outputCalculatorToolStripMenuItem_Click", mdi, EventArgs.Empty),
+                Fill("OK", "txt0", "2", "txt1", "3", "txt2", "75"), Answer("OK"));
+            Assert.Equal("30.00", ProBIDMDI.dsProject.Resources.FindByResId(id).ResOutPut);
+            Assert.Contains("30.00 per hour", msg.Last());
         }
 
         [Fact]
         public void F7_OutputCalculator_RefusesNonNumericField()
         {
-            OnUi(() =>
+            Analyzer a = OpenProject(withCat: "machinery");
+            int id = Convert.ToInt32(SelectResource(a, "machinery").Cells[0].Value);
+            string before = ProBIDMDI.dsProject.Resources.FindByResId(id).ResOutPut;
+            List<string> msg = WithDialogs(() => a.OutputCalculator(), f =>
             {
-                Analyzer a = OpenProject(withCat: "machinery");
-                int id = Convert.ToInt32(SelectResource(a, "machinery").Cells[0].Value);
-                string before = ProBIDMDI.dsProject.Resources.FindByResId(id).ResOutPut;
-                List<string> msg = WithDialogs(() => a.OutputCalculator(), f =>
-                {
-                    Find(f, "txt0").Text = "two";
-                    ButtonText(f, "OK").PerformClick();
-                    ButtonText(f, "Cancel").PerformClick();
-                }, Answer("OK"));
-                Assert.Equal("Invalid Data", msg[1]);
-                Assert.Equal(before, ProBIDMDI.dsProject.Resources.FindByResId(id).ResOutPut);
-            });
+                Find(f, "txt0").Text = "two";
+                ButtonText(f, "OK").PerformClick();
+                ButtonText(f, "Cancel").PerformClick();
+            }, Answer("OK"));
+            Assert.Equal("Invalid Data", msg[1]);
+            Assert.Equal(before, ProBIDMDI.dsProject.Resources.FindByResId(id).ResOutPut);
         }
 
         [Fact]
         public void F8_CarriageCalculator_GivesTripsOutputAndCostPerUnit()
         {
-            OnUi(() =>
-            {
-                Analyzer a = OpenProject(withCat: "machinery");
-                int id = Convert.ToInt32(SelectResource(a, "machinery").Cells[0].Value);
-                ProjectDataSet.ResourcesRow r = ProBIDMDI.dsProject.Resources.FindByResId(id);
-                // 10 per trip, 5 km at 25 km/h, 12 minutes loading: 60 / (12 + 24) trips = 16.67 per hour.
-                List<string> msg = WithDialogs(() => Call(mdi, "carriageCalculatorToolStripMenuItem_Click", mdi, EventArgs.Empty),
-                    Fill("OK", "txt0", "10", "txt1", "5", "txt2", "25", "txt3", "12"), Answer("OK"));
-                Assert.Equal("16.67", r.ResOutPut);
-                decimal perUnit = (r.ResRate + r.ResLPH * ProBIDMDI.Fuel) / (60m / 36m * 10m);
-                Assert.Contains("Carriage cost per unit : " + perUnit.ToString("N2"), msg.Last());
-            });
+            Analyzer a = OpenProject(withCat: "machinery");
+            int id = Convert.ToInt32(SelectResource(a, "machinery").Cells[0].Value);
+            ProjectDataSet.ResourcesRow r = ProBIDMDI.dsProject.Resources.FindByResId(id);
+            // 10 per trip, 5 km at 25 km/h, 12 minutes loading: 60 / (12 + 24) trips = 16.67 per hour.
+            List<string> msg = WithDialogs(() => Call(mdi, "carriageCalculatorToolStripMenuItem_Click", mdi, EventArgs.Empty),
+                Fill("OK", "txt0", "10", "txt1", "5", "txt2", "25", "txt3", "12"), Answer("OK"));
+            Assert.Equal("16.67", r.ResOutPut);
+            decimal perUnit = (r.ResRate + r.ResLPH * ProBIDMDI.Fuel) / (60m / 36m * 10m);
+            Assert.Contains("Carriage cost per unit : " + perUnit.ToString("N2"), msg.Last());
         }
 
         [Fact]
         public void F9_RentCalculator_GivesOwnershipCostOfTheMachine()
         {
-            OnUi(() =>
-            {
-                Analyzer a = OpenProject(withCat: "machinery");
-                int id = Convert.ToInt32(SelectResource(a, "machinery").Cells[0].Value);
-                // 100000 at 10 % over 5 years, maintenance 50 %, 10 % interest for 2 years: 2000 + 1000 + 4200.
-                List<string> msg = WithDialogs(() => Call(mdi, "rentCalculatorToolStripMenuItem_Click", mdi, EventArgs.Empty),
-                    Fill("OK", "txt0", "100000", "txt1", "10", "txt2", "5", "txt3", "50", "txt4", "10", "txt5", "2"), Answer("OK"));
-                Assert.Equal(100000m, ProBIDMDI.dsProject.Resources.FindByResId(id).ResBasicCost);
-                Assert.Contains(" : 7,200.00", msg.Last());
-            });
+            Analyzer a = OpenProject(withCat: "machinery");
+            int id = Convert.ToInt32(SelectResource(a, "machinery").Cells[0].Value);
+            // 100000 at 10 % over 5 years, maintenance 50 %, 10 % interest for 2 years: 2000 + 1000 + 4200.
+            List<string> msg = WithDialogs(() => Call(mdi, "rentCalculatorToolStripMenuItem_Click", mdi, EventArgs.Empty),
+                Fill("OK", "txt0", "100000", "txt1", "10", "txt2", "5", "txt3", "50", "txt4", "10", "txt5", "2"), Answer("OK"));
+            Assert.Equal(100000m, ProBIDMDI.dsProject.Resources.FindByResId(id).ResBasicCost);
+            Assert.Contains(" : 7,200.00", msg.Last());
         }
 
         [Fact]
         public void B5_ResourcePicker_SetsTheNormsResource()
         {
-            OnUi(() =>
+            Analyzer a = OpenProject();
+            int chosen = ProBIDMDI.dsMaster.Resources.Cast<MasterDataSet.ResourcesRow>()
+                .First(r => ProBIDMDI.dsProject.Resources.FindByResId(r.ResId) == null).ResId;
+            a.dgNorms.ClearSelection();
+            a.dgNorms.Rows[0].Cells[2].Selected = true;
+            WithDialogs(() => Call(a, "resourcesToolStripMenuItem_Click", a, EventArgs.Empty), f =>
             {
-                Analyzer a = OpenProject();
-                int chosen = ProBIDMDI.dsMaster.Resources.Cast<MasterDataSet.ResourcesRow>()
-                    .First(r => ProBIDMDI.dsProject.Resources.FindByResId(r.ResId) == null).ResId;
-                a.dgNorms.ClearSelection();
-                a.dgNorms.Rows[0].Cells[2].Selected = true;
-                WithDialogs(() => Call(a, "resourcesToolStripMenuItem_Click", a, EventArgs.Empty), f =>
-                {
-                    DataGridView g = (DataGridView)Find(f, "dgvResources");
-                    g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells[0].Value) == chosen).Cells[1];
-                    ButtonText(f, "OK").PerformClick();
-                });
-                Assert.Equal(chosen, Convert.ToInt32(a.dgNorms.Rows[0].Cells[1].Value));
+                DataGridView g = (DataGridView)Find(f, "dgvResources");
+                g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells[0].Value) == chosen).Cells[1];
+                ButtonText(f, "OK").PerformClick();
             });
+            Assert.Equal(chosen, Convert.ToInt32(a.dgNorms.Rows[0].Cells[1].Value));
         }
 
         [Fact]
         public void B6_MaterialRate_SetsRateLeadAndSiteRate()
         {
-            OnUi(() =>
-            {
-                Analyzer a = OpenProject(withCat: "material");
-                int id = Convert.ToInt32(SelectResource(a, "material").Cells[0].Value);
-                WithDialogs(() => Call(a, "materialRateToolStripMenuItem_Click", a, EventArgs.Empty),
-                    Fill("OK", "txtBasicCost", "200", "txtOther", "20", "txtLead", "10", "txtLeadRate", "3"));
-                ProjectDataSet.ResourcesRow r = ProBIDMDI.dsProject.Resources.FindByResId(id);
-                Assert.Equal(220m, r.ResRate);
-                Assert.Equal(10m, r.Lead);
-                DataGridViewRow row = a.dgvCurTaskResources.Rows.Cast<DataGridViewRow>().First(x => Convert.ToInt32(x.Cells[0].Value) == id);
-                Assert.Equal(250m, Convert.ToDecimal(row.Cells["ColCalcRate"].Value));
-            });
+            Analyzer a = OpenProject(withCat: "material");
+            int id = Convert.ToInt32(SelectResource(a, "material").Cells[0].Value);
+            WithDialogs(() => Call(a, "materialRateToolStripMenuItem_Click", a, EventArgs.Empty),
+                Fill("OK", "txtBasicCost", "200", "txtOther", "20", "txtLead", "10", "txtLeadRate", "3"));
+            ProjectDataSet.ResourcesRow r = ProBIDMDI.dsProject.Resources.FindByResId(id);
+            Assert.Equal(220m, r.ResRate);
+            Assert.Equal(10m, r.Lead);
+            DataGridViewRow row = a.dgvCurTaskResources.Rows.Cast<DataGridViewRow>().First(x => Convert.ToInt32(x.Cells[0].Value) == id);
+            Assert.Equal(250m, Convert.ToDecimal(row.Cells["ColCalcRate"].Value));
         }
 
         [Fact]
         public void B6_MarketRate_ChosenForAMaterialDropsItsLead()
         {
-            OnUi(() =>
+            Analyzer a = OpenProject(withCat: "material");
+            int id = Convert.ToInt32(SelectResource(a, "material").Cells[0].Value);
+            ProjectDataSet.ResourcesRow r = ProBIDMDI.dsProject.Resources.FindByResId(id);
+            r.Lead = 10;
+            r.LeadRate = 3;
+            WithDialogs(() => Call(a, "marketRateAndCalcRateToolStripMenuItem_Click", a, EventArgs.Empty), f =>
             {
-                Analyzer a = OpenProject(withCat: "material");
-                int id = Convert.ToInt32(SelectResource(a, "material").Cells[0].Value);
-                ProjectDataSet.ResourcesRow r = ProBIDMDI.dsProject.Resources.FindByResId(id);
-                r.Lead = 10;
-                r.LeadRate = 3;
-                WithDialogs(() => Call(a, "marketRateAndCalcRateToolStripMenuItem_Click", a, EventArgs.Empty), f =>
-                {
-                    DataGridView g = (DataGridView)Find(f, "dgvRates");
-                    DataGridViewRow row = g.Rows.Cast<DataGridViewRow>().First(x => Convert.ToInt32(x.Cells[0].Value) == id);
-                    Assert.Equal(r.ResRate + 30, Convert.ToDecimal(row.Cells["colCalcRate"].Value));
-                    row.Cells["colMarketRate"].Value = "260";
-                    row.Cells["colUse"].Value = "Market Rate";
-                    ButtonText(f, "OK").PerformClick();
-                });
-                Assert.Equal(260m, r.ResRate);
-                Assert.Equal(0m, r.Lead);
+                DataGridView g = (DataGridView)Find(f, "dgvRates");
+                DataGridViewRow row = g.Rows.Cast<DataGridViewRow>().First(x => Convert.ToInt32(x.Cells[0].Value) == id);
+                Assert.Equal(r.ResRate + 30, Convert.ToDecimal(row.Cells["colCalcRate"].Value));
+                row.Cells["colMarketRate"].Value = "260";
+                row.Cells["colUse"].Value = "Market Rate";
+                ButtonText(f, "OK").PerformClick();
             });
+            Assert.Equal(260m, r.ResRate);
+            Assert.Equal(0m, r.Lead);
         }
 
         [Fact]
         public void B10_SearchSimilarTask_SetsTheNormsOfTheCurrentTask()
         {
-            OnUi(() =>
+            Analyzer a = OpenProject();
+            ProjectDataSet.BoqRow cur = ProBIDMDI.dsProject.Boq.FindByBoqId(Convert.ToInt32(((DataRowView)Get<BindingSource>(a, "boqDataTableBindingSource").Current)["BoqId"]));
+            foreach (DataRow n in cur.GetChildRows("Boq_Norms").Skip(1))
+                n.Delete();
+            ProBIDMDI.dsProject.Norms.AcceptChanges();
+            WithDialogs(() => a.SearchNorms(), f =>
             {
-                Analyzer a = OpenProject();
-                ProjectDataSet.BoqRow cur = ProBIDMDI.dsProject.Boq.FindByBoqId(Convert.ToInt32(((DataRowView)Get<BindingSource>(a, "boqDataTableBindingSource").Current)["BoqId"]));
-                foreach (DataRow n in cur.GetChildRows("Boq_Norms").Skip(1))
-                    n.Delete();
-                ProBIDMDI.dsProject.Norms.AcceptChanges();
-                WithDialogs(() => a.SearchNorms(), f =>
-                {
-                    DataGridView tasks = (DataGridView)Find(f, "dgvTasks");
-                    DataGridViewRow row = tasks.Rows.Cast<DataGridViewRow>().First(r => r.Cells[2].Value.ToString() == cur.PriceDescription);
-                    tasks.CurrentCell = row.Cells[2];
-                    ButtonText(f, "Set Assignments to Current Task").PerformClick();
-                    System.ComponentModel.BackgroundWorker bg = Get<System.ComponentModel.BackgroundWorker>(f, "bgGen");
-                    while (bg.IsBusy) Pump(100);
-                    f.Close();
-                }, Answer("OK"));
-                int masterNorms = ProBIDMDI.dsMaster.Norms.Select("BoqId=" + cur.BoqId).Length;
-                Assert.Equal(masterNorms, cur.GetChildRows("Boq_Norms").Length);
-            });
+                DataGridView tasks = (DataGridView)Find(f, "dgvTasks");
+                DataGridViewRow row = tasks.Rows.Cast<DataGridViewRow>().First(r => r.Cells[2].Value.ToString() == cur.PriceDescription);
+                tasks.CurrentCell = row.Cells[2];
+                ButtonText(f, "Set Assignments to Current Task").PerformClick();
+                System.ComponentModel.BackgroundWorker bg = Get<System.ComponentModel.BackgroundWorker>(f, "bgGen");
+                while (bg.IsBusy) Pump(100);
+                f.Close();
+            }, Answer("OK"));
+            int masterNorms = ProBIDMDI.dsMaster.Norms.Select("BoqId=" + cur.BoqId).Length;
+            Assert.Equal(masterNorms, cur.GetChildRows("Boq_Norms").Length);
         }
 
         [Fact]
         public void B11_EvaluateFormula_ButtonSetsNormsFromAnotherTask()
         {
-            OnUi(() =>
-            {
-                Analyzer a = OpenProject(2);
-                ProjectDataSet.BoqRow first = ProBIDMDI.dsProject.Boq.Cast<ProjectDataSet.BoqRow>().First(b => b.MySrNo == 1);
-                Get<TextBox>(a, "txtFormula").Text = "[1]*2";
-                Button btn = Get<Button>(a, "btnFormula");
-                WithDialogs(() => typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(btn, new object[] { EventArgs.Empty }), Answer("Yes"));
-                ProjectDataSet.BoqRow second = ProBIDMDI.dsProject.Boq.Cast<ProjectDataSet.BoqRow>().First(b => b.MySrNo == 2);
-                foreach (ProjectDataSet.NormsRow n in first.GetChildRows("Boq_Norms"))
-                    Assert.Equal(n.NormsQty * 2 / first.RAQty, ProBIDMDI.dsProject.Norms.FindByBoqIdResId(second.BoqId, n.ResId).NormsQty);
-                Assert.Equal(first.GetChildRows("Boq_Norms").Length, second.GetChildRows("Boq_Norms").Length);
-            });
+            Analyzer a = OpenProject(2);
+            ProjectDataSet.BoqRow first = ProBIDMDI.dsProject.Boq.Cast<ProjectDataSet.BoqRow>().First(b => b.MySrNo == 1);
+            Get<TextBox>(a, "txtFormula").Text = "[1]*2";
+            Button btn = Get<Button>(a, "btnFormula");
+            WithDialogs(() => typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(btn, new object[] { EventArgs.Empty }), Answer("Yes"));
+            ProjectDataSet.BoqRow second = ProBIDMDI.dsProject.Boq.Cast<ProjectDataSet.BoqRow>().First(b => b.MySrNo == 2);
+            foreach (ProjectDataSet.NormsRow n in first.GetChildRows("Boq_Norms"))
+                Assert.Equal(n.NormsQty * 2 / first.RAQty, ProBIDMDI.dsProject.Norms.FindByBoqIdResId(second.BoqId, n.ResId).NormsQty);
+            Assert.Equal(first.GetChildRows("Boq_Norms").Length, second.GetChildRows("Boq_Norms").Length);
         }
 
         [Fact]
         public void B23_Options_KeepsFuelAndConstantOverheads()
         {
-            OnUi(() =>
+            Analyzer a = OpenProject();
+            WithDialogs(() => Call(mdi, "optionsToolStripMenuItem1_Click", mdi, EventArgs.Empty), f =>
             {
-                Analyzer a = OpenProject();
-                WithDialogs(() => Call(mdi, "optionsToolStripMenuItem1_Click", mdi, EventArgs.Empty), f =>
-                {
-                    Assert.Equal(ProBIDMDI.Fuel, Convert.ToDecimal(Find(f, "txtFuel").Text));
-                    ((CheckBox)Find(f, "chkAdminFixed")).Checked = true;
-                    Fill("OK", "txtFuel", "95", "txtAdminFixed", "6")(f);
-                });
-                Assert.Equal(95m, ProBIDMDI.Fuel);
-                Assert.Equal(95m, Convert.ToDecimal(ProBIDMDI.dsProject.ProjectInfo.Rows[0]["FuelValue"]));
-                Assert.All(ProBIDMDI.dsProject.Boq.Cast<ProjectDataSet.BoqRow>(), b => Assert.Equal(6m, b.AdminFixed));
-                Assert.False(a.txtAdminFixed.Enabled);
-                Assert.Equal(6m, ProBIDMDI.AdminFixed);
+                Assert.Equal(ProBIDMDI.Fuel, Convert.ToDecimal(Find(f, "txtFuel").Text));
+                ((CheckBox)Find(f, "chkAdminFixed")).Checked = true;
+                Fill("OK", "txtFuel", "95", "txtAdminFixed", "6")(f);
             });
+            Assert.Equal(95m, ProBIDMDI.Fuel);
+            Assert.Equal(95m, Convert.ToDecimal(ProBIDMDI.dsProject.ProjectInfo.Rows[0]["FuelValue"]));
+            Assert.All(ProBIDMDI.dsProject.Boq.Cast<ProjectDataSet.BoqRow>(), b => Assert.Equal(6m, b.AdminFixed));
+            Assert.False(a.txtAdminFixed.Enabled);
+            Assert.Equal(6m, ProBIDMDI.AdminFixed);
         }
     }
 }
