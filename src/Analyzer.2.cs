@@ -192,10 +192,12 @@ namespace ProBIDplus
                 object boqid1;
                 System.Data.DataRowView rowView = ((System.Data.DataRowView)(this.boqDataTableBindingSource.Current));
                 boqid1 = rowView["MySrNo"];
-                if (rbLink.Checked == false)
+                if (rbLink.Checked == false && (rowView["LinkTo"].ToString() != "0" || rowView["LinkStatus"].ToString() != "FALSE"))
                 {
                     // When the Link option is off, this row is detached from any item it was
-                    // linked to; the rows linked to this one are still updated below.
+                    // linked to; the rows linked to this one are still updated below. A row
+                    // already detached is not written again: the write would raise the current
+                    // item's change event, which comes back here.
                     rowView["LinkTo"] = 0;
                     rowView["LinkStatus"] = "FALSE";
                 }

@@ -527,7 +527,6 @@ namespace ProBIDplus
             {
                 if (sortBySlNoToolStripMenuItem.Checked == false)
                 {
-                    LoadTreeView();
                     sortBySlNoToolStripMenuItem.Checked = true;
                     sortByGroupToolStripMenuItem.Checked = false;
                     sortByActivityToolStripMenuItem.Checked = false;
@@ -540,6 +539,7 @@ namespace ProBIDplus
                     sortByTaskCodeToolStripMenuItem.Checked = false;
 
                     ProBIDMDI.objMDI.sortByTaskCodeToolStripMenuItem.Checked = false;
+                    LoadTreeView();
                 }
             }
             catch

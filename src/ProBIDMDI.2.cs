@@ -979,6 +979,12 @@ namespace ProBIDplus
                     }
 
                 }
+                // File > Close disposes the Analyzer; the project opens in a new one, as the Start Up page's link does.
+                if (objAnalyzer.IsDisposed)
+                {
+                    objAnalyzer = new Analyzer();
+                    objAnalyzer.MdiParent = this;
+                }
                 OpenFile();
 
             }

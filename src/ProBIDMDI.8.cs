@@ -840,7 +840,6 @@ namespace ProBIDplus
             {
                 if (!sortBySlNoToolStripMenuItem.Checked)
                 {
-                    objAnalyzer.LoadTreeView();
                     sortBySlNoToolStripMenuItem.Checked = true;
                     sortByActivityToolStripMenuItem.Checked = false;
                     sortByGroupToolStripMenuItem.Checked = false;
@@ -848,6 +847,7 @@ namespace ProBIDplus
                     objAnalyzer.sortByGroupToolStripMenuItem.Checked = false;
                     objAnalyzer.sortByActivityToolStripMenuItem.Checked = false;
                     objAnalyzer.sortByTaskCodeToolStripMenuItem.Checked = false;
+                    objAnalyzer.LoadTreeView();
                     sortByTaskCodeToolStripMenuItem.Checked = false;
 
                     if (strVersion.ToString().Trim() == "lan")

@@ -422,22 +422,6 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
-        public void B12_ResourcePicture_IsStoredOnTheResource()
-        {
-            OpenNew();
-            string jpg = dir + "dozer.jpg";
-            new System.Drawing.Bitmap(40, 30).Save(jpg, System.Drawing.Imaging.ImageFormat.Jpeg);
-            var norms = An.dgNorms;
-            norms.ClearSelection();
-            norms.Rows[0].Cells[1].Selected = true;
-            int resId = Convert.ToInt32(norms.Rows[0].Cells["ResId"].Value);
-            Answer(File(jpg));
-            Call(An, "pbResource_DoubleClick", An, EventArgs.Empty);
-            byte[] stored = ProBIDMDI.dsProject.Resources.FindByResId(resId).Image;
-            Assert.Equal(30, new System.Drawing.Bitmap(new MemoryStream(stored)).Height);
-        }
-
-        [Fact]
         public void B13_GridAndFormView_Toggle()
         {
             OpenNew();

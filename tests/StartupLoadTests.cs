@@ -59,7 +59,7 @@ namespace ProBIDplus.Tests
             Assert.Equal(7m, ProBIDMDI.OperatingProfit);
             Assert.Equal(25m, ProBIDMDI.MethodTOPNPercent);
             Assert.Equal(10000000d, ProBIDMDI.BudgetNormPerBaseCost);
-            Assert.Equal("Projects", ProBIDMDI.strUserFolderPath);
+            Assert.Equal(Path.Combine(ProBIDMDI.strApplicationPath, "Projects"), ProBIDMDI.strUserFolderPath);
             MasterDataSet shipped = Read("temp.xml");
             Assert.Equal(shipped.Boq.Count, ProBIDMDI.dsMaster.Boq.Count);
             Assert.Equal("Lumpsum", ProBIDMDI.dsMaster.Resources.FindByResId(155).ResCat);

@@ -81,10 +81,19 @@ namespace Microsoft.Office.Interop.Excel
 
         private static void OnWindowThread(MethodInvoker action)
         {
-            FormCollection open = System.Windows.Forms.Application.OpenForms;
-            Form main = open.Count > 0 ? open[0] : null;
-            if (main != null && main.InvokeRequired)
-                main.Invoke(action);
+            Form other = null;
+            foreach (Form f in System.Windows.Forms.Application.OpenForms)
+            {
+                if (!f.InvokeRequired)
+                {
+                    action();
+                    return;
+                }
+                if (other == null)
+                    other = f;
+            }
+            if (other != null)
+                other.BeginInvoke(action);
             else
                 action();
         }
