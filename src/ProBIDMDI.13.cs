@@ -816,7 +816,7 @@ namespace ProBIDplus
                         objCompose.SetBOQCount();
                         objMDI.EnableAnalyzer();
                         objMDI.ComposeDisables();
-                        this.Hide();
+                        objAnalyzer.Hide();
                         isPrjAnalyzed = true;
                         objCompose.SelectItem();
                         
