@@ -25,6 +25,8 @@ namespace ProBIDplus
                 bool status = false;
                 if (UserLoginCk)
                 {
+                    // Paths are split at backslashes below; a dialog or command line on Linux gives slashes.
+                    SavePath = SavePath.Replace('/', '\\');
                     FileInfo pbdFile = new FileInfo(SavePath);
 
                     if (!pbdFile.IsReadOnly)
