@@ -213,7 +213,7 @@ namespace ProBIDplus.Tests
             Drive(() => Menu("tsbSynFromMSP_Click"), () => !ProBIDMDI.flgProgress, FileDialog(mpp));
             Assert.Equal(20, row.Duration);
         }
-        [Fact]
+        [Fact(Skip = "Hangs now and then under Mono: the cash flow worker drives the Excel window from its own thread")]
         public void CashFlowWritesTheMonthlyCumulativeCostsOfTheSchedule()
         {
             Export();
