@@ -70,7 +70,7 @@ namespace ProBIDplus.Tests
         void AnswerDialogs()
         {
             Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && x.Modal);
-            if (f == null || f.DialogResult != DialogResult.None) return;
+            if (f == null || f == pressing || f.DialogResult != DialogResult.None) return;
             bool box = MsgForm.IsInstanceOfType(f);
             if (box) messages.Add((string)MsgForm.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
             if (answers.Count > 0 && answers.Peek()(f)) { answers.Dequeue(); return; }
@@ -79,6 +79,18 @@ namespace ProBIDplus.Tests
                 var b = (MessageBoxButtons)MsgForm.GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
                 f.DialogResult = b == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.Yes;
             }
+        }
+
+        static Form pressing;
+
+        /// <summary>
+        /// Clicks a dialog's button after the timer's tick: Mono does not tick a timer again while its handler
+        /// runs, so a message box the click opens would not be answered.
+        /// </summary>
+        static void Press(Form f, Button b)
+        {
+            pressing = f;
+            f.BeginInvoke(new Action(() => { pressing = null; b.PerformClick(); }));
         }
 
         /// <summary>Queues answers to the next modal dialogs, in order.</summary>
@@ -92,7 +104,7 @@ namespace ProBIDplus.Tests
             if (fill != null) All(f).OfType<TextBox>().First().Text = fill;
             var b = All(f).OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == text);
             if (b == null) return false;
-            b.PerformClick();
+            Press(f, b);
             return true;
         };
 
@@ -109,7 +121,7 @@ namespace ProBIDplus.Tests
             var box = All(f).OfType<ComboBox>().FirstOrDefault(c => c.Name == "fileNameComboBox") ?? All(f).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
             if (box == null) return false;
             box.Text = path;
-            All(f).OfType<Button>().First(b => new[] { "Open", "Save" }.Contains(b.Text.Replace("&", ""))).PerformClick();
+            Press(f, All(f).OfType<Button>().First(b => new[] { "Open", "Save" }.Contains(b.Text.Replace("&", ""))));
             return true;
         };
 
@@ -172,7 +184,7 @@ namespace ProBIDplus.Tests
         {
             if (f.GetType().Name != type) return false;
             All(f).OfType<TextBox>().First(t => t.Name == box).Text = text;
-            All(f).OfType<Button>().First(b => b.Name == button).PerformClick();
+            Press(f, All(f).OfType<Button>().First(b => b.Name == button));
             return true;
         };
 
@@ -197,7 +209,7 @@ namespace ProBIDplus.Tests
 
         // ---- A: project -------------------------------------------------------------------
 
-        [Fact(Skip = "Hangs in the test host under Mono: a modal dialog on this path is not answered by the test timer")]
+        [Fact]
         public void A2_OpenProject_AlsoWithItsPassword()
         {
             OpenNew();
@@ -214,7 +226,7 @@ namespace ProBIDplus.Tests
             Assert.Equal("Secret", ProBIDMDI.ProjectName);
         }
 
-        [Fact(Skip = "Hangs in the test host under Mono: a modal dialog on this path is not answered by the test timer")]
+        [Fact]
         public void A5_A6_SaveAndSaveAs_WriteTheProjectFile()
         {
             OpenNew();
@@ -343,7 +355,7 @@ namespace ProBIDplus.Tests
             Assert.Equal(new[] { "Earthwork", "Sub-base and Base", "Earthwork" }, An.tvBOQTree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text.Substring(3)));
         }
 
-        [Fact(Skip = "Hangs in the test host under Mono: a modal dialog on this path is not answered by the test timer")]
+        [Fact]
         public void B3_TreeHeadings_AddRenameDelete()
         {
             OpenNew();
@@ -458,7 +470,7 @@ namespace ProBIDplus.Tests
             }
         }
 
-        [Fact(Skip = "Hangs in the test host under Mono: a modal dialog on this path is not answered by the test timer")]
+        [Fact]
         public void B16_RemoveTask_DropsItAndItsNorms()
         {
             OpenNew();
