@@ -591,9 +591,9 @@ namespace ProBIDplus
                 try
                 {
                     dseq = ProBIDMDI.dsRpNorms;
-                    DataView machines = ProBIDMDI.dsProject.Resources.DefaultView;
-                    // The RowFilter is applied to the shared default view of Resources. It is
-                    // cleared after the loop. If the loop throws, the catch skips that reset.
+                    // A view of its own: this runs on the worker's thread, and the shared default view
+                    // of Resources feeds the Analyzer's resource grid.
+                    DataView machines = new DataView(ProBIDMDI.dsProject.Resources);
                     machines.RowFilter = "ResCat='Machinery'";
                     rs = ProBIDMDI.dsProject.Resources.Select("ResCat='Machinery'");
                     foreach (DataRow r in rs)

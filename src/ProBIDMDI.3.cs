@@ -351,6 +351,7 @@ namespace ProBIDplus
                             {
                                 if (openFileDialog1.ShowDialog() == DialogResult.OK)
                                 {
+                                    openFileDialog1.FileName = openFileDialog1.FileName.Replace('/', '\\'); // the path is taken apart at backslashes below
                                     string formName = openFileDialog1.FileName.Substring(openFileDialog1.FileName.LastIndexOf('\\') + 1, openFileDialog1.FileName.LastIndexOf('.') - openFileDialog1.FileName.LastIndexOf('\\') - 1);
                                     string Path = openFileDialog1.FileName;
                                     SavePath = Path;

@@ -130,7 +130,7 @@ System.Reflection.Missing.Value, System.Reflection.Missing.Value, false);
 
                 worker.ReportProgress(4);
                 ProjectDataSet.ResourcesDataTable tblRes = dsProject.Resources;
-                DataView dvRes = tblRes.DefaultView;
+                DataView dvRes = new DataView(tblRes); // not the DefaultView the Analyzer's grid shows: this runs on the worker
                 dvRes.Sort = "ResItem Asc";
                 System.Collections.Hashtable myRes = new System.Collections.Hashtable();
                 MSProject.Resource objRes = null;
@@ -306,7 +306,7 @@ System.Reflection.Missing.Value, System.Reflection.Missing.Value, false);
                 // Get MilestoneVecter in order to create the WBS numbers for Sections
 
                 int k1 = 1;
-                DataView dv = dsProject.Boq.DefaultView;
+                DataView dv = new DataView(dsProject.Boq);
                 dv.Sort = "MySrNo";
 
                 foreach (System.Data.DataRowView drBoqForSV in dv)

@@ -437,13 +437,17 @@ namespace ProBIDplus
                         ProjectDataSet.BoqRow row = dsProject.Boq.FindByBoqId(Convert.ToInt32(objTask.Number11));
                         if (row != null)
                         {
+                            // The rows feed the Analyzer's grid, so they are written on the window's thread.
                             // Interop Duration is in minutes, and 480 minutes is one 8-hour day.
                             // For example, 2400 / 480 = 5 days. Convert.ToInt32 rounds halves to
                             // even.
-                            row.Duration = Convert.ToInt32(Convert.ToDouble(objTask.Duration) / 480);
-                            row.StartDate = Convert.ToDateTime(objTask.Start);
-                            row.FinishDate = Convert.ToDateTime(objTask.Finish);
-                            row.Predecessors = objTask.Predecessors;
+                            Invoke((MethodInvoker)delegate
+                            {
+                                row.Duration = Convert.ToInt32(Convert.ToDouble(objTask.Duration) / 480);
+                                row.StartDate = Convert.ToDateTime(objTask.Start);
+                                row.FinishDate = Convert.ToDateTime(objTask.Finish);
+                                row.Predecessors = objTask.Predecessors;
+                            });
                         }
 
                         // The assignment values are read into locals and discarded; nothing from
@@ -460,7 +464,7 @@ namespace ProBIDplus
 
                 // Only the Boq table is accepted here. The ResPeak changes made below stay pending
                 // in the Resources table.
-                dsProject.Boq.AcceptChanges();
+                Invoke((MethodInvoker)delegate { dsProject.Boq.AcceptChanges(); });
                 worker.ReportProgress(60);
                 try
                 {
@@ -483,7 +487,7 @@ namespace ProBIDplus
                             if (RUrw.Length > 0)
                             {
                                 ProjectDataSet.ResourcesRow resrow = (ProjectDataSet.ResourcesRow)RUrw[0];
-                                resrow.ResPeak = Convert.ToDecimal(Convert.ToDouble(RUU[1]));
+                                Invoke((MethodInvoker)delegate { resrow.ResPeak = Convert.ToDecimal(Convert.ToDouble(RUU[1])); });
                             }
                         }
                         catch { }
@@ -492,21 +496,24 @@ namespace ProBIDplus
                 catch { }
                 // Shown even if reading peak units failed, because that failure is swallowed just
                 // above.
-                iMsgBox("Your project has been synchronised from MS Project");
-                objAnalyzer.RefreshControls();
-                objAnalyzer.CurrentTasksResourcesLoad();
-                objMDI.DisableAnalyzer();
-                try
+                Invoke((MethodInvoker)delegate
                 {
-                    // Reselects the tree node at the Analyzer's saved position after the refresh.
-                    // Find returns an empty array when the node is gone, and the catch absorbs the
-                    // index error.
-                    objAnalyzer.tvBOQTree.SelectedNode = objAnalyzer.tvBOQTree.Nodes.Find(objA.curPosition.ToString(), true)[0];
-                }
-                catch
-                {
-                    GC.Collect();
-                }
+                    iMsgBox("Your project has been synchronised from MS Project");
+                    objAnalyzer.RefreshControls();
+                    objAnalyzer.CurrentTasksResourcesLoad();
+                    objMDI.DisableAnalyzer();
+                    try
+                    {
+                        // Reselects the tree node at the Analyzer's saved position after the refresh.
+                        // Find returns an empty array when the node is gone, and the catch absorbs the
+                        // index error.
+                        objAnalyzer.tvBOQTree.SelectedNode = objAnalyzer.tvBOQTree.Nodes.Find(objA.curPosition.ToString(), true)[0];
+                    }
+                    catch
+                    {
+                        GC.Collect();
+                    }
+                });
 
                 worker.ReportProgress(100);
             }

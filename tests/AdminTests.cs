@@ -25,6 +25,7 @@ namespace ProBIDplus.Tests
 
         public AdminTests()
         {
+            MonoPaintErrors.PassOver();
             string bin = Path.GetDirectoryName(new Uri(typeof(ProBIDMDI).Assembly.CodeBase).LocalPath);
             dir = Path.Combine(Path.GetTempPath(), "admin" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(dir);
@@ -270,7 +271,7 @@ namespace ProBIDplus.Tests
             Assert.Equal(m.GetNormsRows().Length, added.GetNormsRows().Length);
         }
 
-        [Fact(Skip = "Fails now and then under Mono: the backup dialog is not always answered in the test host")]
+        [Fact]
         public void BackupThenRestoreBringsTheMasterBack()
         {
             ProBIDMDI mdi = new ProBIDMDI();

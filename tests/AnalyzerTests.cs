@@ -25,6 +25,7 @@ namespace ProBIDplus.Tests
 
         public AnalyzerTests()
         {
+            MonoPaintErrors.PassOver();
             string bin = AppDomain.CurrentDomain.BaseDirectory;
             dir = Path.Combine(Path.GetTempPath(), "analyzer" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(dir);
@@ -236,7 +237,7 @@ namespace ProBIDplus.Tests
             Assert.Equal(1234m, Saved(ProBIDMDI.SavePath).Boq.FindByBoqId(1).Quantity);
 
             Task(1).Quantity = 4321;
-            string copy = (dir + "Copy.pbd").Replace('/', '\\');
+            string copy = dir + "Copy.pbd"; // as a user types it into the dialog here
             Answer(File(copy), Reply(DialogResult.OK));
             Call(mdi, "SaveAsToolStripMenuItem_Click", mdi, EventArgs.Empty);
             Assert.EndsWith("Copy" + "\\" + "Copy.pbd", ProBIDMDI.SavePath);

@@ -1,4 +1,31 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Windows.Forms;
 using Xunit;
 
 // The program keeps its project and master in static fields, so the tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ProBIDplus.Tests
+{
+    /// <summary>
+    /// Mono's window system now and then throws from its own painting code (GDI+ regions, grid borders);
+    /// unhandled, that opens a modal error window no test answers. Those are written out and passed over;
+    /// an exception that comes through the program's own code is thrown on, so the test fails.
+    /// </summary>
+    static class MonoPaintErrors
+    {
+        static bool installed;
+
+        public static void PassOver()
+        {
+            if (installed) return;
+            installed = true;
+            Application.ThreadException += (s, e) =>
+            {
+                if ((e.Exception.StackTrace ?? "").Contains("ProBIDplus.")) ExceptionDispatchInfo.Capture(e.Exception).Throw();
+                Console.Error.WriteLine("passed over: " + e.Exception);
+            };
+        }
+    }
+}

@@ -26,6 +26,7 @@ namespace ProBIDplus.Tests
 
         public MSProjectTests()
         {
+            MonoPaintErrors.PassOver();
             string bin = Path.GetDirectoryName(new Uri(typeof(ProBIDMDI).Assembly.CodeBase).LocalPath);
             dir = Path.Combine(Path.GetTempPath(), "msp" + Guid.NewGuid().ToString("N")) + "/";
             Directory.CreateDirectory(dir);
@@ -164,7 +165,7 @@ namespace ProBIDplus.Tests
             Assert.Contains(app.ActiveProject.Resources.Cast<MSProject.Resource>(), r => r.Name == "Fuel");
         }
 
-        [Fact(Skip = "Hangs under Mono: the synchronise worker changes the Analyzer from its own thread")]
+        [Fact]
         public void SynchroniseFromMSProjectBringsBackAChangedDuration()
         {
             Export();
@@ -177,7 +178,7 @@ namespace ProBIDplus.Tests
             Assert.Equal(34, (row.FinishDate.Date - row.StartDate.Date).TotalDays);
         }
 
-        [Fact(Skip = "Hangs now and then under Mono: the synchronise worker changes the Analyzer from its own thread")]
+        [Fact]
         public void SynchroniseToMSProjectWritesTheProjectsNewQuantity()
         {
             Export();
@@ -187,7 +188,7 @@ namespace ProBIDplus.Tests
             Assert.Equal((double)row.Quantity, TaskOf(OpenMpp(), row).Number1);
         }
 
-        [Fact(Skip = "Hangs under Mono: the synchronise worker changes the Analyzer from its own thread")]
+        [Fact]
         public void SplitTasksMakesASummaryOfPartsThatStillSynchronises()
         {
             Export();
@@ -213,7 +214,7 @@ namespace ProBIDplus.Tests
             Drive(() => Menu("tsbSynFromMSP_Click"), () => !ProBIDMDI.flgProgress, FileDialog(mpp));
             Assert.Equal(20, row.Duration);
         }
-        [Fact(Skip = "Hangs now and then under Mono: the cash flow worker drives the Excel window from its own thread")]
+        [Fact]
         public void CashFlowWritesTheMonthlyCumulativeCostsOfTheSchedule()
         {
             Export();

@@ -25,6 +25,7 @@ namespace ProBIDplus.Tests
 
         public NewProjectTests()
         {
+            MonoPaintErrors.PassOver();
             dir = Path.Combine(Path.GetTempPath(), "newprj" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(dir);
             foreach (string f in new[] { "AppConfig.xml", "temp.xml", "Log.txt" })

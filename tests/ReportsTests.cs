@@ -21,6 +21,7 @@ namespace ProBIDplus.Tests
 
         public ReportsTests()
         {
+            MonoPaintErrors.PassOver();
             string bin = Path.GetDirectoryName(new Uri(typeof(ProBIDMDI).Assembly.CodeBase).LocalPath);
             dir = Path.Combine(Path.GetTempPath(), "rpt" + Guid.NewGuid().ToString("N")) + "/";
             Directory.CreateDirectory(dir);
@@ -28,6 +29,7 @@ namespace ProBIDplus.Tests
                 File.Copy(Path.Combine(bin, f), dir + f);
             oldPath = ProBIDMDI.strApplicationPath;
             ProBIDMDI.strApplicationPath = dir;
+            ProBIDMDI.dsMaster = new MasterDataSet(); // as at the program's start: the master is read into it from temp.xml
             ProBIDMDI.objCompose = new Compose();
             ProBIDMDI.objStartUp = new StartUp();
             mdi = new ProBIDMDI();
@@ -229,7 +231,7 @@ namespace ProBIDplus.Tests
             Assert.Equal(19, m.TaskDuration);
         }
 
-        [Fact(Skip = "Passes alone; after SecondReportWhileOneIsGeneratingGetsTheWaitMessage in the same test host the budget comes out empty (not found yet)")]
+        [Fact]
         public void C11_C13_BudgetReportsShowTheBudgetHeadsScaledToTheContract()
         {
             foreach (MasterDataSet.BudgetDataRow m in ProBIDMDI.dsMaster.BudgetData.Rows)
@@ -245,7 +247,7 @@ namespace ProBIDplus.Tests
                 tabs.Select(p => p.Text));
         }
 
-        [Fact(Skip = "Hangs under Mono: the mobilization worker reads the schedule and opens its viewer from its own thread")]
+        [Fact]
         public void C6_MachineryMobilizationReadsTheExportedScheduleIntoItsViewer()
         {
             string mpp = dir + "Road.mpp";

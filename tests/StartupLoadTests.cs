@@ -17,6 +17,7 @@ namespace ProBIDplus.Tests
 
         public StartupLoadTests()
         {
+            MonoPaintErrors.PassOver();
             string bin = AppDomain.CurrentDomain.BaseDirectory;
             dir = Path.Combine(Path.GetTempPath(), "start" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(dir);

@@ -22,6 +22,7 @@ namespace ProBIDplus.Tests
 
         public ToolsTests()
         {
+            MonoPaintErrors.PassOver();
             string bin = Path.GetDirectoryName(new Uri(typeof(ProBIDMDI).Assembly.CodeBase).LocalPath);
             dir = Path.Combine(Path.GetTempPath(), "tools" + Guid.NewGuid().ToString("N")) + "/";
             Directory.CreateDirectory(dir);
