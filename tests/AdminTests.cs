@@ -65,7 +65,7 @@ namespace ProBIDplus.Tests
             Timer t = new Timer { Interval = 100 };
             t.Tick += (s, e) =>
             {
-                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !f.InvokeRequired);
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !f.InvokeRequired && !(f is Welcome));
                 if (top == null) return;
                 if (DateTime.Now > giveUp)
                     top.Close();

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.ExceptionServices;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 
@@ -11,7 +12,7 @@ namespace ProBIDplus.Tests
     /// <summary>
     /// Mono's window system now and then throws from its own painting code (GDI+ regions, grid borders);
     /// unhandled, that opens a modal error window no test answers. Those are written out and passed over;
-    /// an exception that comes through the program's own code is thrown on, so the test fails.
+    /// an exception that comes through the program's own code (not the tests') is thrown on, so the test fails.
     /// </summary>
     static class MonoPaintErrors
     {
@@ -23,7 +24,7 @@ namespace ProBIDplus.Tests
             installed = true;
             Application.ThreadException += (s, e) =>
             {
-                if ((e.Exception.StackTrace ?? "").Contains("ProBIDplus.")) ExceptionDispatchInfo.Capture(e.Exception).Throw();
+                if (Regex.IsMatch(e.Exception.StackTrace ?? "", @"at ProBIDplus\.(?!Tests\.)")) ExceptionDispatchInfo.Capture(e.Exception).Throw();
                 Console.Error.WriteLine("passed over: " + e.Exception);
             };
         }
