@@ -248,6 +248,37 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
+        public void B24_IndirectBudgetRecomputesAnEditedHeadAndItsRowsAddUpToTheTotal()
+        {
+            foreach (MasterDataSet.BudgetDataRow m in ProBIDMDI.dsMaster.BudgetData.Rows)
+                ProBIDMDI.dsProject.BudgetData.Rows.Add(m.ItemArray);
+            DataGridView grid = null;
+            string total = null;
+            double sum = 0;
+            Drive(() => Menu("tsbBudget_Click"), () => grid != null, f =>
+            {
+                if (!(f is Budget)) return false;
+                grid = (DataGridView)f.Controls.Find("dgvBudget", true)[0];
+                sum = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Sum(r => Convert.ToDouble(r.Cells[7].Value));
+                total = f.Controls.Find("lblTotal", true)[0].Text;
+                DataGridViewRow row = grid.Rows[0];
+                row.Cells[3].Value = 10.0;
+                typeof(Budget).GetMethod("dgvBudget_CellEndEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { grid, new DataGridViewCellEventArgs(3, 0) });
+                f.Close();
+                return true;
+            });
+
+            DataGridViewRow edited = grid.Rows[0];
+            ProjectDataSet.BudgetDataRow data = ProBIDMDI.dsProject.BudgetData.Select("Id='" + edited.Cells["ID"].Value + "'").Cast<ProjectDataSet.BudgetDataRow>().Single();
+            Assert.Equal(10m, data.Per10Mil);
+            double qty = Math.Round(10 * ProBIDMDI.ContractAmount / ProBIDMDI.BudgetNormPerBaseCost);
+            double months = data.Head.ToLower() == "admin running" ? ProBIDMDI.Duration : 1;
+            Assert.Equal(qty * (double)data.RatePerCost * (double)data.Depreciation * months, Convert.ToDouble(edited.Cells[7].Value), 6);
+            Assert.True(sum > 0);
+            Assert.StartsWith("Budget Total Amount in INR (" + sum.ToString("#,#") + ")", total);
+        }
+
+        [Fact]
         public void C6_MachineryMobilizationReadsTheExportedScheduleIntoItsViewer()
         {
             string mpp = dir + "Road.mpp";

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Runtime.Serialization.Formatters.Binary;
@@ -46,6 +47,29 @@ namespace ProBIDplus.Tests
             MasterDataSet m = new MasterDataSet();
             m.ReadXml(dir + file);
             return m;
+        }
+
+        [Fact]
+        public void A4_AProjectNamedOnTheCommandLineOpensInTheAnalyzer()
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            foreach (string f in Directory.GetFiles(bin))
+                if (!File.Exists(dir + Path.GetFileName(f))) File.Copy(f, dir + Path.GetFileName(f));
+            Process program = Process.Start(new ProcessStartInfo("mono", "\"" + dir + "ProBIDplus.exe\" \"" + Path.Combine(bin, "Samples", "Bridge", "River Bridge.pbd") + "\"") { UseShellExecute = false });
+            try
+            {
+                // The main window's title names the open Analyzer; xdotool finds it on the test's display.
+                bool open = false;
+                for (DateTime end = DateTime.Now.AddSeconds(60); !open && DateTime.Now < end; System.Threading.Thread.Sleep(500))
+                    using (Process find = Process.Start(new ProcessStartInfo("xdotool", "search --name \"Analyzer-River Bridge\"") { UseShellExecute = false, RedirectStandardOutput = true }))
+                    {
+                        find.StandardOutput.ReadToEnd();
+                        find.WaitForExit();
+                        open = find.ExitCode == 0;
+                    }
+                Assert.True(open, "no window shows Analyzer-River Bridge");
+            }
+            finally { program.Kill(); program.WaitForExit(); }
         }
 
         [Fact]
