@@ -100,6 +100,7 @@ namespace ProBIDplus
             dOpenFile.Filter = "ProBID Project Data Files (*.pbd)|*.pbd";
             if (dOpenFile.ShowDialog(this) == DialogResult.OK)
             {
+                dOpenFile.FileName = dOpenFile.FileName.Replace('/', '\\'); // a dialog on Linux gives slashes
                 txtPath.Text = dOpenFile.FileName;
                 ProBIDMDI.strUserFolderPath = dOpenFile.FileName.Substring(0, dOpenFile.FileName.LastIndexOf("\\") + 1);
             }

@@ -253,6 +253,7 @@ namespace ProBIDplus
                         ProBIDMDI.iMsgBox("MS Project could not loaded!");
                         return;
                     }
+                    ofdMSP.FileName = ofdMSP.FileName.Replace('/', '\\'); // a dialog on Linux gives slashes
                     // The file name without folder or extension is compared with the current
                     // project name. A mismatch only asks for confirmation.
                     string projectNameRead = ofdMSP.FileName.Substring(ofdMSP.FileName.LastIndexOf('\\') + 1, ofdMSP.FileName.LastIndexOf('.') - ofdMSP.FileName.LastIndexOf('\\') - 1);

@@ -123,6 +123,7 @@ namespace ProBIDplus
                 f.Filter = "ProBID Project Data Files (*.pbd)|*.pbd";
                 if (f.ShowDialog(this) == DialogResult.OK)
                 {
+                    f.FileName = f.FileName.Replace('/', '\\'); // a dialog on Linux gives slashes
                     txtPath.Text = f.FileName;
                     ProBIDMDI.strUserFolderPath = f.FileName.Substring(0, f.FileName.LastIndexOf("\\") + 1);
                 }

@@ -790,6 +790,7 @@ namespace ProBIDplus
 
                     if (OFD.ShowDialog(this) == DialogResult.OK)
                     {
+                        OFD.FileName = OFD.FileName.Replace('/', '\\'); // a dialog on Linux gives slashes
                         SavePath = OFD.FileName;
 
                         FileInfo fi = new FileInfo(SavePath);

@@ -1050,6 +1050,7 @@ namespace ProBIDplus
                                         // This takes the file name without its extension and
                                         // compares it with ProjectName. A mismatch asks the user
                                         // before going on.
+                                        dlg.FileName = dlg.FileName.Replace('/', '\\'); // a dialog on Linux gives slashes
                                         string sPrjName = dlg.FileName.Substring(dlg.FileName.LastIndexOf('\\') + 1, dlg.FileName.LastIndexOf('.') - dlg.FileName.LastIndexOf('\\') - 1);
                                         if (sPrjName != ProjectName)
                                         {

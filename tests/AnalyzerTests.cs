@@ -213,7 +213,10 @@ namespace ProBIDplus.Tests
         [Fact]
         public void A2_OpenProject_AlsoWithItsPassword()
         {
-            OpenNew();
+            string road = MakeProject("Road").Replace('\\', '/'); // as a user types it into the dialog here
+            Answer(File(road));
+            Call(ProBIDMDI.objStartUp, "lnkBtnOpen_LinkClicked", null, null);
+            Assert.Equal(Path.GetDirectoryName(road).Replace('/', '\\') + "\\", ProBIDMDI.strUserFolderPath);
             Assert.True(An.Visible);
             Assert.Equal("Analyzer", mdi.ActiveMdiChild.Name);
             Assert.Equal("Analyzer-Road", An.Text);

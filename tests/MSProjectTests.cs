@@ -174,6 +174,7 @@ namespace ProBIDplus.Tests
             TaskOf(app, row).Duration = "35d";
             app.FileClose(MSProject.PjSaveType.pjSave, M);
             Drive(() => Menu("tsbSynFromMSP_Click"), () => !ProBIDMDI.flgProgress, FileDialog(mpp));
+            Assert.DoesNotContain(messages, m => m.StartsWith("The MSP file did not match"));
             Assert.Equal(35, row.Duration);
             Assert.Equal(34, (row.FinishDate.Date - row.StartDate.Date).TotalDays);
         }
@@ -224,6 +225,7 @@ namespace ProBIDplus.Tests
                 f.BeginInvoke(new Action(((Button)f.Controls.Find("btnCashFlow", true)[0]).PerformClick));
                 return true;
             }, FileDialog(mpp));
+            Assert.DoesNotContain(messages, m => m.StartsWith("The MSP file did not match"));
             string[] section = File.ReadAllLines(dir + "CashFlow.xls").Select(l => l.Split('\t')).First(l => l[0] == "S1: " + ((ProjectDataSet.BoqRow)ProBIDMDI.dsProject.Boq.Rows[0]).Section);
             // The export puts Operating Profit (a fixed cost) under the last section, here the only one.
             double expected = ProBIDMDI.amtOperationProfit;
