@@ -97,7 +97,7 @@ namespace ProBIDplus.Tests
                 else if (!busy && steps.Count > 0)
                 {
                     busy = true;
-                    top.BeginInvoke(new Action(() => { if (steps[0](top)) steps.RemoveAt(0); busy = false; }));
+                    top.BeginInvoke(new Action(() => { try { if (steps[0](top)) steps.RemoveAt(0); } finally { busy = false; } }));
                 }
             };
             t.Start();

@@ -80,7 +80,7 @@ namespace ProBIDplus.Tests
                 else if (!busy && next < steps.Length)
                 {
                     busy = true;
-                    top.BeginInvoke(new Action(() => { if (steps[next](top)) next++; busy = false; }));
+                    top.BeginInvoke(new Action(() => { try { if (steps[next](top)) next++; } finally { busy = false; } }));
                 }
             };
             t.Start();
