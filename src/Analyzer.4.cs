@@ -391,8 +391,12 @@ namespace ProBIDplus
                     #region For BOQ dataGird and NormsDataGrid
                     // Narrows the shared default view of the Norms table to the current item's
                     // rows; any other binding that uses Norms.DefaultView sees the same filter.
+                    // The grid is bound again afterwards: under Mono a bound grid moves its current
+                    // cell before it lays out the filtered rows, and lands on its new row.
+                    dgNorms.DataSource = null;
                     dataView.RowFilter = "BoqId=" + curView["BoqId"].ToString();
                     normsBindingSource.DataSource = dataView;
+                    dgNorms.DataSource = normsBindingSource;
                     if (dataView.Count > 0)
                     {
                         try
@@ -410,7 +414,9 @@ namespace ProBIDplus
                     dgvCurTaskResources.Rows.Clear();
                     #region Norms copy to all linked activities
                     // Runs before the link drop-down and the totals are refreshed, so that linked
-                    // items already carry copied coefficients when they are recalculated.
+                    // items already carry copied coefficients when they are recalculated; it reads
+                    // the Link To box, which shows this item's own link state first.
+                    rbLink.Checked = curView["LinkStatus"].ToString() == "TRUE";
                     NormsApplytoAllLinkedItems();
                     #endregion
 

@@ -2241,6 +2241,7 @@ namespace ProBIDplus
             // normsBindingSource
             // 
             this.normsBindingSource.DataSourceChanged += new System.EventHandler(this.normsBindingSource_DataSourceChanged);
+            this.normsBindingSource.ListChanged += new System.ComponentModel.ListChangedEventHandler(this.normsBindingSource_ListChanged);
             // 
             // bgAnalyzerLoad
             // 

@@ -58,6 +58,15 @@ namespace ProBIDplus
             }
         }
 
+        // Under Mono a grid whose list goes from no rows to one moves its current cell onto its
+        // new row before it adds the row, starts a new item there that nobody asked for, and from
+        // then on lags its list: while the current task's coefficients are all removed to be
+        // added again, the grid has no new row.
+        private void normsBindingSource_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
+        {
+            dgNorms.AllowUserToAddRows = normsBindingSource.Count > 0 || e.ListChangedType != System.ComponentModel.ListChangedType.ItemDeleted;
+        }
+
         /// <summary>
         /// Writes the resource values edited in this project into the master library's resources.
         /// </summary>

@@ -403,6 +403,7 @@ namespace ProBIDplus.Tests
         {
             OpenNew();
             Go(3);
+            An.curPosition = 4; // as a click on the tree's node 4 sets it
             An.rbLink.Checked = true;
             An.nddLink.Value = 1;
             Call(An, "btnCopy_Click", An, EventArgs.Empty);
@@ -410,6 +411,20 @@ namespace ProBIDplus.Tests
             Assert.Equal(1, Task(4).LinkTo);
             Assert.Equal(NormQty(1), NormQty(4));
             Assert.Equal(Task(1).RAQty, Task(4).RAQty);
+            Assert.Equal(NormQty(4).Length, An.dgNorms.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+            Assert.Equal(Rate(4), Num(Field<TextBox>("txtRARate").Text));
+
+            // The link survives opening the linked task from an unlinked one; the source's overheads reach it
+            // when the source is opened again.
+            Go(0);
+            An.txtAdminFixed.Text = "7";
+            Call(An, "txtOperationProfit_Leave", An.txtAdminFixed, EventArgs.Empty);
+            Go(1);
+            Go(0);
+            Go(3);
+            Assert.Equal("TRUE", Task(4).LinkStatus);
+            Assert.Equal(7m, Task(4).AdminFixed);
+            Assert.Equal(Rate(4), Num(Field<TextBox>("txtRARate").Text));
         }
 
         [Fact]
@@ -510,6 +525,8 @@ namespace ProBIDplus.Tests
             new Compose().AddTask(ProBIDMDI.dsMaster.Boq.FindByBoqId(5));
             Call(mdi, "refreshToolStripMenuItem_Click", mdi, EventArgs.Empty);
             Assert.NotEmpty(An.tvBOQTree.Nodes.Find("5", true));
+            Assert.Equal(NormQty(An.CurBOQID).Length, An.dgNorms.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+            Assert.Equal(Rate(An.CurBOQID), Num(Field<TextBox>("txtRARate").Text));
         }
     }
 }
