@@ -687,6 +687,7 @@ namespace ProBIDplus
 
 
             ProjectName = string.Empty;
+            strPassword = "";
 
 
 

@@ -242,6 +242,10 @@ namespace ProBIDplus.Tests
             Assert.Equal("Invalid Password!", messages.Last());
             Assert.Equal("Analyzer-Locked", ProBIDMDI.objAnalyzer.Text);
             Assert.Equal(1, ProBIDMDI.dsProject.Boq.Rows.Count);
+
+            // The next new project made without Security has no password.
+            Drive(() => mdi.NewProject(), On<ProjectInformation>(p => { C<TextBox>(p, "txtNameofProject").Text = "Open"; Click(p, "btnNext"); }));
+            Assert.Equal("", ((ProjectDataSet.ProjectInfoRow)ProBIDMDI.dsProject.ProjectInfo.Rows[0]).Text1);
         }
 
         [Fact]
