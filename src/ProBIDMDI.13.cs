@@ -713,7 +713,7 @@ namespace ProBIDplus
                             FileInfo FI1 = new FileInfo(strApplicationPath + "ProBIDMaster.pbm");
                             if (FI1.Exists)
                             {
-                                File.Copy(strApplicationPath + "ProBIDMaster.pbm", strBakFilePath);
+                                File.Copy(strApplicationPath + "ProBIDMaster.pbm", strBakFilePath, true);
                             }
                         }
                     }

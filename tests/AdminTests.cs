@@ -275,7 +275,9 @@ namespace ProBIDplus.Tests
         public void BackupThenRestoreBringsTheMasterBack()
         {
             ProBIDMDI mdi = new ProBIDMDI();
+            File.WriteAllText(dir + "Back.pbm", "an older backup");
             Drive(() => Menu(mdi, "backupToolStripMenuItem_Click"), Pass("admin"), FileDialog(dir + "Back.pbm"));
+            Assert.Contains(messages, m => m.Contains("Back.pbm"));
             Assert.Equal(File.ReadAllBytes(dir + "ProBIDMaster.pbm"), File.ReadAllBytes(dir + "Back.pbm"));
 
             int tasks = ProBIDMDI.dsMaster.Boq.Count;
