@@ -4,8 +4,8 @@ using System.Windows.Forms;
 namespace ProBIDplus
 {
     /// <summary>
-    /// Asks the labour, lumpsum, machinery and material amounts of the Major Resource Summary and
-    /// keeps them in the Analyzer's ResAmt as "labour;lumpsum;machinery;material".
+    /// Asks the share of the contract amount that makes a resource major in the Major Resource
+    /// Summary (ProBIDMDI.RiskFactor, read from AppConfig.xml at start) and keeps it for this run.
     /// </summary>
     public partial class MajorResources : Form
     {
@@ -16,24 +16,19 @@ namespace ProBIDplus
 
         private void MajorResources_Load(object sender, EventArgs e)
         {
-            string[] Amt = (ProBIDMDI.objAnalyzer.ResAmt ?? "0;0;0;0").Split(';');
-            txtLabour.Text = Amt[0];
-            txtLumpsum.Text = Amt[1];
-            txtMachinery.Text = Amt[2];
-            txtMaterial.Text = Amt[3];
+            txtRiskFactor.Text = ProBIDMDI.RiskFactor.ToString();
         }
 
         private void btnOK_Click(object sender, EventArgs e)
         {
             try
             {
-                ProBIDMDI.objAnalyzer.ResAmt = Convert.ToDecimal(txtLabour.Text) + ";" + Convert.ToDecimal(txtLumpsum.Text) + ";"
-                    + Convert.ToDecimal(txtMachinery.Text) + ";" + Convert.ToDecimal(txtMaterial.Text);
+                ProBIDMDI.RiskFactor = Convert.ToDecimal(txtRiskFactor.Text);
                 this.DialogResult = DialogResult.OK;
             }
             catch
             {
-                ProBIDMDI.wMsgBox("All amounts must have numeric values");
+                ProBIDMDI.wMsgBox("The share must have a numeric value");
             }
         }
     }

@@ -206,16 +206,19 @@ namespace ProBIDplus.Tests
         [Fact]
         public void C8_MajorResourceSummaryKeepsTheRowsReachingTheContractShare()
         {
+            string shown = null;
             List<TabPage> tabs = Report("tsbRiskAnalysis_Click", "frmRpNormsQuarry",
-                Fill("txtLabour", "x", "txtLumpsum", "0", "txtMachinery", "0", "txtMaterial", "0"),
-                Fill("txtLabour", "1", "txtLumpsum", "2", "txtMachinery", "3", "txtMaterial", "4"));
+                f => { shown = f.Controls.Find("txtRiskFactor", true)[0].Text; return Fill("txtRiskFactor", "x")(f); },
+                Fill("txtRiskFactor", "0.005"));
 
-            Assert.Equal("All amounts must have numeric values", messages[0]);
+            Assert.Equal("The share must have a numeric value", messages[0]);
             NormsQueryDataSet.NormsQueryRow[] rows = ProBIDMDI.dsRpNorms.NormsQuery.Cast<NormsQueryDataSet.NormsQueryRow>().ToArray();
             string[] amt = ProBIDMDI.objAnalyzer.ResAmt.Split(';');
             Assert.Equal(rows.Where(r => r.ResCat == "Machinery").Sum(r => r.ResRate * r.ResReqd), Convert.ToDecimal(amt[2]));
-            int kept = rows.Count(r => r.ResRate * r.ResReqd >= r.ContactAmount * r.RiskFactor);
-            Assert.True(kept > 0 && kept < rows.Length);
+            // The share entered (0.005), not the one shown from AppConfig.xml (0.02), decides the rows kept.
+            Assert.Equal("0.02", shown);
+            int kept = rows.Count(r => r.ResRate * r.ResReqd >= r.ContactAmount * 0.005m);
+            Assert.True(kept > rows.Count(r => r.ResRate * r.ResReqd >= r.ContactAmount * 0.02m) && kept < rows.Length);
             Assert.Equal(Rows("NormsQueryDataSet_NormsQuery", kept), tabs[0].Text);
         }
 
