@@ -192,14 +192,16 @@ namespace ProBIDplus
                 object boqid1;
                 System.Data.DataRowView rowView = ((System.Data.DataRowView)(this.boqDataTableBindingSource.Current));
                 boqid1 = rowView["MySrNo"];
-                if (rbLink.Checked == false && (rowView["LinkTo"].ToString() != "0" || rowView["LinkStatus"].ToString() != "FALSE"))
+                if (rbLink.Checked == false)
                 {
                     // When the Link option is off, this row is detached from any item it was
-                    // linked to; the rows linked to this one are still updated below. A row
-                    // already detached is not written again: the write would raise the current
+                    // linked to; the rows linked to this one are still updated below. A value
+                    // already detached is not written again: the write can raise the current
                     // item's change event, which comes back here.
-                    rowView["LinkTo"] = 0;
-                    rowView["LinkStatus"] = "FALSE";
+                    if (rowView["LinkTo"].ToString() != "0")
+                        rowView["LinkTo"] = 0;
+                    if (rowView["LinkStatus"].ToString() != "FALSE")
+                        rowView["LinkStatus"] = "FALSE";
                 }
                 // Linked items are BOQ rows whose LinkTo holds this row's BoqId and whose
                 // LinkStatus is the string 'TRUE'; each gets the same target quantity, overheads

@@ -1034,7 +1034,7 @@ namespace ProBIDplus
             {
                 if (!sortByGroupToolStripMenuItem.Checked)
                 {
-                    objAnalyzer.LoadTreeView();
+                    objAnalyzer.LoadTreeView_SortBySlNo();
                     sortBySlNoToolStripMenuItem.Checked = false;
                     sortByActivityToolStripMenuItem.Checked = false;
                     sortByGroupToolStripMenuItem.Checked = true;
@@ -1061,7 +1061,7 @@ namespace ProBIDplus
             {
                 if (!sortByActivityToolStripMenuItem.Checked)
                 {
-                    objAnalyzer.LoadTreeView();
+                    objAnalyzer.LoadTreeView_SortByActive();
                     sortBySlNoToolStripMenuItem.Checked = false;
                     sortByActivityToolStripMenuItem.Checked = true;
                     sortByGroupToolStripMenuItem.Checked = false;

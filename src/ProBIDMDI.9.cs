@@ -20,7 +20,7 @@ namespace ProBIDplus
             {
                 if (!sortByTaskCodeToolStripMenuItem.Checked)
                 {
-                    objAnalyzer.LoadTreeView();
+                    objAnalyzer.LoadTreeView_SortByTaskCode();
                     sortBySlNoToolStripMenuItem.Checked = false;
                     sortByActivityToolStripMenuItem.Checked = false;
                     sortByTaskCodeToolStripMenuItem.Checked = true;

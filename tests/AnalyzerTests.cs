@@ -347,16 +347,19 @@ namespace ProBIDplus.Tests
         public void B2_SortTheTree_FourWays()
         {
             OpenNew();
-            Call(An, "sortByTaskCodeToolStripMenuItem_Click", An, EventArgs.Empty);
+            Task(3).PriceRef = "RD-00"; // its task code now sorts it first
+            string[] Sections() => An.tvBOQTree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
+            mdi.sortByGroupToolStripMenuItem.PerformClick();
+            Assert.Equal(new[] { "1. Earthwork", "2. Sub-base and Base" }, Sections());
             Assert.Equal(new[] { "1. Clearing and grubbing", "2. Embankment construction", "4. Embankment construction", "3. Granular sub-base" }, Leaves());
-            Call(An, "sortByActivityToolStripMenuItem_Click", An, EventArgs.Empty);
+            mdi.sortByActivityToolStripMenuItem.PerformClick();
             Assert.True(An.sortByActivityToolStripMenuItem.Checked);
-            Assert.Equal("3. Granular sub-base", Leaves().Last());
-            Call(An, "sortByGroupToolStripMenuItem_Click", An, EventArgs.Empty);
-            Assert.Equal(new[] { "1. Clearing and grubbing", "2. Embankment construction", "4. Embankment construction", "3. Granular sub-base" }, Leaves());
-            Call(An, "sortBySlNoToolStripMenuItem_Click", An, EventArgs.Empty);
+            Assert.Equal(new[] { "Earthwork", "Sub-base and Base" }, Sections());
+            mdi.sortByTaskCodeToolStripMenuItem.PerformClick();
+            Assert.Equal(new[] { "3. Granular sub-base", "1. Clearing and grubbing", "2. Embankment construction", "4. Embankment construction" }, Leaves());
+            mdi.sortBySlNoToolStripMenuItem.PerformClick();
             Assert.True(An.sortBySlNoToolStripMenuItem.Checked && !An.sortByGroupToolStripMenuItem.Checked);
-            Assert.Equal(new[] { "Earthwork", "Sub-base and Base", "Earthwork" }, An.tvBOQTree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text.Substring(3)));
+            Assert.Equal(new[] { "Earthwork", "Sub-base and Base", "Earthwork" }, Sections().Select(s => s.Substring(3)));
         }
 
         [Fact]
