@@ -617,6 +617,7 @@ namespace ProBIDplus
             // pnlFormView
             // 
             this.pnlFormView.Controls.Add(this.splitContainer4);
+            this.pnlFormView.ContextMenuStrip = this.cmsMater;
             this.pnlFormView.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlFormView.Location = new System.Drawing.Point(0, 0);
             this.pnlFormView.Name = "pnlFormView";

@@ -448,7 +448,7 @@ namespace ProBIDplus.Tests
             Call(An, "formViewToolStripMenuItem_Click", An, EventArgs.Empty);
             Assert.False(An.isGridView);
             Assert.False(Field<GroupBox>("groupBox2").Visible);
-            Call(mdi, "gridViewToolStripMenuItem_Click", mdi, EventArgs.Empty);
+            Field<Panel>("pnlFormView").ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == "Form View").PerformClick();
             Assert.True(Field<GroupBox>("groupBox2").Visible);
         }
 
