@@ -842,6 +842,7 @@ namespace ProBIDplus
             try
             {
                     RemoveTask(objAnalyzer.CurBOQID);
+                    objAnalyzer.LoadTreeView();
             }
             catch
             {

@@ -481,11 +481,15 @@ namespace ProBIDplus.Tests
         public void B16_RemoveTask_DropsItAndItsNorms()
         {
             OpenNew();
-            Go(2);
+            Go(1);
             Call(mdi, "reToolStripMenuItem_Click", mdi, EventArgs.Empty);
-            Assert.Null(Task(3));
-            Assert.Empty(NormQty(3));
+            Assert.Null(Task(2));
+            Assert.Empty(NormQty(2));
             Assert.Equal(3, ProBIDMDI.dsProject.Boq.Rows.Count);
+            Assert.Equal(new[] { "1. Clearing and grubbing", "2. Granular sub-base", "3. Embankment construction" }, Leaves());
+            An.tvBOQTree.Focus();
+            An.tvBOQTree.SelectedNode = An.tvBOQTree.Nodes.Find("2", true)[0];
+            Assert.Equal(3, An.CurBOQID);
         }
 
         [Fact]
