@@ -347,16 +347,19 @@ namespace ProBIDplus.Tests
         public void B2_SortTheTree_FourWays()
         {
             OpenNew();
-            Call(An, "sortByTaskCodeToolStripMenuItem_Click", An, EventArgs.Empty);
+            Task(3).PriceRef = "RD-00"; // its task code now sorts it first
+            string[] Sections() => An.tvBOQTree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
+            mdi.sortByGroupToolStripMenuItem.PerformClick();
+            Assert.Equal(new[] { "1. Earthwork", "2. Sub-base and Base" }, Sections());
             Assert.Equal(new[] { "1. Clearing and grubbing", "2. Embankment construction", "4. Embankment construction", "3. Granular sub-base" }, Leaves());
-            Call(An, "sortByActivityToolStripMenuItem_Click", An, EventArgs.Empty);
+            mdi.sortByActivityToolStripMenuItem.PerformClick();
             Assert.True(An.sortByActivityToolStripMenuItem.Checked);
-            Assert.Equal("3. Granular sub-base", Leaves().Last());
-            Call(An, "sortByGroupToolStripMenuItem_Click", An, EventArgs.Empty);
-            Assert.Equal(new[] { "1. Clearing and grubbing", "2. Embankment construction", "4. Embankment construction", "3. Granular sub-base" }, Leaves());
-            Call(An, "sortBySlNoToolStripMenuItem_Click", An, EventArgs.Empty);
+            Assert.Equal(new[] { "Earthwork", "Sub-base and Base" }, Sections());
+            mdi.sortByTaskCodeToolStripMenuItem.PerformClick();
+            Assert.Equal(new[] { "3. Granular sub-base", "1. Clearing and grubbing", "2. Embankment construction", "4. Embankment construction" }, Leaves());
+            mdi.sortBySlNoToolStripMenuItem.PerformClick();
             Assert.True(An.sortBySlNoToolStripMenuItem.Checked && !An.sortByGroupToolStripMenuItem.Checked);
-            Assert.Equal(new[] { "Earthwork", "Sub-base and Base", "Earthwork" }, An.tvBOQTree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text.Substring(3)));
+            Assert.Equal(new[] { "Earthwork", "Sub-base and Base", "Earthwork" }, Sections().Select(s => s.Substring(3)));
         }
 
         [Fact]
@@ -460,7 +463,7 @@ namespace ProBIDplus.Tests
             Call(An, "formViewToolStripMenuItem_Click", An, EventArgs.Empty);
             Assert.False(An.isGridView);
             Assert.False(Field<GroupBox>("groupBox2").Visible);
-            Call(mdi, "gridViewToolStripMenuItem_Click", mdi, EventArgs.Empty);
+            Field<Panel>("pnlFormView").ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == "Form View").PerformClick();
             Assert.True(Field<GroupBox>("groupBox2").Visible);
         }
 
@@ -493,11 +496,15 @@ namespace ProBIDplus.Tests
         public void B16_RemoveTask_DropsItAndItsNorms()
         {
             OpenNew();
-            Go(2);
+            Go(1);
             Call(mdi, "reToolStripMenuItem_Click", mdi, EventArgs.Empty);
-            Assert.Null(Task(3));
-            Assert.Empty(NormQty(3));
+            Assert.Null(Task(2));
+            Assert.Empty(NormQty(2));
             Assert.Equal(3, ProBIDMDI.dsProject.Boq.Rows.Count);
+            Assert.Equal(new[] { "1. Clearing and grubbing", "2. Granular sub-base", "3. Embankment construction" }, Leaves());
+            An.tvBOQTree.Focus();
+            An.tvBOQTree.SelectedNode = An.tvBOQTree.Nodes.Find("2", true)[0];
+            Assert.Equal(3, An.CurBOQID);
         }
 
         [Fact]
