@@ -708,7 +708,8 @@ namespace ProBIDplus
                     e.Cancel = true;
                 }
                 Analyzer frmAnalyzer = ProBIDMDI.objAnalyzer;
-                setres(frmAnalyzer, worker, e);
+                // The Analyzer's norms and grids are set on the window's thread.
+                Invoke((MethodInvoker)delegate { setres(frmAnalyzer, worker, e); });
             }
             catch
             {

@@ -377,6 +377,10 @@ namespace ProBIDplus.Tests
             foreach (DataRow n in cur.GetChildRows("Boq_Norms").Skip(1))
                 n.Delete();
             ProBIDMDI.dsProject.Norms.AcceptChanges();
+            // The norms and the rate are set on the window's thread (this one), not on the dialog's worker.
+            List<int> threads = new List<int>();
+            ProBIDMDI.dsProject.Norms.RowChanged += (s, e) => threads.Add(Thread.CurrentThread.ManagedThreadId);
+            Get<TextBox>(a, "txtRARate").TextChanged += (s, e) => threads.Add(Thread.CurrentThread.ManagedThreadId);
             WithDialogs(() => a.SearchNorms(), f =>
             {
                 DataGridView tasks = (DataGridView)Find(f, "dgvTasks");
@@ -389,6 +393,11 @@ namespace ProBIDplus.Tests
             }, Answer("OK"));
             int masterNorms = ProBIDMDI.dsMaster.Norms.Select("BoqId=" + cur.BoqId).Length;
             Assert.Equal(masterNorms, cur.GetChildRows("Boq_Norms").Length);
+            Assert.Equal(new[] { Thread.CurrentThread.ManagedThreadId }, threads.Distinct());
+            // The rate as CalculateRA works it out from the norms the search set.
+            decimal sum = cur.GetChildRows("Boq_Norms").Cast<ProjectDataSet.NormsRow>().Select(n => new { n.NormsQty, r = n.ResourcesRow })
+                .Sum(n => n.NormsQty * (n.r.ResRate + ProBIDMDI.Fuel * n.r.ResLPH + n.r.LeadRate * n.r.Lead));
+            Assert.Equal(Math.Round(sum * (100 + cur.AdminFixed + cur.AdminRuning + cur.OperatingProfit) / 100 / cur.RAQty, 2), Convert.ToDecimal(Get<TextBox>(a, "txtRARate").Text));
         }
 
         [Fact]
