@@ -31,7 +31,8 @@ namespace ProBIDplus.Tests
                     File.Copy(Path.Combine(bin, f), dir + f);
             oldPath = ProBIDMDI.strApplicationPath;
             ProBIDMDI.strApplicationPath = dir;
-            // A fresh start, as the program's static forms are at its first start.
+            // A fresh start, as the program's static forms and master are at its first start.
+            ProBIDMDI.dsMaster = new MasterDataSet();
             ProBIDMDI.objAnalyzer = new Analyzer();
             ProBIDMDI.objCompose = new Compose();
             ProBIDMDI.objStartUp = new StartUp();
@@ -394,10 +395,15 @@ namespace ProBIDplus.Tests
             int masterNorms = ProBIDMDI.dsMaster.Norms.Select("BoqId=" + cur.BoqId).Length;
             Assert.Equal(masterNorms, cur.GetChildRows("Boq_Norms").Length);
             Assert.Equal(new[] { Thread.CurrentThread.ManagedThreadId }, threads.Distinct());
-            // The rate as CalculateRA works it out from the norms the search set.
-            decimal sum = cur.GetChildRows("Boq_Norms").Cast<ProjectDataSet.NormsRow>().Select(n => new { n.NormsQty, r = n.ResourcesRow })
+            Assert.Equal(Rate(cur), Convert.ToDecimal(Get<TextBox>(a, "txtRARate").Text));
+        }
+
+        // The rate as CalculateRA works it out from a task's norms.
+        static decimal Rate(ProjectDataSet.BoqRow b)
+        {
+            decimal sum = b.GetChildRows("Boq_Norms").Cast<ProjectDataSet.NormsRow>().Select(n => new { n.NormsQty, r = n.ResourcesRow })
                 .Sum(n => n.NormsQty * (n.r.ResRate + ProBIDMDI.Fuel * n.r.ResLPH + n.r.LeadRate * n.r.Lead));
-            Assert.Equal(Math.Round(sum * (100 + cur.AdminFixed + cur.AdminRuning + cur.OperatingProfit) / 100 / cur.RAQty, 2), Convert.ToDecimal(Get<TextBox>(a, "txtRARate").Text));
+            return Math.Round(sum * (100 + b.AdminFixed + b.AdminRuning + b.OperatingProfit) / 100 / b.RAQty, 2);
         }
 
         [Fact]
@@ -412,6 +418,7 @@ namespace ProBIDplus.Tests
             foreach (ProjectDataSet.NormsRow n in first.GetChildRows("Boq_Norms"))
                 Assert.Equal(n.NormsQty * 2 / first.RAQty, ProBIDMDI.dsProject.Norms.FindByBoqIdResId(second.BoqId, n.ResId).NormsQty);
             Assert.Equal(first.GetChildRows("Boq_Norms").Length, second.GetChildRows("Boq_Norms").Length);
+            Assert.Equal(Rate(second), Convert.ToDecimal(Get<TextBox>(a, "txtRARate").Text));
         }
 
         [Fact]
