@@ -195,18 +195,7 @@ namespace ProBIDplus.Tests
 
         decimal[] NormQty(int boqId) => ProBIDMDI.dsProject.Norms.Select("BoqId=" + boqId, "ResId").Select(r => (decimal)r["NormsQty"]).ToArray();
 
-        // The rate a task's norms give, worked out here from the project's resources.
-        decimal Rate(int boqId)
-        {
-            var b = Task(boqId);
-            decimal sum = 0;
-            foreach (ProjectDataSet.NormsRow n in ProBIDMDI.dsProject.Norms.Select("BoqId=" + boqId))
-            {
-                var r = ProBIDMDI.dsProject.Resources.FindByResId(n.ResId);
-                sum += n.NormsQty * (r.ResRate + ProBIDMDI.Fuel * r.ResLPH + r.LeadRate * r.Lead);
-            }
-            return Math.Round(sum * (100 + b.AdminFixed + b.AdminRuning + b.OperatingProfit) / 100 / b.RAQty, 2);
-        }
+        decimal Rate(int boqId) => Expected.Rate(Task(boqId));
 
         // ---- A: project -------------------------------------------------------------------
 

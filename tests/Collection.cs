@@ -29,4 +29,19 @@ namespace ProBIDplus.Tests
             };
         }
     }
+
+    /// <summary>The rate a task's norms give, as CalculateRA works it out from the project's resources.</summary>
+    static class Expected
+    {
+        public static decimal Rate(ProjectDataSet.BoqRow b)
+        {
+            decimal sum = 0;
+            foreach (ProjectDataSet.NormsRow n in ProBIDMDI.dsProject.Norms.Select("BoqId=" + b.BoqId))
+            {
+                var r = ProBIDMDI.dsProject.Resources.FindByResId(n.ResId);
+                sum += n.NormsQty * (r.ResRate + ProBIDMDI.Fuel * r.ResLPH + r.LeadRate * r.Lead);
+            }
+            return Math.Round(sum * (100 + b.AdminFixed + b.AdminRuning + b.OperatingProfit) / 100 / b.RAQty, 2);
+        }
+    }
 }

@@ -395,16 +395,9 @@ namespace ProBIDplus.Tests
             int masterNorms = ProBIDMDI.dsMaster.Norms.Select("BoqId=" + cur.BoqId).Length;
             Assert.Equal(masterNorms, cur.GetChildRows("Boq_Norms").Length);
             Assert.Equal(new[] { Thread.CurrentThread.ManagedThreadId }, threads.Distinct());
-            Assert.Equal(Rate(cur), Convert.ToDecimal(Get<TextBox>(a, "txtRARate").Text));
+            Assert.Equal(Expected.Rate(cur), Convert.ToDecimal(Get<TextBox>(a, "txtRARate").Text));
         }
 
-        // The rate as CalculateRA works it out from a task's norms.
-        static decimal Rate(ProjectDataSet.BoqRow b)
-        {
-            decimal sum = b.GetChildRows("Boq_Norms").Cast<ProjectDataSet.NormsRow>().Select(n => new { n.NormsQty, r = n.ResourcesRow })
-                .Sum(n => n.NormsQty * (n.r.ResRate + ProBIDMDI.Fuel * n.r.ResLPH + n.r.LeadRate * n.r.Lead));
-            return Math.Round(sum * (100 + b.AdminFixed + b.AdminRuning + b.OperatingProfit) / 100 / b.RAQty, 2);
-        }
 
         [Fact]
         public void B11_EvaluateFormula_ButtonSetsNormsFromAnotherTask()
@@ -418,7 +411,7 @@ namespace ProBIDplus.Tests
             foreach (ProjectDataSet.NormsRow n in first.GetChildRows("Boq_Norms"))
                 Assert.Equal(n.NormsQty * 2 / first.RAQty, ProBIDMDI.dsProject.Norms.FindByBoqIdResId(second.BoqId, n.ResId).NormsQty);
             Assert.Equal(first.GetChildRows("Boq_Norms").Length, second.GetChildRows("Boq_Norms").Length);
-            Assert.Equal(Rate(second), Convert.ToDecimal(Get<TextBox>(a, "txtRARate").Text));
+            Assert.Equal(Expected.Rate(second), Convert.ToDecimal(Get<TextBox>(a, "txtRARate").Text));
         }
 
         [Fact]
