@@ -398,7 +398,6 @@ namespace ProBIDplus.Tests
             Assert.Equal(Expected.Rate(cur), Convert.ToDecimal(Get<TextBox>(a, "txtRARate").Text));
         }
 
-
         [Fact]
         public void B11_EvaluateFormula_ButtonSetsNormsFromAnotherTask()
         {
