@@ -96,6 +96,11 @@ namespace ProBIDplus
                 TreeNode tn = new TreeNode(ProBIDMDI.ProjectName);
                 tn.ForeColor = System.Drawing.Color.White;
                 tn.BackColor = System.Drawing.Color.Gray;
+                // Every order names its nodes by MySrNo, so it is renumbered 1..n as AddNodes does;
+                // the names then match the binding positions after a removal.
+                int srNo = 0;
+                foreach (System.Data.DataRowView row in ProBIDMDI.dsProject.Boq.DefaultView)
+                    row["MySrNo"] = ++srNo;
                 if (sortBySlNoToolStripMenuItem.Checked == true)
                 {
                     AddNodes(ref tn);
@@ -107,6 +112,10 @@ namespace ProBIDplus
                 else if (sortByActivityToolStripMenuItem.Checked == true)
                 {
                     AddNodes_SortByActive(ref tn);
+                }
+                else if (sortByTaskCodeToolStripMenuItem.Checked == true)
+                {
+                    AddNodes_SortByTaskCode(ref tn);
                 }
                 tvBOQTree.Nodes.Add(tn);
                 tvBOQTree.Focus();

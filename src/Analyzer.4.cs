@@ -537,10 +537,8 @@ namespace ProBIDplus
                     sortByGroupToolStripMenuItem.Checked = false;
                     sortByActivityToolStripMenuItem.Checked = false;
 
-                    // The main window's menu is set to the group order here, not the serial-number
-                    // order, so its checks differ from this screen's.
-                    ProBIDMDI.objMDI.sortBySlNoToolStripMenuItem.Checked = false;
-                    ProBIDMDI.objMDI.sortByGroupToolStripMenuItem.Checked = true;
+                    ProBIDMDI.objMDI.sortBySlNoToolStripMenuItem.Checked = true;
+                    ProBIDMDI.objMDI.sortByGroupToolStripMenuItem.Checked = false;
                     ProBIDMDI.objMDI.sortByActivityToolStripMenuItem.Checked = false;
                     sortByTaskCodeToolStripMenuItem.Checked = false;
 

@@ -341,6 +341,10 @@ namespace ProBIDplus.Tests
             mdi.sortByGroupToolStripMenuItem.PerformClick();
             Assert.Equal(new[] { "1. Earthwork", "2. Sub-base and Base" }, Sections());
             Assert.Equal(new[] { "1. Clearing and grubbing", "2. Embankment construction", "4. Embankment construction", "3. Granular sub-base" }, Leaves());
+            An.sortBySlNoToolStripMenuItem.PerformClick(); // the Analyzer's own item ticks Sl No in the main menu
+            Assert.True(mdi.sortBySlNoToolStripMenuItem.Checked && !mdi.sortByGroupToolStripMenuItem.Checked);
+            mdi.sortByGroupToolStripMenuItem.PerformClick();
+            Assert.Equal(new[] { "1. Earthwork", "2. Sub-base and Base" }, Sections());
             mdi.sortByActivityToolStripMenuItem.PerformClick();
             Assert.True(An.sortByActivityToolStripMenuItem.Checked);
             Assert.Equal(new[] { "Earthwork", "Sub-base and Base" }, Sections());
@@ -448,12 +452,14 @@ namespace ProBIDplus.Tests
         public void B13_GridAndFormView_Toggle()
         {
             OpenNew();
+            mdi.sortByTaskCodeToolStripMenuItem.PerformClick();
             Assert.True(An.isGridView);
             Call(An, "formViewToolStripMenuItem_Click", An, EventArgs.Empty);
             Assert.False(An.isGridView);
             Assert.False(Field<GroupBox>("groupBox2").Visible);
             Field<Panel>("pnlFormView").ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == "Form View").PerformClick();
             Assert.True(Field<GroupBox>("groupBox2").Visible);
+            Assert.Equal(4, Leaves().Length);
         }
 
         [Fact]
@@ -485,15 +491,22 @@ namespace ProBIDplus.Tests
         public void B16_RemoveTask_DropsItAndItsNorms()
         {
             OpenNew();
+            mdi.sortByGroupToolStripMenuItem.PerformClick();
             Go(1);
             Call(mdi, "reToolStripMenuItem_Click", mdi, EventArgs.Empty);
             Assert.Null(Task(2));
             Assert.Empty(NormQty(2));
             Assert.Equal(3, ProBIDMDI.dsProject.Boq.Rows.Count);
-            Assert.Equal(new[] { "1. Clearing and grubbing", "2. Granular sub-base", "3. Embankment construction" }, Leaves());
+            Assert.Equal(new[] { "1. Clearing and grubbing", "3. Embankment construction", "2. Granular sub-base" }, Leaves());
             An.tvBOQTree.Focus();
             An.tvBOQTree.SelectedNode = An.tvBOQTree.Nodes.Find("2", true)[0];
             Assert.Equal(3, An.CurBOQID);
+            Assert.Equal(Rate(3), Num(Field<TextBox>("txtRARate").Text));
+
+            mdi.sortByTaskCodeToolStripMenuItem.PerformClick();
+            Go(0);
+            Call(mdi, "reToolStripMenuItem_Click", mdi, EventArgs.Empty);
+            Assert.Equal(new[] { "2. Embankment construction", "1. Granular sub-base" }, Leaves());
         }
 
         [Fact]
@@ -518,6 +531,7 @@ namespace ProBIDplus.Tests
         public void B22_Refresh_ReloadsTheTree()
         {
             OpenNew();
+            mdi.sortByTaskCodeToolStripMenuItem.PerformClick();
             new Compose().AddTask(ProBIDMDI.dsMaster.Boq.FindByBoqId(5));
             Call(mdi, "refreshToolStripMenuItem_Click", mdi, EventArgs.Empty);
             Assert.NotEmpty(An.tvBOQTree.Nodes.Find("5", true));
