@@ -96,8 +96,9 @@ namespace ProBIDplus
                 TreeNode tn = new TreeNode(ProBIDMDI.ProjectName);
                 tn.ForeColor = System.Drawing.Color.White;
                 tn.BackColor = System.Drawing.Color.Gray;
-                // Every order names its nodes by MySrNo, so it is renumbered 1..n as AddNodes does;
-                // the names then match the binding positions after a removal.
+                // MySrNo is renumbered 1..n in the current MySrNo order each time the tree is
+                // built, in every order, so the node names used by curPosition always match the
+                // row position after inserts or deletes.
                 int srNo = 0;
                 foreach (System.Data.DataRowView row in ProBIDMDI.dsProject.Boq.DefaultView)
                     row["MySrNo"] = ++srNo;
@@ -269,10 +270,6 @@ namespace ProBIDplus
                 foreach (System.Data.DataRowView childNode in dv)
                 {
                     i += 1;
-                    // MySrNo is renumbered 1..n in the current MySrNo order each time the tree is
-                    // built, so the node names used by curPosition always match the row position
-                    // after inserts or deletes.
-                    childNode["MySrNo"] = i.ToString();
                     // Sections are compared trimmed and in lower case, so "Earthwork" and "
                     // earthwork" fall under one section node; a new section node starts only when
                     // consecutive rows differ, so a section split by other rows in MySrNo order
