@@ -666,8 +666,9 @@ namespace ProBIDplus
                                     catch
                                     {
                                         // Any failed conversion of rate, quantity, LPH, lead or
-                                        // remarks is reported as this one message; the outer catch
-                                        // drops it, so nothing is shown to the user.
+                                        // remarks clears the rate box and is reported as this one
+                                        // message; the outer catch shows it to the user.
+                                        txtRARate.Text = "";
                                         throw new Exception("All Rate or Quantity or Lead must have numeric values");
                                     }
                                     // Per-resource cost = rate × qty + fuel price × litres per
@@ -722,7 +723,9 @@ namespace ProBIDplus
                         txtAmount.Text = temp_amt.ToString("#,#");
                         dgvPrjResources.Refresh();
                     }
-                    catch(Exception err) { 
+                    catch(Exception err) {
+                        txtAmount.Text = "";
+                        ProBIDMDI.iMsgBox(err.Message);
                     }
                 }
             }
@@ -749,12 +752,11 @@ namespace ProBIDplus
                     ProBIDMDI.amtAdminFixed = 0;
                     ProBIDMDI.amtAdminRunning = 0;
                     ProBIDMDI.amtOperationProfit = 0;
-                    foreach (ProjectDataSet.BoqRow curBoqRow1 in ProBIDMDI.dsProject.Boq)
+                    foreach (ProjectDataSet.BoqRow curBoqRow1 in new ArrayList(ProBIDMDI.dsProject.Boq.Rows))
                     {
                         bool blnRowDeleted = false;
-                        // Reading BoqId throws on a deleted row; such a row is removed here, which
-                        // changes the table being enumerated, so the loop can end in the outer
-                        // catch.
+                        // Reading BoqId throws on a deleted row; such a row is removed here, and
+                        // the loop runs over a copy of the rows so the removal does not end it.
                         try
                         { int curBoqRow1ID = curBoqRow1.BoqId; }
                         catch { blnRowDeleted = true;ProBIDMDI.dsProject.Boq.RemoveBoqRow(curBoqRow1); };
@@ -772,10 +774,11 @@ namespace ProBIDplus
                             {
                                 ProjectDataSet.ResourcesRow rowRes = ProBIDMDI.dsProject.Resources.FindByResId(Convert.ToInt32(curNormsRow["ResId"]));
 
-                                // A blank NormsQty keeps the value from the previous norm row
-                                // instead of resetting to zero.
+                                // A blank NormsQty counts as zero.
                                 if (curNormsRow["NormsQty"].ToString().Trim() != "")
                                     temp = Convert.ToDecimal(curNormsRow["NormsQty"].ToString());
+                                else
+                                    temp = 0;
                                 RAQty = Convert.ToDecimal(curBoqRow1.RAQty);
                                 decimal total_grand_tot = rowRes.ResRate * temp;
                                 decimal LPH = 0, leadrate = 0, lead = 0;
