@@ -237,6 +237,8 @@ namespace ProBIDplus
         /// <param name="e">The <see cref="System.Windows.Forms.FormClosingEventArgs"/> instance containing the event data.</param>
         private void Analyzer_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Mono raises FormClosing on an MDI child that was never shown; Windows does not.
+            if (!IsHandleCreated) return;
             try
             {
                 // IsInvalidCo marks a coefficient that was already found invalid. Closing is
@@ -278,9 +280,8 @@ namespace ProBIDplus
                             }
                             else if (this.DialogResult == DialogResult.Yes)
                             {
-                                // If saving fails, the exception is swallowed. e.Cancel is then
-                                // left unset, so the form still closes, and the analyser menu is
-                                // re-enabled in both cases.
+                                // If saving fails, the error is shown and closing is cancelled;
+                                // the analyser menu is re-enabled only after a successful save.
                                 try
                                 {
                                     ProBIDMDI.isPrjAnalyzed = false;
@@ -292,9 +293,9 @@ namespace ProBIDplus
                                     DirectoryInfo objdirinfo = new DirectoryInfo(ProBIDMDI.strProjectPath);
                                     if (!objdirinfo.Exists)
                                         objdirinfo.Create();
-                                    // With OpenOrCreate, an existing file is opened rather than
-                                    // replaced.
-                                    FileStream objIO = new FileStream(ProBIDMDI.SavePath, System.IO.FileMode.OpenOrCreate);
+                                    // With Create, an existing file is replaced, so no bytes of
+                                    // the old file remain after the new data.
+                                    FileStream objIO = new FileStream(ProBIDMDI.SavePath, System.IO.FileMode.Create);
                                     BinaryFormatter barrFormatter = new BinaryFormatter();
 
                                     barrFormatter.Serialize(objIO, objFile);
@@ -307,8 +308,12 @@ namespace ProBIDplus
                                     ProBIDMDI.IsYesNoCancell = true;
                                     e.Cancel = false;
                                 }
-                                catch
+                                catch (Exception ex)
                                 {
+                                    e.Cancel = true;
+                                    ProBIDMDI.IsYesNoCancell = false;
+                                    ProBIDMDI.iMsgBox(ex.Message);
+                                    return;
                                 }
 
                                 objProBIDMDI = (ProBIDMDI)this.MdiParent;
@@ -518,16 +523,19 @@ namespace ProBIDplus
             objWorker.ReportProgress(20);
             
             objWorker.ReportProgress(45);
-            this.LoadTreeView();
+            this.Invoke((MethodInvoker)delegate { this.LoadTreeView(); });
             objWorker.ReportProgress(55);
-            this.CurrentTasksResourcesLoad();
+            this.Invoke((MethodInvoker)delegate { this.CurrentTasksResourcesLoad(); });
             objWorker.ReportProgress(65);
             objWorker.ReportProgress(75);
-            this.RefreshControls();
-            // The binding position is zero-based, while curPosition is one-based.
-            this.boqDataTableBindingSource.Position = curPosition - 1;
-            this.CalcPercent();
-            this.CalculateRA();
+            this.Invoke((MethodInvoker)delegate
+            {
+                this.RefreshControls();
+                // The binding position is zero-based, while curPosition is one-based.
+                this.boqDataTableBindingSource.Position = curPosition - 1;
+                this.CalcPercent();
+                this.CalculateRA();
+            });
             ////To set the progress of the Project to be actual,
             ////if the project progress is grater than 100.
             if (ProBIDMDI.PercentofCurTask > 100)
@@ -536,8 +544,11 @@ namespace ProBIDplus
             }
 
             objWorker.ReportProgress(85);
-            this.lblCurrency.BringToFront();
-            ChangeFormation();
+            this.Invoke((MethodInvoker)delegate
+            {
+                this.lblCurrency.BringToFront();
+                ChangeFormation();
+            });
             objWorker.ReportProgress(100);
         }
 
