@@ -235,31 +235,30 @@ namespace ProBIDplus
 
                 worker.ReportProgress(20);
                 // The project folder is created first because the FileStream below throws when the
-                // directory of SavePath is missing; any exception here is swallowed, and
-                // RunWorkerCompleted still reports the project as saved.
+                // directory of SavePath is missing; any exception here is passed on to
+                // RunWorkerCompleted through e.Error.
                 DirectoryInfo directoryInfo = new DirectoryInfo(ProBIDMDI.strProjectPath);
                 worker.ReportProgress(30);
                 if (!directoryInfo.Exists)
                     directoryInfo.Create();
 
                 worker.ReportProgress(50);
-                // FileMode.OpenOrCreate does not truncate, so when the new serialized project is
-                // shorter than the file already on disk, bytes of the old file remain after the
-                // new data.
-                FileStream fs = new FileStream(ProBIDMDI.SavePath, FileMode.OpenOrCreate);
+                // FileMode.Create truncates an existing file, so no bytes of the old file remain
+                // after the new data.
+                FileStream fs = new FileStream(ProBIDMDI.SavePath, FileMode.Create);
                 worker.ReportProgress(70);
                 BinaryFormatter bf = new BinaryFormatter();
                 worker.ReportProgress(80);
                 bf.Serialize(fs, pbf);
                 worker.ReportProgress(98);
-                // The stream is closed only on the success path; if Serialize throws, the empty
-                // catch below skips this line and the file handle stays open until the stream is
-                // finalized.
+                // The stream is closed only on the success path; if Serialize throws, this line
+                // is skipped and the file handle stays open until the stream is finalized.
                 fs.Close();
                 worker.ReportProgress(100);
             }
             catch
             {
+                throw;
             }
         }
 
@@ -275,16 +274,16 @@ namespace ProBIDplus
             }
         }
         /// <summary>
-        /// Runs on the UI thread after bgwSave_DoWork finishes, whether or not the save succeeded,
-        /// because DoWork swallows every exception and e.Error is never checked.
+        /// Runs on the UI thread after bgwSave_DoWork finishes, whether or not the save succeeded;
+        /// a failure in DoWork arrives in e.Error.
         /// </summary>
         private void bgwSave_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             try
             {
-                // Marks the project saved unconditionally; the "Project saved" message below is
-                // shown even when writing failed.
-                ProBIDMDI.isSaved = true;
+                // Marks the project saved only when writing succeeded.
+                if (e.Error == null)
+                    ProBIDMDI.isSaved = true;
                 objProBIDMDI.tsProgressBar.Visible = false;
                 objProBIDMDI.tsStatus.Text = "Ready ";
                 objProBIDMDI.tsStatus.Visible = false;
@@ -294,7 +293,10 @@ namespace ProBIDplus
                 txtPercentage.Text = Math.Round(ProBIDMDI.PercentofCurTask, 4).ToString(ProBIDMDI.FormationCode);
                 txtCA.Text = Math.Round(ProBIDMDI.ContractAmount, 0).ToString(ProBIDMDI.FormationCode);
 
-                ProBIDMDI.iMsgBox("Project saved");
+                if (e.Error == null)
+                    ProBIDMDI.iMsgBox("Project saved");
+                else
+                    ProBIDMDI.wMsgBox(e.Error.Message);
             }
             catch
             {
