@@ -754,6 +754,7 @@ namespace ProBIDplus
             }
             catch
             {
+                flgIsFormLoad = false;
             }
         }
 
