@@ -20,6 +20,7 @@ namespace ProBIDplus
         {
             decimal amtRes = 0, amtFuel = 0, amtLead = 0, amtMhMaint = 0, amtMhRunning = 0, amtWorkCommitment = 0, tCost = 0, tCommitment = 0;
             decimal qtyMh = 0, amtContract = 0, amtDirectCost = 0;
+            List<Action<double>> addSummery = new List<Action<double>>();
             int cntBoq = 0, cntNorm = 0; string strRef = "?"; int cntSection = 0;
             try
             {
@@ -157,13 +158,13 @@ namespace ProBIDplus
 
 
                             //Norms Table
-                            if (ResRow.ResCat.ToLower() != "machinery") ResRow.ResLPH = 0;
+                            var rptLPH = ResRow.ResCat.ToLower() != "machinery" ? 0 : ResRow.ResLPH;
                             try
                             {
                                 // The argument order must follow the NormsQuery column order. A
                                 // failed row add is skipped and the loop continues.
                                 ProBIDMDI.dsRpNorms.NormsQuery.AddNormsQueryRow(ProBIDMDI.strFullName, Convert.ToInt32(ProBIDMDI.Duration), cntBoq,
-                                    ResRow.ResCat, ResRow.ResRate, ResRow.ResUnit, ResRow.ResItem, ResRow.Lead, ResRow.LeadRate, ResRow.ResLPH,
+                                    ResRow.ResCat, ResRow.ResRate, ResRow.ResUnit, ResRow.ResItem, ResRow.Lead, ResRow.LeadRate, rptLPH,
                                     cntSection, boq.Section, boq.RAQty, boq.ActivityBrief, boq.PriceDescription, NormsRow.NormsQty, NormsRow.NormsRemarks,
                                     boq.Unit, boq.Quantity, boq.Method, boq.AdminFixed, boq.OperatingProfit, boq.AdminRuning, ProBIDMDI.Fuel,
                                     amtLead, tCost, tCommitment, Convert.ToDecimal(FinalQty), imgBytes, ResRow.ResPeak,
@@ -180,6 +181,7 @@ namespace ProBIDplus
 
                         catch (Exception ex)
                         {
+                            ProBIDMDI.iMsgBox("Create Norms Err: " + ex.Message);
                         }
 
                     }//----------------------------------
@@ -217,13 +219,16 @@ namespace ProBIDplus
                         boq.PriceRef = "";
                     }
                     //Task Contract
-                    ProBIDMDI.dsRpSummery.Summery.AddSummeryRow(cntBoq, cntSection, boq.Section, boq.PriceRef.ToString(),
-                        boq.ActivityBrief, boq.PriceDescription, boq.Unit, boq.Quantity, ComRate, Convert.ToDecimal(Math.Round(tCommitmentPer, 2)), Convert.ToDecimal(Math.Round(((tCommitmentPer * 100) / Convert.ToDouble(ProBIDMDI.ContractAmount)), 2)),
-                        ProBIDMDI.strFullName, "", "", "", qtyAssetCost, ProBIDMDI.Fuel, 1);
+                    int rowBoq = cntBoq, rowSection = cntSection; decimal rowRate = ComRate; string rowName = ProBIDMDI.strFullName;
+                    addSummery.Add(contract => ProBIDMDI.dsRpSummery.Summery.AddSummeryRow(rowBoq, rowSection, boq.Section, boq.PriceRef.ToString(),
+                        boq.ActivityBrief, boq.PriceDescription, boq.Unit, boq.Quantity, rowRate, Convert.ToDecimal(Math.Round(tCommitmentPer, 2)), contract == 0 ? 0 : Convert.ToDecimal(Math.Round(((tCommitmentPer * 100) / contract), 2)),
+                        rowName, "", "", "", qtyAssetCost, ProBIDMDI.Fuel, 1));
 
                 }
                 // The contract amount is stored rounded to whole units.
                 ProBIDMDI.ContractAmount = Convert.ToDouble(Math.Round(amtContract, 0));//Its is Retaining the Contract Amt
+                foreach (Action<double> addRow in addSummery) addRow(ProBIDMDI.ContractAmount);
+                foreach (NormsQueryDataSet.NormsQueryRow normsRow in ProBIDMDI.dsRpNorms.NormsQuery) normsRow.ContactAmount = Convert.ToDecimal(ProBIDMDI.ContractAmount);
                 ProBIDMDI.DirectCost = Convert.ToDouble(Math.Round(amtDirectCost, 0));
             }
             catch (Exception ex)
@@ -235,12 +240,13 @@ namespace ProBIDplus
 
         /// <summary>
         /// Same pass as CreateNormsQry, but ComRate is rounded to 4 places instead of 2. It also
-        /// totals cost per resource category into ResAmt, and errors are dropped without a message.
+        /// totals cost per resource category into ResAmt.
         /// </summary>
         protected internal void CreateNormsQryMajor()
         {
             decimal amtRes = 0, amtFuel = 0, amtLead = 0, amtMhMaint = 0, amtMhRunning = 0, amtWorkCommitment = 0, tCost = 0, tCommitment = 0;
             decimal qtyMh = 0, amtLabour = 0, amtLumpsum = 0, amtMaterial = 0, amtMachine = 0, amtContract = 0, amtDirectCost = 0;
+            List<Action<double>> addSummery = new List<Action<double>>();
             int cntBoq = 0, cntNorm = 0; string strRef = "?"; int cntSection = 0;
             try
             {
@@ -352,11 +358,11 @@ namespace ProBIDplus
 
                            
                             //Norms Table
-                            if (ResRow.ResCat.ToLower() != "machinery") ResRow.ResLPH = 0;
+                            var rptLPH = ResRow.ResCat.ToLower() != "machinery" ? 0 : ResRow.ResLPH;
                             try
                             {
                                 ProBIDMDI.dsRpNorms.NormsQuery.AddNormsQueryRow(ProBIDMDI.strFullName, Convert.ToInt32(ProBIDMDI.Duration), cntBoq,
-                                    ResRow.ResCat, ResRow.ResRate, ResRow.ResUnit, ResRow.ResItem, ResRow.Lead, ResRow.LeadRate, ResRow.ResLPH,
+                                    ResRow.ResCat, ResRow.ResRate, ResRow.ResUnit, ResRow.ResItem, ResRow.Lead, ResRow.LeadRate, rptLPH,
                                     cntSection, boq.Section, boq.RAQty, boq.ActivityBrief, boq.PriceDescription, NormsRow.NormsQty, NormsRow.NormsRemarks,
                                     boq.Unit, boq.Quantity, boq.Method, boq.AdminFixed, boq.OperatingProfit, boq.AdminRuning, ProBIDMDI.Fuel,
                                     amtLead, tCost, tCommitment, Convert.ToDecimal(FinalQty), imgBytes, ResRow.ResPeak,
@@ -380,6 +386,7 @@ namespace ProBIDplus
 
                         catch (Exception ex)
                         {
+                            ProBIDMDI.iMsgBox("Create Norms Err: " + ex.Message);
                         }
 
                     }//----------------------------------
@@ -414,12 +421,15 @@ namespace ProBIDplus
                         boq.PriceRef = "";
                     }
                     //Task Contract
-                    ProBIDMDI.dsRpSummery.Summery.AddSummeryRow(cntBoq, cntSection, boq.Section, boq.PriceRef.ToString(),
-                        boq.ActivityBrief, boq.PriceDescription, boq.Unit, boq.Quantity, ComRate, Convert.ToDecimal(Math.Round(tCommitmentPer, 2)), Convert.ToDecimal(Math.Round(((tCommitmentPer * 100) / Convert.ToDouble(ProBIDMDI.ContractAmount)), 2)),
-                        ProBIDMDI.strFullName, "", "", "", qtyAssetCost, ProBIDMDI.Fuel, 1);
+                    int rowBoq = cntBoq, rowSection = cntSection; decimal rowRate = ComRate; string rowName = ProBIDMDI.strFullName;
+                    addSummery.Add(contract => ProBIDMDI.dsRpSummery.Summery.AddSummeryRow(rowBoq, rowSection, boq.Section, boq.PriceRef.ToString(),
+                        boq.ActivityBrief, boq.PriceDescription, boq.Unit, boq.Quantity, rowRate, Convert.ToDecimal(Math.Round(tCommitmentPer, 2)), contract == 0 ? 0 : Convert.ToDecimal(Math.Round(((tCommitmentPer * 100) / contract), 2)),
+                        rowName, "", "", "", qtyAssetCost, ProBIDMDI.Fuel, 1));
 
                 }
                 ProBIDMDI.ContractAmount = Convert.ToDouble(Math.Round(amtContract, 0));//Its is Retaining the Contract Amt
+                foreach (Action<double> addRow in addSummery) addRow(ProBIDMDI.ContractAmount);
+                foreach (NormsQueryDataSet.NormsQueryRow normsRow in ProBIDMDI.dsRpNorms.NormsQuery) normsRow.ContactAmount = Convert.ToDecimal(ProBIDMDI.ContractAmount);
                 // ResAmt is laid out as labour;lumpsum;machine;material, and readers must split it
                 // in that order.
                 ResAmt = amtLabour.ToString() + ";" + amtLumpsum.ToString() + ";" + amtMachine.ToString() + ";" + amtMaterial.ToString();
