@@ -952,9 +952,10 @@ namespace ProBIDplus
                                 nodeItem = tvBOQTree.SelectedNode;
                                 newTaskNode = new TreeNode("Type Here");
                                 nodeItem.Nodes.Add(newTaskNode);
-                                // The new MorthBoq id is the current row count, and "Type Here"
-                                // plus that count keeps the placeholder names distinct.
-                                ProBIDMDI.dsProject.MorthBoq.AddMorthBoqRow(ProBIDMDI.dsProject.MorthBoq.Rows.Count, "Type Here" + ProBIDMDI.dsProject.MorthBoq.Rows.Count.ToString(), morthBOQ[0]["MUnit"].ToString(), 1);
+                                // The new MorthBoq id is one above the highest existing MBID, and
+                                // "Type Here" plus that id keeps the placeholder names distinct.
+                                int newId = NextMorthBoqId();
+                                ProBIDMDI.dsProject.MorthBoq.AddMorthBoqRow(newId, "Type Here" + newId.ToString(), morthBOQ[0]["MUnit"].ToString(), 1);
                             }
                             else
                             {
@@ -965,7 +966,8 @@ namespace ProBIDplus
                                 nodeItem = tvBOQTree.SelectedNode;
                                 newTaskNode = new TreeNode("Type Here");
                                 nodeItem.Nodes.Add(newTaskNode);                                
-                                ProBIDMDI.dsProject.MorthBoq.AddMorthBoqRow(ProBIDMDI.dsProject.MorthBoq.Rows.Count, "Type Here" + ProBIDMDI.dsProject.MorthBoq.Rows.Count.ToString(), boq[0]["BoqID"].ToString(), 1);
+                                int newId = NextMorthBoqId();
+                                ProBIDMDI.dsProject.MorthBoq.AddMorthBoqRow(newId, "Type Here" + newId.ToString(), boq[0]["BoqID"].ToString(), 1);
                             }
                         }
                         else
@@ -974,8 +976,6 @@ namespace ProBIDplus
                             tvBOQTree.Nodes.Add(newTaskNode);
                             
                         }
-                        newTaskNode = new TreeNode("Type Text Here");
-                        tvBOQTree.Nodes.Add(newTaskNode);
                         tvBOQTree.LabelEdit = true;
                         newTaskNode.BeginEdit();
                         tvBOQTree.SelectedNode = newTaskNode;
@@ -987,6 +987,22 @@ namespace ProBIDplus
                 }
             }
             catch { }
+        }
+
+        /// <summary>
+        /// New MorthBoq ids are one above the highest existing MBID, and 1 when the table is empty.
+        /// </summary>
+        private int NextMorthBoqId()
+        {
+            int maxID = 0;
+            foreach (ProjectDataSet.MorthBoqRow morthBoq in ProBIDMDI.dsProject.MorthBoq.Rows)
+            {
+                if (maxID <= Convert.ToInt32(morthBoq.MBID))
+                {
+                    maxID = Convert.ToInt32(morthBoq.MBID);
+                }
+            }
+            return maxID + 1;
         }
 
         private void addParentSectionToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1089,6 +1105,8 @@ namespace ProBIDplus
         {            
             // Removes only the first MorthBoq row whose name matches the stripped node label. The
             // tree is reloaded even when nothing matched.
+            if (tvBOQTree.SelectedNode == null || tvBOQTree.SelectedNode.ToString().IndexOf(".") < 0)
+                return;
             string t = tvBOQTree.SelectedNode.ToString().Remove(0, tvBOQTree.SelectedNode.ToString().IndexOf(".")).Replace(".", "");
             DataRow[] morthBOQ = ProBIDMDI.dsProject.MorthBoq.Select("MBoq='" + t.Trim().Replace("'", "''") + "'");
             if (morthBOQ.Length > 0)
