@@ -40,7 +40,7 @@ namespace ProBIDplus
                 {
                     // If the cell value cannot be converted, the row is handled as new instead of
                     // ending the whole handler.
-                    try { ResIdOfMCol = Convert.ToInt32(dgNorms.Rows[dgNorms.SelectedCells[0].RowIndex].Cells[0].Value); }
+                    try { ResIdOfMCol = Convert.ToInt32(dgNorms.Rows[dgNorms.SelectedCells[0].RowIndex].Cells[1].Value); }
                     catch { flgIsnewNorm = true; }
                 }
                 else
@@ -116,6 +116,7 @@ namespace ProBIDplus
                 }
                 ProBIDMDI.objMDI.LoadMaster();
                 string tmpPMorM = "";
+                dsMRes.Resource.Clear();
                 foreach (MasterDataSet.ResourcesRow drRes in ProBIDMDI.dsMaster.Resources.Rows)
                 {
                     tmpPMorM = "M";
