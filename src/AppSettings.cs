@@ -289,7 +289,7 @@ namespace ProBIDplus
                                 dsProject.NewDataSet.GenInfoRow drOldGenInfo = (dsProject.NewDataSet.GenInfoRow)dsOldPbd.GenInfo.Rows[0];
                                 dsNewPbd.ProjectInfo.AddProjectInfoRow(drOldGenInfo.NameOfProjectFull, ConvertToDate(drOldGenInfo.DtOfStartOfProj), (long)drOldGenInfo.DurationMonths, drOldGenInfo.DeffectLiablityPeriod, drOldGenInfo.ClientName, drOldGenInfo.AddressClient, drOldGenInfo.ProjectLocation, ConvertToDate(drOldGenInfo.SubmitionDate), (double)drOldGenInfo.BidBond, drOldGenInfo.ProjectBrief, drOldGenInfo.SpecialCondition, drOldGenInfo.JV_Partner, drOldGenInfo.Tender_strategy, drOldGenInfo.Risk_Analysis, "", "", "", 0, 0, 0, ProBIDMDI.Fuel);
                                 FileInfo OldDBInfo = new FileInfo(FilePath);
-                                string oldFilePath = FilePath.Replace(".pbd", "_old.pbd");
+                                string oldFilePath = Path.Combine(Path.GetDirectoryName(FilePath), Path.GetFileNameWithoutExtension(FilePath) + "_old" + Path.GetExtension(FilePath));
                                 FileInfo oldDBInfoINom = new FileInfo(oldFilePath);
                                 if (oldDBInfoINom.Exists)
                                     oldDBInfoINom.Delete();
@@ -298,11 +298,8 @@ namespace ProBIDplus
                                 //Save New File
                                 #region
                                 ProBIDFile objNewFile = new ProBIDFile();
-                                objNewFile.Data = ProBIDMDI.dsProject;
-                                DirectoryInfo dirInfo = new DirectoryInfo(ProBIDMDI.strProjectPath);
-                                if (!dirInfo.Exists)
-                                    dirInfo.Create();
-                                FileStream fs = new FileStream(ProBIDMDI.SavePath, FileMode.OpenOrCreate);
+                                objNewFile.Data = dsNewPbd;
+                                FileStream fs = new FileStream(FilePath, FileMode.Create);
                                 BinaryFormatter bf = new BinaryFormatter();
                                 bf.Serialize(fs, objNewFile);
                                 fs.Close();
@@ -421,7 +418,7 @@ namespace ProBIDplus
             DirectoryInfo dirInfo = new DirectoryInfo(ProBIDMDI.strApplicationPath);
             if (!dirInfo.Exists)
                 dirInfo.Create();
-            FileStream fs = new FileStream(ProBIDMDI.strApplicationPath + "Default.pbd", FileMode.OpenOrCreate);
+            FileStream fs = new FileStream(ProBIDMDI.strApplicationPath + "Default.pbd", FileMode.Create);
             BinaryFormatter bf = new BinaryFormatter();
             bf.Serialize(fs, objNewFile);
             fs.Close();
