@@ -367,7 +367,7 @@ namespace ProBIDplus
             // 
             // helpProvider1
             // 
-            this.helpProvider1.HelpNamespace = "E:\\ProBID+ As On 30.03.08\\ProBID+\\ProBID+\\bin\\Debug\\ProBID.chm";
+            this.helpProvider1.HelpNamespace = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "ProBID.chm");
             // 
             // Description
             // 
