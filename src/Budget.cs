@@ -219,7 +219,7 @@ namespace ProBIDplus
                 int shtProCntRow = 0;
                 // The grand total sums column J from this row down to the row just before the
                 // total line.
-                sShtProCntRow = cntRow + 2;
+                sShtProCntRow = cntRow + 1;
                 
                 foreach (DataRowView dr in dvSubRoot)
                 {
@@ -384,8 +384,9 @@ namespace ProBIDplus
                     }
                     
                     // The same share formula for the SubRoot heading. It runs after each data row
-                    // of dvSubRoot, but the reset to 0 means each heading gets it only once.
-                    if (sCaRow > 0)
+                    // of dvSubRoot that has a SubRoot, but the reset to 0 means each heading gets
+                    // it only once.
+                    if (sCaRow > 0 && dr["SubRoot"].ToString().Trim() != "")
                     {
                         shtProCntRow = sCaRow - 1;
                         rg = rxlWS.get_Range("C" + shtProCntRow.ToString(), Type.Missing);
@@ -501,11 +502,16 @@ namespace ProBIDplus
                 rg = rxlWs.get_Range("J" + cntRow.ToString(), Type.Missing);
                 rg.HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
                 rg.NumberFormat = "#,#0";
-                // J = (D*E + D*G*H) * I. Column G is only formatted here and never filled, so that
+                // J = (D*E + D*G*H) * I, times Duration for admin running items that are not
+                // lump sum. Column G is only formatted here and never filled, so that
                 // term depends on whatever is already in G.
+                string strDur = "";
+                if (dr["Head"].ToString().ToLower() == "admin running" &&
+                    Convert.ToDouble(dr["Per10Mil"]) != ProBIDMDI.BudgetNormPerBaseCost)
+                    strDur = "*" + ProBIDMDI.Duration.ToString();
                 rg.Value2 = "=((D" + cntRow.ToString() + "*E" + cntRow.ToString() + ")+(D" +
                     cntRow.ToString() + "*G" + cntRow.ToString() + "*H" + cntRow.ToString() +
-                    "))*I" + cntRow.ToString();
+                    "))*I" + cntRow.ToString() + strDur;
             }
             catch{ }
 
@@ -592,7 +598,8 @@ namespace ProBIDplus
             {
                 // Writes the whole dataset to a fixed file on each call, before any change is
                 // made.
-                ProBIDMDI.dsProject.WriteXml(@"C:\prj.xml");
+                try { ProBIDMDI.dsProject.WriteXml(@"C:\prj.xml"); }
+                catch { }
                 if (tvBudget.SelectedNode != null)
                 {
                     string strFullPath = tvBudget.SelectedNode.FullPath;
@@ -630,7 +637,7 @@ namespace ProBIDplus
             {
                 chkAllowNewRow.Checked = false;
                 string strFullPath = FullPath;
-                string[] ArrFullPath = strFullPath.Split(new char[] {'\\'});
+                string[] ArrFullPath = strFullPath.Replace("'", "''").Split(new char[] {'\\'});
                 string dvFilter = "";
                 
                 switch (ArrFullPath.Length)
@@ -801,9 +808,9 @@ namespace ProBIDplus
                         // match is its BudgetHead row, and its BHID becomes the new row's Head
                         // link.
                         DataRow[] drhCheck1 = ProBIDMDI.dsProject.BudgetHead.Select("Text='" +
-                            e.Node.Parent.Text.Trim() + "'");
+                            e.Node.Parent.Text.Trim().Replace("'", "''") + "'");
                         DataRow[] drhCheck = ProBIDMDI.dsProject.BudgetHead.Select("Text='" +
-                            e.Label.Trim() + "'");
+                            e.Label.Trim().Replace("'", "''") + "'");
                         int BHId = 0;
                         // The new BHId is the current maximum + 1. An empty table gives 1.
                         foreach (DataRow dr in ProBIDMDI.dsProject.BudgetHead.Rows)
@@ -856,7 +863,7 @@ namespace ProBIDplus
                     {
                         if (strOldValue != strNewValue)
                         {
-                            DataRow[] drh = ProBIDMDI.dsProject.BudgetHead.Select("Text='" + strNewValue + "'");
+                            DataRow[] drh = ProBIDMDI.dsProject.BudgetHead.Select("Text='" + strNewValue.Replace("'", "''") + "'");
                             if (drh.Length <= 0)
                             {
                                 int lvl = tvBudget.SelectedNode.Level;
@@ -869,23 +876,23 @@ namespace ProBIDplus
                                         ProBIDMDI.iMsgBox("It can not be edited!!!");
                                         break;
                                     case 1:
-                                        strWhereCluse = "SubRoot='" + strOldValue + "'";
+                                        strWhereCluse = "SubRoot='" + strOldValue.Replace("'", "''") + "'";
                                         break;
                                     case 2:
-                                        strWhereCluse = "Head='" + strOldValue + "'";
+                                        strWhereCluse = "Head='" + strOldValue.Replace("'", "''") + "'";
                                         break;
                                     case 3:
-                                        strWhereCluse = "SubHead='" + strOldValue + "'";
+                                        strWhereCluse = "SubHead='" + strOldValue.Replace("'", "''") + "'";
                                         break;
                                     case 4:
-                                        strWhereCluse = "SubSubHead='" + strOldValue + "'";
+                                        strWhereCluse = "SubSubHead='" + strOldValue.Replace("'", "''") + "'";
                                         break;
                                 }
                                 // Data rows are matched only by the old name at that level, not by
                                 // the full path.
                                 DataRow[] drsBD = ProBIDMDI.dsProject.BudgetData.Select(strWhereCluse);
 
-                                DataRow[] drsH = ProBIDMDI.dsProject.BudgetHead.Select("Text='" + strOldValue + "'");
+                                DataRow[] drsH = ProBIDMDI.dsProject.BudgetHead.Select("Text='" + strOldValue.Replace("'", "''") + "'");
                                 if (drsH.Length > 0)
                                 {
                                     DataRow drH = drsH[0];
@@ -938,15 +945,18 @@ namespace ProBIDplus
         }
 
         /// <summary>
-        /// Mouse selection is handled in NodeMouseClick. This handler refills only for keyboard
-        /// moves, and it leaves CurrentSelection unchanged.
+        /// Mouse selection is handled in NodeMouseClick. This handler refills and records
+        /// CurrentSelection only for keyboard moves.
         /// </summary>
         private void tvBudget_AfterSelect(object sender, TreeViewEventArgs e)
         { 
             try
             {
                 if (e.Action == TreeViewAction.ByKeyboard)
+                {
+                    CurrentSelection = e.Node.FullPath;
                     FillGrid(e.Node.FullPath);
+                }
 
                 
             }
@@ -984,7 +994,7 @@ namespace ProBIDplus
             {
                 ProBIDMDI.isSaved = false;
                 string strFullPath = tvBudget.SelectedNode.FullPath;
-                string[] ArrFullPath = strFullPath.Split(new char[] {'\\'});
+                string[] ArrFullPath = strFullPath.Replace("'", "''").Split(new char[] {'\\'});
                 string strWhereClause = "";
                 string strHwhere = "";
                 // Only depth 4 and 5 nodes can be deleted. Higher levels are fixed by the tree's
