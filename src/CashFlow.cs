@@ -111,97 +111,98 @@ namespace ProBIDplus
             {
                 tsProgressBar.Visible = false;
                 tsStatus.Visible = false;
+                nddRelRM.Maximum = nddBillPayDuration.Value;
                 // Stored settings are restored only when Misc holds at least 10 rows. Otherwise
                 // the designer defaults stay in place.
                 if (ProBIDMDI.dsProject.Misc.Rows.Count >= 10)
                 {
                     DataRow dr;
                     DataRow[] drs = ProBIDMDI.dsProject.Misc.Select("MId='9'");
-                    if (drs.Length > 1)
+                    if (drs.Length > 0)
                     {
                         dr = drs[0];
                         nddNoOfMobIns.Value = Convert.ToDecimal(dr["Value"]);
                     }
                     drs = ProBIDMDI.dsProject.Misc.Select("MId='10'");
-                    if (drs.Length > 1)
+                    if (drs.Length > 0)
                     {
                         dr = drs[0];
                         nddMbIns1.Value = Convert.ToDecimal(dr["Value"]);
                     }
                     drs = ProBIDMDI.dsProject.Misc.Select("MId='11'");
-                    if (drs.Length > 1)
+                    if (drs.Length > 0)
                     {
                         dr = drs[0];
                         nddMbIns2.Value = Convert.ToDecimal(dr["Value"]);
                     }
                     drs = ProBIDMDI.dsProject.Misc.Select("MId='12'");
-                    if (drs.Length > 1)
+                    if (drs.Length > 0)
                     {
                         dr = drs[0];
                         nddMbIns3.Value = Convert.ToDecimal(dr["Value"]);
                     }
                     drs = ProBIDMDI.dsProject.Misc.Select("MId='13'");
-                    if (drs.Length > 1)
+                    if (drs.Length > 0)
                     {
                         dr = drs[0];
                         nddMbIns4.Value = Convert.ToDecimal(dr["Value"]);
                     }
                     drs = ProBIDMDI.dsProject.Misc.Select("MId='14'");
-                    if (drs.Length > 1)
+                    if (drs.Length > 0)
                     {
                         dr = drs[0];
                         nddMbInsPerc1.Value = Convert.ToDecimal(dr["Value"]);
                     }
                     drs = ProBIDMDI.dsProject.Misc.Select("MId='15'");
-                    if (drs.Length > 1)
+                    if (drs.Length > 0)
                     {
                         dr = drs[0];
                         nddMbInsPerc2.Value = Convert.ToDecimal(dr["Value"]);
                     }
                     drs = ProBIDMDI.dsProject.Misc.Select("MId='16'");
-                    if (drs.Length > 1)
+                    if (drs.Length > 0)
                     {
                         dr = drs[0];
                         nddMbInsPerc3.Value = Convert.ToDecimal(dr["Value"]);
                     }
                     drs = ProBIDMDI.dsProject.Misc.Select("MId='17'");
-                    if (drs.Length > 1)
+                    if (drs.Length > 0)
                     {
                         dr = drs[0];
                         nddMbInsPerc4.Value = Convert.ToDecimal(dr["Value"]);
                     }
                     drs = ProBIDMDI.dsProject.Misc.Select("MId='18'");
-                    if (drs.Length > 1)
+                    if (drs.Length > 0)
                     {
                         dr = drs[0];
                         nddIMbAdv.Value = Convert.ToDecimal(dr["Value"]);
                     }
                     drs = ProBIDMDI.dsProject.Misc.Select("MId='19'");
-                    if (drs.Length > 1)
+                    if (drs.Length > 0)
                     {
                         dr = drs[0];
                         nddMbRecSt.Value = Convert.ToDecimal(dr["Value"]);
                     }
                     drs = ProBIDMDI.dsProject.Misc.Select("MId='20'");
-                    if (drs.Length > 1)
+                    if (drs.Length > 0)
                     {
                         dr = drs[0];
                         nddMbRecEnd.Value = Convert.ToDecimal(dr["Value"]);
                     }
                     drs = ProBIDMDI.dsProject.Misc.Select("MId='21'");
-                    if (drs.Length > 1)
+                    if (drs.Length > 0)
                     {
                         dr = drs[0];
                         nddMbRecovery.Value = Convert.ToDecimal(dr["Value"]);
                     }
                     drs = ProBIDMDI.dsProject.Misc.Select("MId='22'");
-                    if (drs.Length > 1)
+                    if (drs.Length > 0)
                     {
                         dr = drs[0];
                         nddRateOfDeduction.Value = Convert.ToDecimal(dr["Value"]);
                     }
                     drs = ProBIDMDI.dsProject.Misc.Select("MId='23'");
-                    if (drs.Length > 1)
+                    if (drs.Length > 0)
                     {
                         dr = drs[0];
                         nddMaxRateOfDeduction.Value = Convert.ToDecimal(dr["Value"]);
@@ -212,7 +213,7 @@ namespace ProBIDplus
                         dr = drs[0];
                     }
                     drs = ProBIDMDI.dsProject.Misc.Select("MId='25'");
-                    if (drs.Length > 1)
+                    if (drs.Length > 0)
                     {
                         dr = drs[0];
                         nddRateOfITDeduction.Value = Convert.ToDecimal(dr["Value"]);
@@ -327,7 +328,7 @@ namespace ProBIDplus
             {
                 DataRow dr;
                 DataRow[] drs = ProBIDMDI.dsProject.Misc.Select("MId='9'");
-                if (drs.Length > 1)
+                if (drs.Length > 0)
                     dr = drs[0];
                 else
                 {
@@ -341,7 +342,7 @@ namespace ProBIDplus
                 }
                 dr["Value"] = Convert.ToDouble(nddNoOfMobIns.Value);
                 drs = ProBIDMDI.dsProject.Misc.Select("MId='10'");
-                if (drs.Length > 1)
+                if (drs.Length > 0)
                     dr = drs[0];
                 else
                 {
@@ -355,7 +356,7 @@ namespace ProBIDplus
                 }
                 dr["Value"] = Convert.ToDouble(nddMbIns1.Value);
                 drs = ProBIDMDI.dsProject.Misc.Select("MId='11'");
-                if (drs.Length > 1)
+                if (drs.Length > 0)
                     dr = drs[0];
                 else
                 {
@@ -369,7 +370,7 @@ namespace ProBIDplus
                 }
                 dr["Value"] = Convert.ToDouble(nddMbIns2.Value);
                 drs = ProBIDMDI.dsProject.Misc.Select("MId='12'");
-                if (drs.Length > 1)
+                if (drs.Length > 0)
                     dr = drs[0];
                 else
                 {
@@ -383,7 +384,7 @@ namespace ProBIDplus
                 }
                 dr["Value"] = Convert.ToDouble(nddMbIns3.Value);
                 drs = ProBIDMDI.dsProject.Misc.Select("MId='13'");
-                if (drs.Length > 1)
+                if (drs.Length > 0)
                     dr = drs[0];
                 else
                 {
@@ -397,7 +398,7 @@ namespace ProBIDplus
                 }
                 dr["Value"] = Convert.ToDouble(nddMbIns4.Value);
                 drs = ProBIDMDI.dsProject.Misc.Select("MId='14'");
-                if (drs.Length > 1)
+                if (drs.Length > 0)
                     dr = drs[0];
                 else
                 {
@@ -411,7 +412,7 @@ namespace ProBIDplus
                 }
                 dr["Value"] = Convert.ToDouble(nddMbInsPerc1.Value);
                 drs = ProBIDMDI.dsProject.Misc.Select("MId='15'");
-                if (drs.Length > 1)
+                if (drs.Length > 0)
                     dr = drs[0];
                 else
                 {
@@ -425,7 +426,7 @@ namespace ProBIDplus
                 }
                 dr["Value"] = Convert.ToDouble(nddMbInsPerc2.Value);
                 drs = ProBIDMDI.dsProject.Misc.Select("MId='16'");
-                if (drs.Length > 1)
+                if (drs.Length > 0)
                     dr = drs[0];
                 else
                 {
@@ -439,7 +440,7 @@ namespace ProBIDplus
                 }
                 dr["Value"] = Convert.ToDouble(nddMbInsPerc3.Value);
                 drs = ProBIDMDI.dsProject.Misc.Select("MId='17'");
-                if (drs.Length > 1)
+                if (drs.Length > 0)
                     dr = drs[0];
                 else
                 {
@@ -453,7 +454,7 @@ namespace ProBIDplus
                 }
                 dr["Value"] = Convert.ToDouble(nddMbInsPerc4.Value);
                 drs = ProBIDMDI.dsProject.Misc.Select("MId='18'");
-                if (drs.Length > 1)
+                if (drs.Length > 0)
                     dr = drs[0];
                 else
                 {
@@ -467,7 +468,7 @@ namespace ProBIDplus
                 }
                 dr["Value"] = Convert.ToDouble(nddIMbAdv.Value);
                 drs = ProBIDMDI.dsProject.Misc.Select("MId='19'");
-                if (drs.Length > 1)
+                if (drs.Length > 0)
                     dr = drs[0];
                 else
                 {
@@ -481,7 +482,7 @@ namespace ProBIDplus
                 }
                 dr["Value"] = Convert.ToDouble(nddMbRecSt.Value);
                 drs = ProBIDMDI.dsProject.Misc.Select("MId='20'");
-                if (drs.Length > 1)
+                if (drs.Length > 0)
                     dr = drs[0];
                 else
                 {
@@ -495,7 +496,7 @@ namespace ProBIDplus
                 }
                 dr["Value"] = Convert.ToDouble(nddMbRecEnd.Value);
                 drs = ProBIDMDI.dsProject.Misc.Select("MId='21'");
-                if (drs.Length > 1)
+                if (drs.Length > 0)
                     dr = drs[0];
                 else
                 {
@@ -510,7 +511,7 @@ namespace ProBIDplus
                 dr["Value"] = Convert.ToDouble(nddMbRecovery.Value);
 
                 drs = ProBIDMDI.dsProject.Misc.Select("MId='22'");
-                if (drs.Length > 1)
+                if (drs.Length > 0)
                     dr = drs[0];
                 else
                 {
@@ -525,7 +526,7 @@ namespace ProBIDplus
                 dr["Value"] = Convert.ToDouble(nddRateOfDeduction.Value);
 
                 drs = ProBIDMDI.dsProject.Misc.Select("MId='23'");
-                if (drs.Length > 1)
+                if (drs.Length > 0)
                     dr = drs[0];
                 else
                 {
@@ -539,7 +540,7 @@ namespace ProBIDplus
                 }
                 dr["Value"] = Convert.ToDouble(nddMaxRateOfDeduction.Value);
                 drs = ProBIDMDI.dsProject.Misc.Select("MId='24'");
-                if (drs.Length > 1)
+                if (drs.Length > 0)
                     dr = drs[0];
                 else
                 {
@@ -554,7 +555,7 @@ namespace ProBIDplus
                 // double.
                 dr["Value"] = nddRelRM.Value;
                 drs = ProBIDMDI.dsProject.Misc.Select("MId='25'");
-                if (drs.Length > 1)
+                if (drs.Length > 0)
                     dr = drs[0];
                 else
                 {
@@ -610,13 +611,13 @@ namespace ProBIDplus
                         DirectoryInfo Pdir = new DirectoryInfo(ProBIDMDI.strProjectPath);
                         if (!Pdir.Exists)
                             Pdir.Create();
-                        FileStream fs = new FileStream(ProBIDMDI.SavePath, FileMode.OpenOrCreate);
+                        FileStream fs = new FileStream(ProBIDMDI.SavePath, FileMode.Create);
                         BinaryFormatter bf = new BinaryFormatter();
                         bf.Serialize(fs, oWriter);
                         fs.Close();
-                        Close();
+                        return;
                     }
-                    Close();
+                    return;
                 }
                 PBValue = 15;
                 Int32 iBillPayDuration;
@@ -787,7 +788,7 @@ namespace ProBIDplus
                     if (rg.Value2 == null || rg.Value2.ToString() == "" || rg.Value2.ToString() == "0")
                     {
                         rExdata = oWorksheet.get_Range(oWorksheet.Cells[iLastIndex + 5, (iCount - 1)], oWorksheet.Cells[iLastIndex + 5, (iCount - 1)]);
-                        if (nddNoOfMobIns.Value >= 0) rg.Value2 = 0; else rg.Value2 = rExdata.Value2;
+                        if (nddNoOfMobIns.Value == 0) rg.Value2 = 0; else rg.Value2 = rExdata.Value2;
                     }
                 }
                 rg = oWorksheet.get_Range("A" + (iLastIndex + 6), Missing.Value);
