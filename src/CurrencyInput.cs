@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace ProBIDplus
@@ -63,12 +64,12 @@ namespace ProBIDplus
             try
             {
                 // Cells set at load hold strings such as "5.000", so each value is parsed with the
-                // current culture.
-                Double labourAdon = Convert.ToDouble(dgvInput.Rows[0].Cells[1].Value);
-                Double lumpsumAdon = Convert.ToDouble(dgvInput.Rows[1].Cells[1].Value);
-                Double matrialAdon = Convert.ToDouble(dgvInput.Rows[2].Cells[1].Value);
-                Double machAdon = Convert.ToDouble(dgvInput.Rows[3].Cells[1].Value);
-                Double fuelAdon = Convert.ToDouble(dgvInput.Rows[4].Cells[1].Value);
+                // invariant culture.
+                Double labourAdon = Convert.ToDouble(dgvInput.Rows[0].Cells[1].Value, CultureInfo.InvariantCulture);
+                Double lumpsumAdon = Convert.ToDouble(dgvInput.Rows[1].Cells[1].Value, CultureInfo.InvariantCulture);
+                Double matrialAdon = Convert.ToDouble(dgvInput.Rows[2].Cells[1].Value, CultureInfo.InvariantCulture);
+                Double machAdon = Convert.ToDouble(dgvInput.Rows[3].Cells[1].Value, CultureInfo.InvariantCulture);
+                Double fuelAdon = Convert.ToDouble(dgvInput.Rows[4].Cells[1].Value, CultureInfo.InvariantCulture);
                 Int64 baseCost = 0;
                 string perM = "";
 
@@ -135,7 +136,7 @@ namespace ProBIDplus
                                 normsQty = Convert.ToDouble(s1["NormsQty"]);
                                 // For example, a quantity of 100 at rate 2 with add-on 1 becomes
                                 // 50.
-                                normsQty = normsQty / (conRate * lumpsumAdon);
+                                normsQty = normsQty * lumpsumAdon / conRate;
                                 s1["NormsQty"] = normsQty;
                             }
                         }
