@@ -557,10 +557,10 @@ namespace ProBIDplus
                                     {
                                         double zz1;
 
-                                        // zz1 is taken before the update, so it is the requirement
-                                        // minus the availability. Here that is zero or negative,
-                                        // and this value is what goes into the text.
-                                        zz1 = (double) RequairedQty[i] - (double) AvailbleQty[n1];
+                                        // zz1 is taken before the update, so it is the whole
+                                        // remaining requirement. That is the amount drawn, and
+                                        // this value is what goes into the text.
+                                        zz1 = (double) RequairedQty[i];
 
                                         AvailbleQty[n1] = (double) AvailbleQty[n1] -
                                                            (double) RequairedQty[i];
@@ -602,7 +602,7 @@ namespace ProBIDplus
                                     {
                                         double zz1;
 
-                                        zz1 = (double) RequairedQty[i] - (double) AvailbleQty[n2];
+                                        zz1 = (double) RequairedQty[i];
 
                                         AvailbleQty[n2] = (double) AvailbleQty[n2] -
                                                            (double) RequairedQty[i];
@@ -796,7 +796,7 @@ namespace ProBIDplus
 
         /// <summary>
         /// Writes a title row, a header row, one row per grid row except the last, and a totals
-        /// row. Any failure leaves the sheet partly written with no message.
+        /// row. Any failure leaves the sheet partly written and is passed on to the caller.
         /// </summary>
         private void SaveToExcel()
         {
@@ -949,7 +949,7 @@ namespace ProBIDplus
             }
             catch
             {
-
+                throw;
             }
 
         }
