@@ -24,6 +24,8 @@ namespace ProBIDplus
         {
             string strDb = "OMS_Add_MasterTasks";
             int id;
+            int failed = 0;
+            string lastError = "";
             string connectionString = "Data Source=db.example;Initial Catalog=DemoDB;Persist Security Info=True;User ID=sa;Password=<password>";
             using (SqlConnection cn = new SqlConnection(connectionString))
             {
@@ -53,11 +55,15 @@ namespace ProBIDplus
                             id = (int)cmdDb.Parameters["@TaskID"].Value;
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        failed++;
+                        lastError = ex.Message;
                     }
                 }
             }
+            if (failed > 0)
+                MessageBox.Show(failed + " bill item(s) could not be sent: " + lastError);
 
             strDb = "OMS_Get_Resource_ByResName";
             DataSet ds = new DataSet();
@@ -182,6 +188,8 @@ namespace ProBIDplus
             string strDb2 = "OMS_InsUpdate_ProductionCoeefItems";
             string strDb3 = "OMS_InsUpdate_Unit";
             int id;
+            int failed = 0;
+            string lastError = "";
             string connectionString = "Data Source=db.example;Initial Catalog=DemoDB;Persist Security Info=True;User ID=sa;Password=<password>";
             using (SqlConnection cn = new SqlConnection(connectionString))
             {
@@ -209,11 +217,15 @@ namespace ProBIDplus
                             id = cmdDb.ExecuteNonQuery();
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        failed++;
+                        lastError = ex.Message;
                     }
                 }
             }
+            if (failed > 0)
+                MessageBox.Show(failed + " bill item(s) could not be sent: " + lastError);
 
         }
     }
