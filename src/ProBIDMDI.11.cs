@@ -553,10 +553,9 @@ namespace ProBIDplus {
                     frm = ActiveMdiChild;
                     switch (frm.Name) {
                         case "Analyzer":
-                            // CheckQuantities is called on the objAnalyzer reference held before
-                            // this point. objAnalyzer is only reassigned to the active form after
-                            // that check passes.
-                            if (objAnalyzer.CheckQuantities()) {
+                            // CheckQuantities is called on the active form. objAnalyzer is only
+                            // reassigned to the active form after that check passes.
+                            if (((Analyzer)frm).CheckQuantities()) {
                                 if (!dgwXLDetailRA.IsBusy) {
                                     objAnalyzer = (Analyzer)frm;
                                     tsProgressBar.Value = 0;
