@@ -175,7 +175,7 @@ namespace ProBIDplus
                                     dsProject.ProjectInfo.AddProjectInfoRow(generow.NameOfProjectFull, ConvertToDate(generow.DtOfStartOfProj), (long)generow.DurationMonths, generow.DeffectLiablityPeriod, generow.ClientName, generow.AddressClient, generow.ProjectLocation, ConvertToDate(generow.SubmitionDate), generow.BidBond, generow.ProjectBrief, generow.SpecialCondition, generow.JV_Partner, generow.Tender_strategy, generow.Risk_Analysis, "", "", "", 0, 0, 0, Fuel);
 
                                     FileInfo finfo = new FileInfo(SavePath);
-                                    string backfile = SavePath.Replace(".pbd", "_old.pbd");
+                                    string backfile = SavePath.Substring(0, SavePath.LastIndexOf('.')) + "_old" + SavePath.Substring(SavePath.LastIndexOf('.'));
                                     FileInfo bfinfo = new FileInfo(backfile);
                                     if (bfinfo.Exists) bfinfo.Delete();
                                     bfinfo = null;
@@ -188,7 +188,7 @@ namespace ProBIDplus
 
                                     if (!prjDir.Exists) prjDir.Create();
 
-                                    FileStream _fileStream = new FileStream(SavePath, FileMode.OpenOrCreate);
+                                    FileStream _fileStream = new FileStream(SavePath, FileMode.Create);
                                     BinaryFormatter _bFormatter = new BinaryFormatter();
                                     _bFormatter.Serialize(_fileStream, pbfworkaround);
                                     _fileStream.Close();
@@ -389,7 +389,7 @@ namespace ProBIDplus
                                             ProBIDFile pbf = new ProBIDFile();
                                             pbf.Data = dsProject;
 
-                                            FileStream _fileStream = new FileStream(SavePath, FileMode.OpenOrCreate);
+                                            FileStream _fileStream = new FileStream(SavePath, FileMode.Create);
                                             BinaryFormatter _bFormatter = new BinaryFormatter();
                                             _bFormatter.Serialize(_fileStream, pbf);
                                             _fileStream.Close();
