@@ -419,12 +419,12 @@ System.Reflection.Missing.Value, System.Reflection.Missing.Value, false);
                                     {
                                         if (blnNoRes)
                                         {
-                                            RNameByQty = RRes.ResItem + "[" + drHvect[0]["HQty"].ToString() + "]";
+                                            RNameByQty = RRes.ResItem.Replace(",", " ").Trim() + "[" + drHvect[0]["HQty"].ToString() + "]";
                                             blnNoRes = false;
                                         }
                                         else
                                         {
-                                            RNameByQty = RNameByQty + "," + RRes.ResItem + "[" + drHvect[0]["HQty"].ToString() + "]";
+                                            RNameByQty = RNameByQty + "," + RRes.ResItem.Replace(",", " ").Trim() + "[" + drHvect[0]["HQty"].ToString() + "]";
                                             blnNoRes = false;
                                         }
                                     }
@@ -433,12 +433,12 @@ System.Reflection.Missing.Value, System.Reflection.Missing.Value, false);
                                     {
                                         if (blnNoRes)
                                         {
-                                            RNameByQty = RRes.ResItem + "[" + (RResource.NormsQty * (RBoqForSV.Quantity / RBoqForSV.RAQty)).ToString() + "]";
+                                            RNameByQty = RRes.ResItem.Replace(",", " ").Trim() + "[" + (RResource.NormsQty * (RBoqForSV.Quantity / RBoqForSV.RAQty)).ToString() + "]";
                                             blnNoRes = false;
                                         }
                                         else
                                         {
-                                            RNameByQty = RNameByQty + "," + RRes.ResItem + "[" + (RResource.NormsQty * (RBoqForSV.Quantity / RBoqForSV.RAQty)).ToString() + "]";
+                                            RNameByQty = RNameByQty + "," + RRes.ResItem.Replace(",", " ").Trim() + "[" + (RResource.NormsQty * (RBoqForSV.Quantity / RBoqForSV.RAQty)).ToString() + "]";
                                         }
                                     }
                                 }
@@ -446,12 +446,12 @@ System.Reflection.Missing.Value, System.Reflection.Missing.Value, false);
                                 {
                                     if (blnNoRes)
                                     {
-                                        RNameByQty = RRes.ResItem + "[" + (RResource.NormsQty * (RBoqForSV.Quantity / RBoqForSV.RAQty)).ToString() + "]";
+                                        RNameByQty = RRes.ResItem.Replace(",", " ").Trim() + "[" + (RResource.NormsQty * (RBoqForSV.Quantity / RBoqForSV.RAQty)).ToString() + "]";
                                         blnNoRes = false;
                                     }
                                     else
                                     {
-                                        RNameByQty = RNameByQty + "," + RRes.ResItem + "[" + (RResource.NormsQty * (RBoqForSV.Quantity / RBoqForSV.RAQty)).ToString() + "]";
+                                        RNameByQty = RNameByQty + "," + RRes.ResItem.Replace(",", " ").Trim() + "[" + (RResource.NormsQty * (RBoqForSV.Quantity / RBoqForSV.RAQty)).ToString() + "]";
                                         blnNoRes = false;
                                     }
                                 }
@@ -554,7 +554,10 @@ System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflect
 
             }
 
-            catch { }
+            catch
+            {
+                iMsgBox("Exporting to MS Project failed retry");
+            }
 
         }
         private void ExporttoMSProject_old(string path, System.ComponentModel.BackgroundWorker worker,
