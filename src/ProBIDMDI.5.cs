@@ -110,8 +110,10 @@ namespace ProBIDplus
 
                 (objMSP as _MSProject).SelectTaskField(iMobilizaId + 1, "Name", false, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
             }
-            catch
+            catch (Exception ex)
             {
+                iMsgBox(ex.Message);
+                throw;
             }
         }
 
@@ -348,7 +350,7 @@ namespace ProBIDplus
                 catch
                 {
                     // A failure to cast or set the dates is reported as a regional date-format
-                    // mismatch. This exception is caught by the silent catch in TransferTasks.
+                    // mismatch. TransferTasks shows it and passes it on, so the export stops unsaved.
                     throw new System.InvalidCastException("Your project is having different date format than your system regional settings.\nThe project file has " + drBOQ["StartDate"].ToString() + " format. You need to change shortdate pattern from Control Panal>>Regional and Language options>>Customize>>Date Tab>>Short Date Format and Apply.\nThen rerun your command.");
                 }
             }
@@ -482,10 +484,12 @@ namespace ProBIDplus
                     this.InsertTasksInMSP(ref objMSP, drBOQ, ref iPDRow,iDateOFStartId, true); ;
                     (objMSP as _MSProject).OutlineIndent(1);
                 }
-
-                // The counter moves for every BOQ row, including rows that were already written,
-                // so it stays aligned with the sheet.
-                iPDRow++;
+                else
+                {
+                    // A row already written is stepped over here; InsertTasksInMSP moves the
+                    // counter past an inserted row itself.
+                    iPDRow++;
+                }
             }
         }
 
