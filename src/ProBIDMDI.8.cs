@@ -330,9 +330,8 @@ namespace ProBIDplus
                             pnlProgress.Visible = true;
                             strNameRp_gen = "Resources Based";
                             ProBIDMDI.IsresourceBased = true;
-                            // If the report throws, flgRp_gen and flgProgress are never reset and
-                            // the panel stays visible. Later clicks then only show the wait
-                            // message.
+                            // If the report throws, the catch below resets flgRp_gen and
+                            // flgProgress and hides the panel.
                             this.rptDCBudgetResBased();
                             flgRp_gen = true;
                             pnlProgress.Visible = false;
@@ -350,6 +349,10 @@ namespace ProBIDplus
                     }
                     catch (Exception ex)
                     {
+                        flgRp_gen = true;
+                        pnlProgress.Visible = false;
+                        flgProgress = false;
+                        strNameRp_gen = "";
                         iMsgBox(ex.Message);
                     }
                 }
@@ -366,7 +369,7 @@ namespace ProBIDplus
 
         /// <summary>
         /// This uses only the flgRp_gen guard, with no progress panel. If rptDCBudgetTaskBased
-        /// throws, the empty catch leaves flgRp_gen false and blocks later reports.
+        /// throws, the catch resets flgRp_gen so later reports can run.
         /// </summary>
         private void taskBasedToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -394,6 +397,8 @@ namespace ProBIDplus
                 }
                 catch
                 {
+                    flgRp_gen = true;
+                    strNameRp_gen = "";
                 }
             }
             else
@@ -428,12 +433,14 @@ namespace ProBIDplus
             if (UserLoginCk)
             {
                 Activity objWind = new Activity();
+                bool pwdOk = false;
                 try
                 {
                     Password objPwd = new Password();
 
                     if (objPwd.ShowDialog(this) == DialogResult.Yes)
                     {
+                        pwdOk = true;
                         LoadMaster();
                         objWind.ShowDialog(this);
                         dsMaster.Dispose();
@@ -445,8 +452,9 @@ namespace ProBIDplus
                 }
                 catch
                 {
-                    // If anything in the password path throws, the master data is loaded and the
-                    // Activity window opens anyway, without the password check.
+                    // If loading or showing fails after the password was accepted, the master
+                    // data is loaded and the Activity window opened once more.
+                    if (pwdOk)
                     try
                     {
                         LoadMaster();
@@ -702,6 +710,8 @@ namespace ProBIDplus
                     catch
                     {
                     }
+                    try
+                    {
 
                     System.Data.SqlClient.SqlCommand CMD = new System.Data.SqlClient.SqlCommand("Select * from Resources", CN);
                     System.Data.SqlClient.SqlDataReader DR = CMD.ExecuteReader();
@@ -762,7 +772,7 @@ namespace ProBIDplus
                             MasterDataSet.BoqRow BRR = dsMaster.Boq.AddBoqRow(BoqID, DRR["Section"].ToString(),
                                 System.Convert.ToInt32(DRR["MysrNo"]), DRR["PriceRef"].ToString(), DRR["ActivityBrief"].ToString(), DRR["PriceDescription"].ToString(),
                                 System.Convert.ToInt32(DRR["RAQty"]), DRR["Unit"].ToString(),
-                                System.Convert.ToInt32(DRR["Quantity"]), System.Convert.ToInt32(DRR["Duration"]),
+                                System.Convert.ToDecimal(DRR["Quantity"]), System.Convert.ToInt32(DRR["Duration"]),
                                 DRR["Method"].ToString(), null, System.Convert.ToInt32(DRR["LinkTo"]),
                                 DRR["LinkStatus"].ToString(), (DateTime)DRR["StartDate"], (DateTime)DRR["StartDate"],
                                 "", "", "", 5, 10, 10);
@@ -774,7 +784,7 @@ namespace ProBIDplus
                                 foreach (DataRow DrR in foundRow)
                                 {
                                     int ResIDD = System.Convert.ToInt32(DrR["ResID"]);
-                                    decimal NormsQty = System.Convert.ToInt32(DrR["NormsQty"]);
+                                    decimal NormsQty = System.Convert.ToDecimal(DrR["NormsQty"]);
                                     string NormsRemarks = DrR["NormsRemarks"].ToString();
 
                                     MasterDataSet.ResourcesRow RRR = dsMaster.Resources.FindByResId(ResIDD);
@@ -803,7 +813,7 @@ namespace ProBIDplus
                                     foreach (DataRow DrR in foundRow)
                                     {
                                         int ResIDD = System.Convert.ToInt32(DrR["ResID"]);
-                                        decimal NormsQty = System.Convert.ToInt32(DrR["NormsQty"]);
+                                        decimal NormsQty = System.Convert.ToDecimal(DrR["NormsQty"]);
                                         string NormsRemarks = DrR["NormsRemarks"].ToString();
 
                                         MasterDataSet.ResourcesRow RRR = dsMaster.Resources.FindByResId(ResIDD);
@@ -822,6 +832,11 @@ namespace ProBIDplus
                     }
 
                     DRR.Close();
+                    }
+                    finally
+                    {
+                        CN.Dispose();
+                    }
                 }
             }
             catch
@@ -878,6 +893,8 @@ namespace ProBIDplus
             catch
             {
             }
+            try
+            {
 
             // Resources must be merged before Boq. The norm rows added later look up their
             // resource by id in dsMaster.Resources, so a resource that is not there yet gives a
@@ -948,7 +965,7 @@ namespace ProBIDplus
             while (DRR.Read())
             {
                 // There is no per-row catch in this loop. A conversion error on a new Boq row ends
-                // the whole refresh, and DRR is then left open.
+                // the whole refresh, and DRR is then closed along with the connection.
                 int BoqID = System.Convert.ToInt32(DRR["BoqID"]);
                 MasterDataSet.BoqRow BR = dsMaster.Boq.FindByBoqId(BoqID);
                 if (BR == null)
@@ -958,7 +975,7 @@ namespace ProBIDplus
                     MasterDataSet.BoqRow BRR = dsMaster.Boq.AddBoqRow(BoqID, DRR["Section"].ToString(),
                         System.Convert.ToInt32(DRR["MysrNo"]), DRR["PriceRef"].ToString(), DRR["ActivityBrief"].ToString(), DRR["PriceDescription"].ToString(),
                         System.Convert.ToInt32(DRR["RAQty"]), DRR["Unit"].ToString(),
-                        System.Convert.ToInt32(DRR["Quantity"]), System.Convert.ToInt32(DRR["Duration"]),
+                        System.Convert.ToDecimal(DRR["Quantity"]), System.Convert.ToInt32(DRR["Duration"]),
                         DRR["Method"].ToString(), null, System.Convert.ToInt32(DRR["LinkTo"]),
                         DRR["LinkStatus"].ToString(), (DateTime)DRR["StartDate"], (DateTime)DRR["StartDate"],
                         "", "", "", 5, 10, 10);
@@ -972,10 +989,8 @@ namespace ProBIDplus
                         foreach (DataRow DrR in foundRow)
                         {
                             int ResIDD = System.Convert.ToInt32(DrR["ResID"]);
-                            // NormsQty passes through ToInt32, so a fractional quantity is rounded
-                            // to a whole number. For example, 2.5 becomes 2 and 3.5 becomes 4,
-                            // using banker's rounding.
-                            decimal NormsQty = System.Convert.ToInt32(DrR["NormsQty"]);
+                            // NormsQty is read as a decimal, so a fractional quantity is kept.
+                            decimal NormsQty = System.Convert.ToDecimal(DrR["NormsQty"]);
                             string NormsRemarks = DrR["NormsRemarks"].ToString();
 
                             MasterDataSet.ResourcesRow RRR = dsMaster.Resources.FindByResId(ResIDD);
@@ -1008,7 +1023,7 @@ namespace ProBIDplus
                             foreach (DataRow DrR in foundRow)
                             {
                                 int ResIDD = System.Convert.ToInt32(DrR["ResID"]);
-                                decimal NormsQty = System.Convert.ToInt32(DrR["NormsQty"]);
+                                decimal NormsQty = System.Convert.ToDecimal(DrR["NormsQty"]);
                                 string NormsRemarks = DrR["NormsRemarks"].ToString();
 
                                 MasterDataSet.ResourcesRow RRR = dsMaster.Resources.FindByResId(ResIDD);
@@ -1026,6 +1041,11 @@ namespace ProBIDplus
             }
 
             DRR.Close();
+            }
+            finally
+            {
+                CN.Dispose();
+            }
         }
 
         private void sortByGroupToolStripMenuItem_Click(object sender, EventArgs e)
