@@ -390,6 +390,10 @@ namespace ProBIDplus
                     string newfilename = ofd.FileName.Substring(ofd.FileName.LastIndexOf('\\') + 1, ofd.FileName.LastIndexOf('.') - ofd.FileName.LastIndexOf('\\') - 1);
 
                 }
+                else
+                {
+                    return;
+                }
 
                 object miss = System.Reflection.Missing.Value;
                 System.Diagnostics.Process[] procs = System.Diagnostics.Process.GetProcessesByName("WinProj");
@@ -405,7 +409,7 @@ namespace ProBIDplus
                 }
                 catch { }
 
-                SyncMSPPath = (SavePath.Substring(0, SavePath.LastIndexOf('.'))) + ".mpp";
+                SyncMSPPath = ofd.FileName;
                 objMSP.FileOpen(SyncMSPPath, false, miss, miss, miss, miss, miss, miss, miss, miss, miss, MSProject.PjPoolOpen.pjPoolReadWrite, miss, miss, miss, miss);
                 objMSP.OptionsView(miss, 1, miss, miss, miss, miss, miss, miss, miss, miss, miss, miss, miss, miss, miss, miss, miss, miss, miss, miss);
                 objMSP.ViewApply("Gantt Chart", miss, miss);
