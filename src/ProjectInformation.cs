@@ -922,7 +922,7 @@ namespace ProBIDplus
                         ProBIDMDI.Duration = 30;
                     }
                     // Text1 stores the current password value; on editing an existing project,
-                    // Load clears strPassword first.
+                    // Load first sets strPassword from the stored Text1.
                     objProjRow["Text1"] = ProBIDMDI.strPassword;
 
                     if (txtDeffectLiablityProBIDMDI.Text.Trim() != "")
@@ -1117,8 +1117,8 @@ namespace ProBIDplus
                     txtNameofProject.Enabled = false;
                     btnBrose.Enabled = false;
                     txtUserPrjFolderPath.Enabled = false;
-                    ProBIDMDI.strPassword = "";
                     DataRow rProjectInfo = ProBIDMDI.dsProject.ProjectInfo.Rows[0];
+                    ProBIDMDI.strPassword = rProjectInfo["Text1"].ToString();
                     // The folder is SavePath up to its last backslash. With the doubled separator
                     // from btnNext, for example C:\Work\Bridge\\Bridge.pbd, this yields
                     // C:\Work\Bridge\ with a trailing backslash, and that value then becomes
