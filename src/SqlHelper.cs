@@ -58,9 +58,9 @@ namespace ProBIDplus
                 }
 
             }
-            // OpenOrCreate does not truncate, so a shorter write leaves old trailing bytes in the
-            // file.
-            FileStream myFileStream = new FileStream(ProBIDMDI.strApplicationPath + "ProBIDMaster.pbm", FileMode.OpenOrCreate);
+            // Create truncates an existing file, so a shorter write leaves no old trailing bytes in
+            // the file.
+            FileStream myFileStream = new FileStream(ProBIDMDI.strApplicationPath + "ProBIDMaster.pbm", FileMode.Create);
             BinaryFormatter myBinaryFormat = new BinaryFormatter();
             myBinaryFormat.Serialize(myFileStream, frmPrj);
             myFileStream.Close();
