@@ -89,14 +89,16 @@ namespace ProBIDplus
                 reportViewer1.RefreshReport();
                 this.reportViewer1.Refresh();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
         private void reportViewer1_ReportError(object sender, ReportErrorEventArgs e)
         {
-            reportViewer1.RefreshReport();
+            e.Handled = true;
+            MessageBox.Show(e.Exception.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
 

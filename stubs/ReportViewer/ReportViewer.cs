@@ -47,6 +47,7 @@ namespace Microsoft.Reporting.WinForms
     {
         public ReportErrorEventArgs(Exception ex) { Exception = ex; }
         public Exception Exception { get; }
+        public bool Handled { get; set; }
     }
     public delegate void ReportErrorEventHandler(object sender, ReportErrorEventArgs e);
 
