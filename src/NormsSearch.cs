@@ -281,7 +281,7 @@ namespace ProBIDplus
 
                                 FileInfo src = new FileInfo(txtPath.Text.Trim());
 
-                                string ff = txtPath.Text.Replace(".pbd", "_old.pbd");
+                                string ff = txtPath.Text.Substring(0, txtPath.Text.LastIndexOf('.')) + "_old" + txtPath.Text.Substring(txtPath.Text.LastIndexOf('.'));
                                 FileInfo fi = new FileInfo(ff);
                                 if (fi.Exists)
                                     fi.Delete();
@@ -290,7 +290,7 @@ namespace ProBIDplus
 
                                 ProBIDFile pbf = new ProBIDFile();
                                 pbf.Data = NewPro;
-                                System.IO.FileStream fr = new System.IO.FileStream(txtPath.Text.Trim(), System.IO.FileMode.OpenOrCreate);
+                                System.IO.FileStream fr = new System.IO.FileStream(txtPath.Text.Trim(), System.IO.FileMode.Create);
                                 System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                                 bf.Serialize(fr, pbf);
                                 fr.Close();

@@ -149,7 +149,7 @@ namespace ProBIDplus
         static void PBFSerialize(string path, ProBIDFile af)
         {
             FileStream writerFileStream =
-                 new FileStream(path, FileMode.OpenOrCreate);
+                 new FileStream(path, FileMode.Create);
             BinaryFormatter binary = new BinaryFormatter();
             binary.Serialize(writerFileStream, af);
             writerFileStream.Close();
@@ -187,7 +187,7 @@ namespace ProBIDplus
         internal static void PMFSerialize(string path, ProBIDMasterFile mf)
         {
             FileStream writerFileStream =
-                 new FileStream(path, FileMode.OpenOrCreate);
+                 new FileStream(path, FileMode.Create);
             BinaryFormatter binary = new BinaryFormatter();
             binary.Serialize(writerFileStream, mf);
             writerFileStream.Close();
