@@ -599,6 +599,8 @@ namespace ProBIDplus {
             tsProgressBar.Visible = false;
             tsStatus.Text = "Ready. ";
             tsStatus.Visible = false;
+            if (e.Error != null)
+                iMsgBox(e.Error.Message);
         }
     }
 }

@@ -69,6 +69,8 @@ namespace ProBIDplus
             this.tsProgressBar.Visible = false;
             this.tsStatus.Text = "Ready. ";
             this.tsStatus.Visible = false;
+            if (e.Error != null)
+                iMsgBox(e.Error.Message);
         }
 
         private void bgwXLCostSummery_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
@@ -95,6 +97,8 @@ namespace ProBIDplus
             this.tsProgressBar.Visible = false;
             this.tsStatus.Text = "Ready. ";
             this.tsStatus.Visible = false;
+            if (e.Error != null)
+                iMsgBox(e.Error.Message);
         }
 
         /// <summary>
