@@ -336,7 +336,7 @@ namespace ProBIDplus
                         case "Analyzer":
                             // Stops when the analyzer's quantity check fails, before any progress
                             // or status UI is shown.
-                            if (!objAnalyzer.CheckQuantities())
+                            if (!((Analyzer)frmAnalyzer).CheckQuantities())
                             {
                                 break;
                             }

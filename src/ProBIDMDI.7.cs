@@ -947,15 +947,14 @@ namespace ProBIDplus
                         switch (objForm.Name)
                         {
                             case "Analyzer":
-                                // CheckQuantities is called on the objAnalyzer field before it is
-                                // reassigned from the active form below, so the field must already
-                                // point to an Analyzer.
-                                if (objAnalyzer.CheckQuantities())
+                                // CheckQuantities is called on the active form, and objAnalyzer is
+                                // pointed at that form before it recalculates.
+                                if (((Analyzer)objForm).CheckQuantities())
                                 {
                                     if (!bgwExporttoMSP.IsBusy)
                                     {
-                                        objAnalyzer.CalculateRA();
                                         objAnalyzer = (Analyzer)objForm;
+                                        objAnalyzer.CalculateRA();
 
                                         FileInfo custFile = new FileInfo(val);
                                         if (custFile.Exists)
@@ -1113,7 +1112,7 @@ namespace ProBIDplus
                             switch (objForm.Name)
                             {
                                 case "Analyzer":
-                                    if (objAnalyzer.CheckQuantities())
+                                    if (((Analyzer)objForm).CheckQuantities())
                                     {
                                         if (!bgwExporttoMSP.IsBusy)
                                         {

@@ -592,7 +592,7 @@ namespace ProBIDplus
                     string name = activeMdiChild.Name;
                     if ((name != null) && (name == "Analyzer"))
                     {
-                        if (objAnalyzer.CheckQuantities())
+                        if (((Analyzer)activeMdiChild).CheckQuantities())
                         {
                             if (!this.bgwXLCostSummery.IsBusy)
                             {
@@ -651,7 +651,7 @@ namespace ProBIDplus
                     string name = activeMdiChild.Name;
                     if ((name != null) && (name == "Analyzer"))
                     {
-                        if (objAnalyzer.CheckQuantities())
+                        if (((Analyzer)activeMdiChild).CheckQuantities())
                         {
                             // A second click while the report runs asks the worker to cancel and
                             // warns the user. It does not start a new run.
