@@ -396,10 +396,6 @@ namespace ProBIDplus
                 // Failures here are ignored, since the new instance normally has nothing open.
                 try { objMSP.FileCloseAll(MSProject.PjSaveType.pjSave); }
                 catch { }
-                // Derives the schedule path from the bid file path. For example,
-                // "C:\jobs\bid1.pbp" becomes "C:\jobs\bid1.mpp". A SavePath with no '.' makes
-                // Substring throw, which the outer catch swallows.
-                SyncMSPPath = SavePath.Substring(0, SavePath.LastIndexOf('.')) + ".mpp";
 
                 worker.ReportProgress(5);
 
