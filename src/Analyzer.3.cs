@@ -785,10 +785,9 @@ namespace ProBIDplus
                     // the Name field of row i.
                     s1 = objMSP.ActiveCell.Text;
 
-                    // Single quotes are doubled so that a resource name containing an apostrophe
-                    // stays a valid DataTable filter literal. Rows that match no machinery row are
-                    // skipped.
-                    rs = machMobds.Select("ResItem='" + s1.Replace("'", "''") + "'");
+                    // The name is compared as the export wrote it, with commas as spaces and
+                    // trimmed. Rows that match no machinery row are skipped.
+                    rs = machMobds.Select().Where(r => r["ResItem"].ToString().Replace(",", " ").Trim() == s1).ToArray();
                     if (rs.Length > 0)
                     {
                         machmobrows = (MachMobDataSet.MachMobRow)rs[0];
@@ -904,8 +903,8 @@ namespace ProBIDplus
                             {
                                 string[] strItems = str.Split(new char[] { '#' });
                                 // Only the name part is trimmed. Units are matched to a machinery
-                                // row by its ResItem, and the first match wins.
-                                rs = machMobds.Select("ResItem='" + strItems[0].Trim().Replace("'", "''") + "'");
+                                // row by its ResItem as the export wrote it, and the first match wins.
+                                rs = machMobds.Select().Where(r => r["ResItem"].ToString().Replace(",", " ").Trim() == strItems[0].Trim()).ToArray();
                                 if (rs.Length > 0)
                                 {
                                     machmobrows = (MachMobDataSet.MachMobRow)rs[0];

@@ -293,10 +293,9 @@ namespace ProBIDplus
                                 if (v >= 99) worker.ReportProgress(99); else worker.ReportProgress(v);
                                 string[] RUU = RU.Split('#');
                                 GC.Collect();
-                                // Single quotes are doubled because the name is placed inside a
-                                // DataTable.Select filter literal. Only the first matching
-                                // resource is updated.
-                                DataRow[] RUrw = dsProject.Resources.Select("ResItem='" + RUU[0].Trim().Replace("'", "''") + "'");
+                                // The name is compared as the export wrote it, with commas as
+                                // spaces and trimmed. Only the first matching resource is updated.
+                                DataRow[] RUrw = dsProject.Resources.Select().Where(r => r["ResItem"].ToString().Replace(",", " ").Trim() == RUU[0].Trim()).ToArray();
                                 if (RUrw.Length > 0)
                                 {
                                     ProjectDataSet.ResourcesRow resrow = (ProjectDataSet.ResourcesRow)RUrw[0];
@@ -479,7 +478,7 @@ namespace ProBIDplus
                             worker.ReportProgress(Convert.ToInt32(cntr));
                             string[] RUU = RU.Split('#');
                             GC.Collect();
-                            DataRow[] RUrw = dsProject.Resources.Select("ResItem='" + RUU[0].Trim().Replace("'", "''") + "'");
+                            DataRow[] RUrw = dsProject.Resources.Select().Where(r => r["ResItem"].ToString().Replace(",", " ").Trim() == RUU[0].Trim()).ToArray();
                             if (RUrw.Length > 0)
                             {
                                 ProjectDataSet.ResourcesRow resrow = (ProjectDataSet.ResourcesRow)RUrw[0];
