@@ -401,6 +401,8 @@ namespace ProBIDplus
             }
             catch
             {
+                flgRp_gen = true;
+                strNameRp_gen = "";
             }
         }
 
@@ -436,6 +438,8 @@ namespace ProBIDplus
             }
             catch
             {
+                flgRp_gen = true;
+                strNameRp_gen = "";
             }
         }
 
@@ -471,6 +475,8 @@ namespace ProBIDplus
             }
             catch
             {
+                flgRp_gen = true;
+                strNameRp_gen = "";
             }
         }
         #endregion

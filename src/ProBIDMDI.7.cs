@@ -806,9 +806,8 @@ namespace ProBIDplus
                     {
                         flgRp_gen = false;
                         pnlProgress.Visible = true;
-                        // Both flags are set for the whole synchronous run and then restored. If
-                        // rptMethodology throws, the catch skips that restore, so both flags stay
-                        // set.
+                        // Both flags are set for the whole synchronous run and then restored, by
+                        // the catch below if rptMethodology throws.
                         flgProgress = true;
                         strNameRp_gen = "Methodology";
                         rptMethodology();
@@ -833,6 +832,10 @@ namespace ProBIDplus
             }
             catch (Exception ex)
             {
+                flgRp_gen = true;
+                strNameRp_gen = "";
+                pnlProgress.Visible = false;
+                flgProgress = false;
                 iMsgBox(ex.Message);
             }
         }
@@ -874,8 +877,8 @@ namespace ProBIDplus
                             flgRp_gen = false;
                             strNameRp_gen = "Budget Indirect Cost";
                             rptIndirectBudget();
-                            // The flag and name are restored only on success. If an exception is
-                            // caught, report generation stays blocked.
+                            // The flag and name are restored here, or by the catch below if the
+                            // report throws.
                             flgRp_gen = true;
                             strNameRp_gen = "";
                         }
@@ -888,6 +891,8 @@ namespace ProBIDplus
                     }
                     catch (Exception ex)
                     {
+                        flgRp_gen = true;
+                        strNameRp_gen = "";
                         iMsgBox(ex.Message);
                     }
                 }

@@ -502,6 +502,8 @@ namespace ProBIDplus
             }
             catch
             {
+                flgRp_gen = true;
+                strNameRp_gen = "";
             }
         }
 
