@@ -23,7 +23,7 @@ namespace ProBIDplus
             reportViewer1.Name = "reportViewer1";
             reportViewer1.RenderingBegin += (s, e) => isflg = false;
             reportViewer1.RenderingComplete += (s, e) => isflg = true;
-            reportViewer1.ReportError += (s, e) => reportViewer1.RefreshReport();
+            reportViewer1.ReportError += (s, e) => { e.Handled = true; MessageBox.Show(e.Exception.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error); };
             this.ClientSize = new System.Drawing.Size(733, 611);
             this.Controls.Add(reportViewer1);
             this.Name = GetType().Name;
@@ -61,6 +61,7 @@ namespace ProBIDplus
                 StreamWriter sw = new StreamWriter(ProBIDMDI.strApplicationPath + "Log.txt");
                 sw.Write(strErrorMsg);
                 sw.Close();
+                MessageBox.Show(er.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }
