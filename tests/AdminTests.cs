@@ -310,6 +310,15 @@ namespace ProBIDplus.Tests
             Assert.Equal("Excavation", converted.Boq[0].ActivityBrief);
             Assert.Equal(1.5m, converted.Norms[0].NormsQty);
             Assert.Equal("Old Road", converted.ProjectInfo[0].PrjName);
+
+            string upper = dir.TrimEnd('/') + "\\Older.PBD"; // an upper-case extension keeps its backup too
+            using (FileStream fs = File.Create(upper))
+                new BinaryFormatter().Serialize(fs, new RateAnalysis.ProBIDFile { Data = old });
+            ProBIDMDI.SavePath = upper;
+            ProBIDMDI.dsProject = new ProjectDataSet(); // as closing the first project leaves it
+            Drive(() => { try { mdi.openProject(); } catch (NullReferenceException) { } });
+            Assert.True(File.Exists(dir + "Older_old.PBD"));
+            Assert.Equal("Old Road", ProBIDMDI.PBFDeserialize(upper).Data.ProjectInfo[0].PrjName);
         }
 
         [Fact]

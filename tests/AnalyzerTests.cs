@@ -227,6 +227,11 @@ namespace ProBIDplus.Tests
             An.SaveProject();
             Pump(() => !Field<System.ComponentModel.BackgroundWorker>("bgwSave").IsBusy);
             Assert.Equal(1234m, Saved(ProBIDMDI.SavePath).Boq.FindByBoqId(1).Quantity);
+            long written = new FileInfo(ProBIDMDI.SavePath).Length;
+            ProBIDMDI.dsProject.Norms.Clear(); // a smaller project replaces the whole file
+            An.SaveProject();
+            Pump(() => !Field<System.ComponentModel.BackgroundWorker>("bgwSave").IsBusy);
+            Assert.True(new FileInfo(ProBIDMDI.SavePath).Length < written);
 
             Task(1).Quantity = 4321;
             string copy = dir + "Copy.pbd"; // as a user types it into the dialog here
@@ -235,6 +240,14 @@ namespace ProBIDplus.Tests
             Assert.EndsWith("Copy" + "\\" + "Copy.pbd", ProBIDMDI.SavePath);
             Assert.Equal(4321m, Saved(ProBIDMDI.SavePath).Boq.FindByBoqId(1).Quantity);
             Assert.Equal("Analyzer-Copy", An.Text);
+
+            ProBIDMDI.SavePath = dir; // a folder: writing fails, and the project is not called saved
+            ProBIDMDI.isSaved = false;
+            messages.Clear();
+            An.SaveProject();
+            Pump(() => messages.Count > 0);
+            Assert.False(ProBIDMDI.isSaved);
+            Assert.DoesNotContain("Project saved", messages);
         }
 
         [Fact]
@@ -247,6 +260,12 @@ namespace ProBIDplus.Tests
             Answer(Reply(DialogResult.Cancel));
             Call(mdi, "toolStripMenuItem7_Click", mdi, EventArgs.Empty);
             Assert.False(An.IsDisposed);
+
+            ProBIDMDI.SavePath = dir; // Yes, but the file cannot be written: the project stays open
+            Answer(Reply(DialogResult.Yes));
+            Call(mdi, "toolStripMenuItem7_Click", mdi, EventArgs.Empty);
+            Assert.False(An.IsDisposed);
+            ProBIDMDI.SavePath = path;
 
             Answer(Reply(DialogResult.Yes));
             Call(mdi, "toolStripMenuItem7_Click", mdi, EventArgs.Empty);
@@ -294,9 +313,11 @@ namespace ProBIDplus.Tests
         public void A11_ProjectInformation_EditsTheOpenProject()
         {
             OpenNew();
+            ProBIDMDI.dsProject.ProjectInfo[0].Text1 = "pw1"; // the project's password
             Answer(Fill("ProjectInformation", "txtProjFullName", "Ring Road Phase 2", "btnNext"));
             Call(mdi, "tsbProjInfo_Click", mdi, EventArgs.Empty);
             Assert.Equal("Ring Road Phase 2", ProBIDMDI.dsProject.ProjectInfo[0].PrjName);
+            Assert.Equal("pw1", ProBIDMDI.dsProject.ProjectInfo[0].Text1);
         }
 
         [Fact]
@@ -327,6 +348,13 @@ namespace ProBIDplus.Tests
             Assert.Equal(Math.Round(Rate(3) * 3000 * 100 / total, 2), Math.Round(Num(An.txtPercentage.Text), 2));
             Assert.Equal(NormQty(3).Length, Field<DataGridView>("dgActualNorms").Rows.Count);
             Assert.Equal(NormQty(3).Length, An.dgvCurTaskResources.Rows.Count);
+
+            DataRow blank = ProBIDMDI.dsProject.Norms.Select("BoqId=1")[1]; // a blank quantity counts as zero
+            blank["NormsQty"] = 0m;
+            total = ProBIDMDI.dsProject.Boq.Cast<ProjectDataSet.BoqRow>().Sum(b => Rate(b.BoqId) * b.Quantity);
+            blank["NormsQty"] = DBNull.Value;
+            An.CalcPercent();
+            Assert.Equal(Math.Round(total), (decimal)ProBIDMDI.ContractAmount);
         }
 
         string[] Leaves() => Field<TreeView>("tvBOQTree").Nodes[0].Nodes.Cast<TreeNode>()

@@ -177,6 +177,15 @@ namespace ProBIDplus.Tests
             Assert.DoesNotContain(messages, m => m.StartsWith("The MSP file did not match"));
             Assert.Equal(35, row.Duration);
             Assert.Equal(34, (row.FinishDate.Date - row.StartDate.Date).TotalDays);
+
+            string other = dir + "Other.mpp"; // the file the user picks is the one read
+            File.Copy(mpp, other);
+            app = new MSProject.ApplicationClass();
+            app.FileOpen(other, false, M, M, M, M, M, M, M, M, M, MSProject.PjPoolOpen.pjPoolReadWrite, M, M, M, M);
+            TaskOf(app, row).Duration = "40d";
+            app.FileClose(MSProject.PjSaveType.pjSave, M);
+            Drive(() => Menu("tsbSynFromMSP_Click"), () => !ProBIDMDI.flgProgress, FileDialog(other));
+            Assert.Equal(40, row.Duration);
         }
 
         [Fact]
@@ -222,6 +231,7 @@ namespace ProBIDplus.Tests
             Drive(() => Menu("tsvCashFlow_Click"), () => File.Exists(dir + "CashFlow.xls") && !Application.OpenForms.OfType<CashFlow>().Any(), f =>
             {
                 if (!(f is CashFlow)) return false;
+                ((NumericUpDown)f.Controls.Find("nddMbRecovery", true)[0]).Value = 15;
                 f.BeginInvoke(new Action(((Button)f.Controls.Find("btnCashFlow", true)[0]).PerformClick));
                 return true;
             }, FileDialog(mpp));
@@ -239,6 +249,15 @@ namespace ProBIDplus.Tests
             double[] months = section.Skip(1).Where(v => v != "").Select(double.Parse).ToArray();
             Assert.True(months.Length > 1);
             Assert.Equal(expected, months.Last(), 2);
+
+            // The next cash flow window starts from the settings kept, and saves a changed one in place.
+            CashFlow again = new CashFlow();
+            NumericUpDown recovery = (NumericUpDown)again.Controls.Find("nddMbRecovery", true)[0];
+            typeof(CashFlow).GetMethod("CashFlow_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(again, new object[] { again, EventArgs.Empty });
+            Assert.Equal(15m, recovery.Value);
+            recovery.Value = 12;
+            typeof(CashFlow).GetMethod("Save", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(again, null);
+            Assert.Equal(12.0, Convert.ToDouble(ProBIDMDI.dsProject.Misc.FindByMId(21)["Value"]));
         }
     }
 }

@@ -248,6 +248,10 @@ namespace ProBIDplus.Tests
             tabs = Report("taskBasedToolStripMenuItem_Click", "frmtaskbase");
             Assert.Equal(new[] { Rows("NormsQueryDataSet_NormsQuery", ProBIDMDI.dsProject.Norms.Count), Rows("BudgetDataSet_BudgetData", ProBIDMDI.dsRpBudget.BudgetData.Count) },
                 tabs.Select(p => p.Text));
+
+            ProBIDMDI.objAnalyzer.Dispose(); // with no Analyzer both reports fail, and reports stay open to the user
+            Drive(() => { Menu("resourcesBasedToolStripMenuItem_Click"); Menu("taskBasedToolStripMenuItem_Click"); }, () => true);
+            Assert.True(ProBIDMDI.flgRp_gen && !ProBIDMDI.flgProgress && !mdi.pnlProgress.Visible);
         }
 
         [Fact]
