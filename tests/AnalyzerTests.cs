@@ -11,7 +11,7 @@ using Xunit;
 namespace ProBIDplus.Tests
 {
     /// <summary>
-    /// The Analyzer's jobs (issue 3) on the main window and a project made from the master library,
+    /// The Analyzer's jobs on the main window and a project made from the master library,
     /// in a copy of the program's folder; modal dialogs and message boxes are answered by a timer.
     /// </summary>
     public class AnalyzerTests : IDisposable
@@ -200,7 +200,7 @@ namespace ProBIDplus.Tests
         // ---- A: project -------------------------------------------------------------------
 
         [Fact]
-        public void A2_OpenProject_AlsoWithItsPassword()
+        public void OpenProject_AlsoWithItsPassword()
         {
             string road = MakeProject("Road").Replace('\\', '/'); // as a user types it into the dialog here
             Answer(File(road));
@@ -220,7 +220,7 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
-        public void A5_A6_SaveAndSaveAs_WriteTheProjectFile()
+        public void SaveAndSaveAs_WriteTheProjectFile()
         {
             OpenNew();
             Task(1).Quantity = 1234;
@@ -251,7 +251,7 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
-        public void A7_CloseAsksToSave_YesSavesAndCancelKeepsTheProject()
+        public void CloseAsksToSave_YesSavesAndCancelKeepsTheProject()
         {
             OpenNew();
             string path = ProBIDMDI.SavePath;
@@ -276,7 +276,7 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
-        public void A8_Quit_AsksForTheOpenProjectAndEnds()
+        public void Quit_AsksForTheOpenProjectAndEnds()
         {
             OpenNew();
             ProBIDMDI.isSaved = false;
@@ -289,7 +289,7 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
-        public void A9_OmsFile_WritesTheProjectAsXml()
+        public void OmsFile_WritesTheProjectAsXml()
         {
             OpenNew();
             Call(mdi, "xMLToolStripMenuItem_Click", mdi, EventArgs.Empty);
@@ -300,7 +300,7 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
-        public void A10_StartUpPage_ShowsAndHides()
+        public void StartUpPage_ShowsAndHides()
         {
             Call(mdi, "startUpToolStripMenuItem_Click", mdi, EventArgs.Empty);
             bool first = ProBIDMDI.objStartUp.Visible;
@@ -310,7 +310,7 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
-        public void A11_ProjectInformation_EditsTheOpenProject()
+        public void ProjectInformation_EditsTheOpenProject()
         {
             OpenNew();
             ProBIDMDI.dsProject.ProjectInfo[0].Text1 = "pw1"; // the project's password
@@ -321,7 +321,7 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
-        public void A13_ChangeFolder_IsKeptInAppConfig()
+        public void ChangeFolder_IsKeptInAppConfig()
         {
             string folder = dir + "Bids";
             Directory.CreateDirectory(folder);
@@ -336,7 +336,7 @@ namespace ProBIDplus.Tests
         // ---- B: working in the Analyzer -----------------------------------------------------
 
         [Fact]
-        public void B1_NavigateTasks_RecomputesRateAmountShareAndContract()
+        public void NavigateTasks_RecomputesRateAmountShareAndContract()
         {
             OpenNew();
             Go(2);
@@ -361,7 +361,7 @@ namespace ProBIDplus.Tests
             .SelectMany(n => n.Nodes.Count == 0 ? new[] { n } : n.Nodes.Cast<TreeNode>()).Select(n => n.Text).ToArray();
 
         [Fact]
-        public void B2_SortTheTree_FourWays()
+        public void SortTheTree_FourWays()
         {
             OpenNew();
             Task(3).PriceRef = "RD-00"; // its task code now sorts it first
@@ -384,7 +384,7 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
-        public void B3_TreeHeadings_AddRenameDelete()
+        public void TreeHeadings_AddRenameDelete()
         {
             OpenNew();
             var tree = An.tvBOQTree;
@@ -405,7 +405,7 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
-        public void B4_EditQuantityAndOverheads_RecomputesTheTask()
+        public void EditQuantityAndOverheads_RecomputesTheTask()
         {
             OpenNew();
             Go(1);
@@ -423,7 +423,7 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
-        public void B7_LinkCoefficients_CopiesTheNormsOfTheLinkedTask()
+        public void LinkCoefficients_CopiesTheNormsOfTheLinkedTask()
         {
             OpenNew();
             Go(3);
@@ -452,7 +452,7 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
-        public void B8_AutoCopyLink_LinksTasksWithTheSameDescription()
+        public void AutoCopyLink_LinksTasksWithTheSameDescription()
         {
             OpenNew();
             var grid = Field<DataGridView>("dvgGrid");
@@ -466,7 +466,7 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
-        public void B9_SimilarMasterTask_ReplacesTheNorms()
+        public void SimilarMasterTask_ReplacesTheNorms()
         {
             OpenNew();
             An.ClearNorms(1);
@@ -477,7 +477,7 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
-        public void B13_GridAndFormView_Toggle()
+        public void GridAndFormView_Toggle()
         {
             OpenNew();
             mdi.sortByTaskCodeToolStripMenuItem.PerformClick();
@@ -491,7 +491,7 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
-        public void B14_ViewMenu_ShowsAndHidesThePanels()
+        public void ViewMenu_ShowsAndHidesThePanels()
         {
             OpenNew();
             Call(An, "formViewToolStripMenuItem_Click", An, EventArgs.Empty);
@@ -516,7 +516,7 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
-        public void B16_RemoveTask_DropsItAndItsNorms()
+        public void RemoveTask_DropsItAndItsNorms()
         {
             OpenNew();
             mdi.sortByGroupToolStripMenuItem.PerformClick();
@@ -538,7 +538,7 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
-        public void B20_B21_ValuesAndNormsFromAnotherProject()
+        public void ValuesAndNormsFromAnotherProject()
         {
             OpenNew("Other");
             ProBIDMDI.dsProject.Resources.FindByResId(6).ResRate = 600;
@@ -556,7 +556,7 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
-        public void B22_Refresh_ReloadsTheTree()
+        public void Refresh_ReloadsTheTree()
         {
             OpenNew();
             mdi.sortByTaskCodeToolStripMenuItem.PerformClick();

@@ -10,7 +10,7 @@ using Xunit;
 namespace ProBIDplus.Tests
 {
     /// <summary>
-    /// MS Project jobs (E1-E4, D1) on a three-task project open in the Analyzer, run through the main
+    /// MS Project jobs on a three-task project open in the Analyzer, run through the main
     /// window's handlers; the schedule goes through the MS Project stand-in. Dialogs are answered by a timer.
     /// </summary>
     public class MSProjectTests : IDisposable

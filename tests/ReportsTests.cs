@@ -9,7 +9,7 @@ using Xunit;
 namespace ProBIDplus.Tests
 {
     /// <summary>
-    /// The Reports menu (C1-C9, C11-C18): each item run through its handler on a project of five
+    /// The Reports menu: each item run through its handler on a project of five
     /// master tasks, answering its dialogs, until its viewer shows the data set the job filled.
     /// </summary>
     public class ReportsTests : IDisposable
@@ -159,7 +159,7 @@ namespace ProBIDplus.Tests
         [InlineData("machineryGraphToolStripMenuItem_Click", "frmRpNormsQuarry", "rpMachineryGrap", false, true)]
         [InlineData("materialGraphToolStripMenuItem_Click", "frmRpNormsQuarry", "rpMaterialGraph", false, true)]
         [InlineData("summaryGraphToolStripMenuItem_Click", "frmRpSum", "rpSummaryGraph", true, false)]
-        public void C1_C5_C7_C12_C14_C18_ReportShowsTheProjectsTasksAndNorms(string handler, string viewer, string report, bool tasks, bool norms)
+        public void ReportShowsTheProjectsTasksAndNorms(string handler, string viewer, string report, bool tasks, bool norms)
         {
             List<TabPage> tabs = Report(handler, viewer);
 
@@ -171,7 +171,7 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
-        public void C1_CostSummaryAmountsAreRateTimesCoefficientTimesQuantity()
+        public void CostSummaryAmountsAreRateTimesCoefficientTimesQuantity()
         {
             Report("tsbCostSummary_Click", "frmRpSum");
 
@@ -204,7 +204,7 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
-        public void C8_MajorResourceSummaryKeepsTheRowsReachingTheContractShare()
+        public void MajorResourceSummaryKeepsTheRowsReachingTheContractShare()
         {
             string shown = null;
             List<TabPage> tabs = Report("tsbRiskAnalysis_Click", "frmRpNormsQuarry",
@@ -223,7 +223,7 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
-        public void C9_MethodologyUsesTheInputsGivenAndReachesItsViewer()
+        public void MethodologyUsesTheInputsGivenAndReachesItsViewer()
         {
             List<TabPage> tabs = Report("tsbMethodology_Click", "frmRpMethod", Fill("txtTOPNPercent", "100", "txtMobDuration", "45"));
 
@@ -235,7 +235,7 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
-        public void C11_C13_BudgetReportsShowTheBudgetHeadsScaledToTheContract()
+        public void BudgetReportsShowTheBudgetHeadsScaledToTheContract()
         {
             foreach (MasterDataSet.BudgetDataRow m in ProBIDMDI.dsMaster.BudgetData.Rows)
                 ProBIDMDI.dsProject.BudgetData.Rows.Add(m.ItemArray);
@@ -255,7 +255,7 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
-        public void B24_IndirectBudgetRecomputesAnEditedHeadAndItsRowsAddUpToTheTotal()
+        public void IndirectBudgetRecomputesAnEditedHeadAndItsRowsAddUpToTheTotal()
         {
             foreach (MasterDataSet.BudgetDataRow m in ProBIDMDI.dsMaster.BudgetData.Rows)
                 ProBIDMDI.dsProject.BudgetData.Rows.Add(m.ItemArray);
@@ -286,7 +286,7 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
-        public void C6_MachineryMobilizationReadsTheExportedScheduleIntoItsViewer()
+        public void MachineryMobilizationReadsTheExportedScheduleIntoItsViewer()
         {
             string mpp = dir + "Road.mpp";
             Drive(() => Menu("tsbExportToMSP_Click"), () => !ProBIDMDI.flgProgress && File.Exists(mpp));

@@ -50,7 +50,7 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
-        public void A4_AProjectNamedOnTheCommandLineOpensInTheAnalyzer()
+        public void AProjectNamedOnTheCommandLineOpensInTheAnalyzer()
         {
             string bin = AppDomain.CurrentDomain.BaseDirectory;
             foreach (string f in Directory.GetFiles(bin))

@@ -11,7 +11,7 @@ using Xunit;
 namespace ProBIDplus.Tests
 {
     /// <summary>
-    /// The Tools jobs and resource dialogs (F2, F3, F5, F7-F9, B5, B6, B10, B11, B23), run through
+    /// The Tools jobs and resource dialogs, run through
     /// the menu handlers on a project opened by the program, answering their dialogs as a user.
     /// </summary>
     public class ToolsTests : IDisposable
@@ -208,7 +208,7 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
-        public void F2_LeadCalculator_GivesLeadChargePerUnitAndTotal()
+        public void LeadCalculator_GivesLeadChargePerUnitAndTotal()
         {
             OpenProject();
             Call(mdi, "leadCalculatorToolStripMenuItem_Click", mdi, EventArgs.Empty);
@@ -253,19 +253,19 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
-        public void F3_UnitConverter_StartsCouBesideTheProgram()
+        public void UnitConverter_StartsCouBesideTheProgram()
         {
             StartsToolBesideProgram("unitConverterToolStripMenuItem_Click", "unitConverterToolStripMenuItem2", "cou.exe");
         }
 
         [Fact]
-        public void F5_AreaCalculator_StartsCalculatorBesideTheProgram()
+        public void AreaCalculator_StartsCalculatorBesideTheProgram()
         {
             StartsToolBesideProgram("areaCalculatorToolStripMenuItem_Click", "areaCalculatorToolStripMenuItem1", "calculator.exe");
         }
 
         [Fact]
-        public void F7_OutputCalculator_KeepsOutputPerHourInTheResource()
+        public void OutputCalculator_KeepsOutputPerHourInTheResource()
         {
             Analyzer a = OpenProject(withCat: "machinery");
             int id = Convert.ToInt32(SelectResource(a, "machinery").Cells[0].Value);
@@ -277,7 +277,7 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
-        public void F7_OutputCalculator_RefusesNonNumericField()
+        public void OutputCalculator_RefusesNonNumericField()
         {
             Analyzer a = OpenProject(withCat: "machinery");
             int id = Convert.ToInt32(SelectResource(a, "machinery").Cells[0].Value);
@@ -293,7 +293,7 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
-        public void F8_CarriageCalculator_GivesTripsOutputAndCostPerUnit()
+        public void CarriageCalculator_GivesTripsOutputAndCostPerUnit()
         {
             Analyzer a = OpenProject(withCat: "machinery");
             int id = Convert.ToInt32(SelectResource(a, "machinery").Cells[0].Value);
@@ -307,7 +307,7 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
-        public void F9_RentCalculator_GivesOwnershipCostOfTheMachine()
+        public void RentCalculator_GivesOwnershipCostOfTheMachine()
         {
             Analyzer a = OpenProject(withCat: "machinery");
             int id = Convert.ToInt32(SelectResource(a, "machinery").Cells[0].Value);
@@ -319,7 +319,7 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
-        public void B5_ResourcePicker_SetsTheNormsResource()
+        public void ResourcePicker_SetsTheNormsResource()
         {
             Analyzer a = OpenProject();
             int chosen = ProBIDMDI.dsMaster.Resources.Cast<MasterDataSet.ResourcesRow>()
@@ -336,7 +336,7 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
-        public void B6_MaterialRate_SetsRateLeadAndSiteRate()
+        public void MaterialRate_SetsRateLeadAndSiteRate()
         {
             Analyzer a = OpenProject(withCat: "material");
             int id = Convert.ToInt32(SelectResource(a, "material").Cells[0].Value);
@@ -350,7 +350,7 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
-        public void B6_MarketRate_ChosenForAMaterialDropsItsLead()
+        public void MarketRate_ChosenForAMaterialDropsItsLead()
         {
             Analyzer a = OpenProject(withCat: "material");
             int id = Convert.ToInt32(SelectResource(a, "material").Cells[0].Value);
@@ -371,7 +371,7 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
-        public void B10_SearchSimilarTask_SetsTheNormsOfTheCurrentTask()
+        public void SearchSimilarTask_SetsTheNormsOfTheCurrentTask()
         {
             Analyzer a = OpenProject();
             ProjectDataSet.BoqRow cur = ProBIDMDI.dsProject.Boq.FindByBoqId(Convert.ToInt32(((DataRowView)Get<BindingSource>(a, "boqDataTableBindingSource").Current)["BoqId"]));
@@ -399,7 +399,7 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
-        public void B11_EvaluateFormula_ButtonSetsNormsFromAnotherTask()
+        public void EvaluateFormula_ButtonSetsNormsFromAnotherTask()
         {
             Analyzer a = OpenProject(2);
             ProjectDataSet.BoqRow first = ProBIDMDI.dsProject.Boq.Cast<ProjectDataSet.BoqRow>().First(b => b.MySrNo == 1);
@@ -414,7 +414,7 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
-        public void B23_Options_KeepsFuelAndConstantOverheads()
+        public void Options_KeepsFuelAndConstantOverheads()
         {
             Analyzer a = OpenProject();
             WithDialogs(() => Call(mdi, "optionsToolStripMenuItem1_Click", mdi, EventArgs.Empty), f =>
