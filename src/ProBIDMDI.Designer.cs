@@ -529,8 +529,8 @@ namespace ProBIDplus
                 }
                 catch { }
             }
-            Form2 objForm2 = new Form2();
-            objForm2.Show();
+            OmsUpload objOmsUpload = new OmsUpload();
+            objOmsUpload.Show();
             
         }
         /// <summary>

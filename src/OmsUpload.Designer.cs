@@ -1,6 +1,6 @@
 namespace ProBIDplus
 {
-    partial class Form2
+    partial class OmsUpload
     {
         /// <summary>
         /// Required designer variable.
@@ -62,7 +62,7 @@ namespace ProBIDplus
             this.button1.UseVisualStyleBackColor = true;
             this.button1.Click += new System.EventHandler(this.button1_Click);
             // 
-            // Form2
+            // OmsUpload
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -70,9 +70,9 @@ namespace ProBIDplus
             this.Controls.Add(this.button1);
             this.Controls.Add(this.btnAdd);
             this.Controls.Add(this.dataGridView1);
-            this.Name = "Form2";
+            this.Name = "OmsUpload";
             this.Text = "Form2";
-            this.Load += new System.EventHandler(this.Form2_Load);
+            this.Load += new System.EventHandler(this.OmsUpload_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
             this.ResumeLayout(false);
 

@@ -9,9 +9,9 @@ using Excel = Microsoft.Office.Interop.Excel;
 
 namespace ProBIDplus
 {
-    public partial class Form2 : Form
+    public partial class OmsUpload : Form
     {
-        public Form2()
+        public OmsUpload()
         {
             InitializeComponent();
         }
@@ -173,7 +173,7 @@ namespace ProBIDplus
         /// The grid is bound straight to the shared Resources table, so edits here change the
         /// master data in memory.
         /// </summary>
-        private void Form2_Load(object sender, EventArgs e)
+        private void OmsUpload_Load(object sender, EventArgs e)
         {
             dataGridView1.DataSource = ProBIDMDI.dsMaster.Resources;
         }
