@@ -219,10 +219,10 @@ namespace ProBIDplus
                         boq.PriceRef = "";
                     }
                     //Task Contract
-                    int rowBoq = cntBoq, rowSection = cntSection; decimal rowRate = ComRate; string rowName = ProBIDMDI.strFullName;
+                    int rowBoq = cntBoq, rowSection = cntSection;
                     addSummery.Add(contract => ProBIDMDI.dsRpSummery.Summery.AddSummeryRow(rowBoq, rowSection, boq.Section, boq.PriceRef.ToString(),
-                        boq.ActivityBrief, boq.PriceDescription, boq.Unit, boq.Quantity, rowRate, Convert.ToDecimal(Math.Round(tCommitmentPer, 2)), contract == 0 ? 0 : Convert.ToDecimal(Math.Round(((tCommitmentPer * 100) / contract), 2)),
-                        rowName, "", "", "", qtyAssetCost, ProBIDMDI.Fuel, 1));
+                        boq.ActivityBrief, boq.PriceDescription, boq.Unit, boq.Quantity, ComRate, Convert.ToDecimal(Math.Round(tCommitmentPer, 2)), contract == 0 ? 0 : Convert.ToDecimal(Math.Round(((tCommitmentPer * 100) / contract), 2)),
+                        ProBIDMDI.strFullName, "", "", "", qtyAssetCost, ProBIDMDI.Fuel, 1));
 
                 }
                 // The contract amount is stored rounded to whole units.
@@ -421,10 +421,10 @@ namespace ProBIDplus
                         boq.PriceRef = "";
                     }
                     //Task Contract
-                    int rowBoq = cntBoq, rowSection = cntSection; decimal rowRate = ComRate; string rowName = ProBIDMDI.strFullName;
+                    int rowBoq = cntBoq, rowSection = cntSection;
                     addSummery.Add(contract => ProBIDMDI.dsRpSummery.Summery.AddSummeryRow(rowBoq, rowSection, boq.Section, boq.PriceRef.ToString(),
-                        boq.ActivityBrief, boq.PriceDescription, boq.Unit, boq.Quantity, rowRate, Convert.ToDecimal(Math.Round(tCommitmentPer, 2)), contract == 0 ? 0 : Convert.ToDecimal(Math.Round(((tCommitmentPer * 100) / contract), 2)),
-                        rowName, "", "", "", qtyAssetCost, ProBIDMDI.Fuel, 1));
+                        boq.ActivityBrief, boq.PriceDescription, boq.Unit, boq.Quantity, ComRate, Convert.ToDecimal(Math.Round(tCommitmentPer, 2)), contract == 0 ? 0 : Convert.ToDecimal(Math.Round(((tCommitmentPer * 100) / contract), 2)),
+                        ProBIDMDI.strFullName, "", "", "", qtyAssetCost, ProBIDMDI.Fuel, 1));
 
                 }
                 ProBIDMDI.ContractAmount = Convert.ToDouble(Math.Round(amtContract, 0));//Its is Retaining the Contract Amt
