@@ -787,7 +787,7 @@ namespace ProBIDplus
 
                     // The name is compared as the export wrote it, with commas as spaces and
                     // trimmed. Rows that match no machinery row are skipped.
-                    rs = machMobds.Select().Where(r => r["ResItem"].ToString().Replace(",", " ").Trim() == s1).ToArray();
+                    rs = machMobds.Select().Where(r => ProBIDMDI.MspResourceName(r["ResItem"].ToString()) == s1).ToArray();
                     if (rs.Length > 0)
                     {
                         machmobrows = (MachMobDataSet.MachMobRow)rs[0];
@@ -904,7 +904,7 @@ namespace ProBIDplus
                                 string[] strItems = str.Split(new char[] { '#' });
                                 // Only the name part is trimmed. Units are matched to a machinery
                                 // row by its ResItem as the export wrote it, and the first match wins.
-                                rs = machMobds.Select().Where(r => r["ResItem"].ToString().Replace(",", " ").Trim() == strItems[0].Trim()).ToArray();
+                                rs = machMobds.Select().Where(r => ProBIDMDI.MspResourceName(r["ResItem"].ToString()) == strItems[0].Trim()).ToArray();
                                 if (rs.Length > 0)
                                 {
                                     machmobrows = (MachMobDataSet.MachMobRow)rs[0];

@@ -163,7 +163,7 @@ System.Reflection.Missing.Value, System.Reflection.Missing.Value, false);
                         {
                             // Add the Resource Names
 
-                            objRes = objMSP.ActiveProject.Resources.Add(RRes.ResItem.Replace(",", " ").Trim());
+                            objRes = objMSP.ActiveProject.Resources.Add(MspResourceName(RRes.ResItem));
                             if (isflgAllres)
                             {
                                 objRes.Type = MSProject.PjResourceTypes.pjResourceTypeMaterial;
@@ -419,12 +419,12 @@ System.Reflection.Missing.Value, System.Reflection.Missing.Value, false);
                                     {
                                         if (blnNoRes)
                                         {
-                                            RNameByQty = RRes.ResItem.Replace(",", " ").Trim() + "[" + drHvect[0]["HQty"].ToString() + "]";
+                                            RNameByQty = MspResourceName(RRes.ResItem) + "[" + drHvect[0]["HQty"].ToString() + "]";
                                             blnNoRes = false;
                                         }
                                         else
                                         {
-                                            RNameByQty = RNameByQty + "," + RRes.ResItem.Replace(",", " ").Trim() + "[" + drHvect[0]["HQty"].ToString() + "]";
+                                            RNameByQty = RNameByQty + "," + MspResourceName(RRes.ResItem) + "[" + drHvect[0]["HQty"].ToString() + "]";
                                             blnNoRes = false;
                                         }
                                     }
@@ -433,12 +433,12 @@ System.Reflection.Missing.Value, System.Reflection.Missing.Value, false);
                                     {
                                         if (blnNoRes)
                                         {
-                                            RNameByQty = RRes.ResItem.Replace(",", " ").Trim() + "[" + (RResource.NormsQty * (RBoqForSV.Quantity / RBoqForSV.RAQty)).ToString() + "]";
+                                            RNameByQty = MspResourceName(RRes.ResItem) + "[" + (RResource.NormsQty * (RBoqForSV.Quantity / RBoqForSV.RAQty)).ToString() + "]";
                                             blnNoRes = false;
                                         }
                                         else
                                         {
-                                            RNameByQty = RNameByQty + "," + RRes.ResItem.Replace(",", " ").Trim() + "[" + (RResource.NormsQty * (RBoqForSV.Quantity / RBoqForSV.RAQty)).ToString() + "]";
+                                            RNameByQty = RNameByQty + "," + MspResourceName(RRes.ResItem) + "[" + (RResource.NormsQty * (RBoqForSV.Quantity / RBoqForSV.RAQty)).ToString() + "]";
                                         }
                                     }
                                 }
@@ -446,12 +446,12 @@ System.Reflection.Missing.Value, System.Reflection.Missing.Value, false);
                                 {
                                     if (blnNoRes)
                                     {
-                                        RNameByQty = RRes.ResItem.Replace(",", " ").Trim() + "[" + (RResource.NormsQty * (RBoqForSV.Quantity / RBoqForSV.RAQty)).ToString() + "]";
+                                        RNameByQty = MspResourceName(RRes.ResItem) + "[" + (RResource.NormsQty * (RBoqForSV.Quantity / RBoqForSV.RAQty)).ToString() + "]";
                                         blnNoRes = false;
                                     }
                                     else
                                     {
-                                        RNameByQty = RNameByQty + "," + RRes.ResItem.Replace(",", " ").Trim() + "[" + (RResource.NormsQty * (RBoqForSV.Quantity / RBoqForSV.RAQty)).ToString() + "]";
+                                        RNameByQty = RNameByQty + "," + MspResourceName(RRes.ResItem) + "[" + (RResource.NormsQty * (RBoqForSV.Quantity / RBoqForSV.RAQty)).ToString() + "]";
                                         blnNoRes = false;
                                     }
                                 }
@@ -737,6 +737,16 @@ System.Reflection.Missing.Value, System.Reflection.Missing.Value, false);
 
 
         }
+
+        /// <summary>
+        /// The name a resource gets in MS Project: commas, which separate the names in a task's
+        /// Resource Names field, become spaces, and the ends are trimmed.
+        /// </summary>
+        internal static string MspResourceName(string resItem)
+        {
+            return resItem.Replace(",", " ").Trim();
+        }
+
         private void AddResourcesToProject()
         {
 

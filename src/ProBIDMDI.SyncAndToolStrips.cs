@@ -295,7 +295,7 @@ namespace ProBIDplus
                                 GC.Collect();
                                 // The name is compared as the export wrote it, with commas as
                                 // spaces and trimmed. Only the first matching resource is updated.
-                                DataRow[] RUrw = dsProject.Resources.Select().Where(r => r["ResItem"].ToString().Replace(",", " ").Trim() == RUU[0].Trim()).ToArray();
+                                DataRow[] RUrw = dsProject.Resources.Select().Where(r => MspResourceName(r["ResItem"].ToString()) == RUU[0].Trim()).ToArray();
                                 if (RUrw.Length > 0)
                                 {
                                     ProjectDataSet.ResourcesRow resrow = (ProjectDataSet.ResourcesRow)RUrw[0];
@@ -478,7 +478,7 @@ namespace ProBIDplus
                             worker.ReportProgress(Convert.ToInt32(cntr));
                             string[] RUU = RU.Split('#');
                             GC.Collect();
-                            DataRow[] RUrw = dsProject.Resources.Select().Where(r => r["ResItem"].ToString().Replace(",", " ").Trim() == RUU[0].Trim()).ToArray();
+                            DataRow[] RUrw = dsProject.Resources.Select().Where(r => MspResourceName(r["ResItem"].ToString()) == RUU[0].Trim()).ToArray();
                             if (RUrw.Length > 0)
                             {
                                 ProjectDataSet.ResourcesRow resrow = (ProjectDataSet.ResourcesRow)RUrw[0];
