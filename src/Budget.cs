@@ -867,6 +867,8 @@ namespace ProBIDplus
                             if (drh.Length <= 0)
                             {
                                 int lvl = tvBudget.SelectedNode.Level;
+                                // The old name as a filter literal, apostrophes doubled.
+                                string strOldLiteral = strOldValue.Replace("'", "''");
                                 // Level 0 keeps "Root=''". The head text is still renamed below,
                                 // but no data row is retagged.
                                 string strWhereCluse = "Root=''";
@@ -876,23 +878,23 @@ namespace ProBIDplus
                                         ProBIDMDI.iMsgBox("It can not be edited!!!");
                                         break;
                                     case 1:
-                                        strWhereCluse = "SubRoot='" + strOldValue.Replace("'", "''") + "'";
+                                        strWhereCluse = "SubRoot='" + strOldLiteral + "'";
                                         break;
                                     case 2:
-                                        strWhereCluse = "Head='" + strOldValue.Replace("'", "''") + "'";
+                                        strWhereCluse = "Head='" + strOldLiteral + "'";
                                         break;
                                     case 3:
-                                        strWhereCluse = "SubHead='" + strOldValue.Replace("'", "''") + "'";
+                                        strWhereCluse = "SubHead='" + strOldLiteral + "'";
                                         break;
                                     case 4:
-                                        strWhereCluse = "SubSubHead='" + strOldValue.Replace("'", "''") + "'";
+                                        strWhereCluse = "SubSubHead='" + strOldLiteral + "'";
                                         break;
                                 }
                                 // Data rows are matched only by the old name at that level, not by
                                 // the full path.
                                 DataRow[] drsBD = ProBIDMDI.dsProject.BudgetData.Select(strWhereCluse);
 
-                                DataRow[] drsH = ProBIDMDI.dsProject.BudgetHead.Select("Text='" + strOldValue.Replace("'", "''") + "'");
+                                DataRow[] drsH = ProBIDMDI.dsProject.BudgetHead.Select("Text='" + strOldLiteral + "'");
                                 if (drsH.Length > 0)
                                 {
                                     DataRow drH = drsH[0];
