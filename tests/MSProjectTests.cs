@@ -135,10 +135,10 @@ namespace ProBIDplus.Tests
             Drive(() => Menu("tsbExportToMSP_Click"), () => !ProBIDMDI.flgProgress && File.Exists(mpp));
         }
 
-        MSProject.Application OpenMpp()
+        MSProject.Application OpenMpp(string path = null)
         {
             MSProject.Application app = new MSProject.ApplicationClass();
-            app.FileOpen(mpp, false, M, M, M, M, M, M, M, M, M, MSProject.PjPoolOpen.pjPoolReadWrite, M, M, M, M);
+            app.FileOpen(path ?? mpp, false, M, M, M, M, M, M, M, M, M, MSProject.PjPoolOpen.pjPoolReadWrite, M, M, M, M);
             return app;
         }
 
@@ -180,8 +180,7 @@ namespace ProBIDplus.Tests
 
             string other = dir + "Other.mpp"; // the file the user picks is the one read
             File.Copy(mpp, other);
-            app = new MSProject.ApplicationClass();
-            app.FileOpen(other, false, M, M, M, M, M, M, M, M, M, MSProject.PjPoolOpen.pjPoolReadWrite, M, M, M, M);
+            app = OpenMpp(other);
             TaskOf(app, row).Duration = "40d";
             app.FileClose(MSProject.PjSaveType.pjSave, M);
             Drive(() => Menu("tsbSynFromMSP_Click"), () => !ProBIDMDI.flgProgress, FileDialog(other));
