@@ -346,9 +346,8 @@ namespace ProBIDplus
                     if (dgvCurTaskResources.Rows[dgvCurTaskResources.SelectedCells[0].RowIndex].Cells[3].Value.ToString().Trim().ToLower() == "material")
                     {
                         // Reads dgNorms at the same row index as the resource grid, so both grids
-                        // are expected to list rows in the same order. Convert.ToInt32 rounds
-                        // fractional quantities, for example 2.7 becomes 3.
-                        NormsQtyVal = Convert.ToInt32(dgNorms.Rows[dgvCurTaskResources.SelectedCells[0].RowIndex].Cells[2].Value);
+                        // are expected to list rows in the same order.
+                        NormsQtyVal = Convert.ToDecimal(dgNorms.Rows[dgvCurTaskResources.SelectedCells[0].RowIndex].Cells[2].Value);
                         MaterialRate mr = new MaterialRate();
                         mr.ShowDialog(this);
                         // Reloads the task resources so that the rate set in the dialog is shown.

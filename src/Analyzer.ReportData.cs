@@ -438,6 +438,7 @@ namespace ProBIDplus
             }
             catch (Exception ex)
             {
+                ProBIDMDI.iMsgBox("Create Norms Err: " + ex.Message);
             }
             flgBindData = true;
 

@@ -1226,7 +1226,8 @@ namespace ProBIDplus
         /// <summary>
         /// Leaving a row with no ID (cell 9) but with a description stores it as a new BudgetData
         /// row. Its path fields come from the selected tree node, and the new ID is copied back
-        /// into the grid. A description already present anywhere in the table is not added again.
+        /// into the grid. A description already present anywhere in the table is not added again,
+        /// and the user is told so.
         /// </summary>
         private void dgvBudget_RowLeave(object sender, DataGridViewCellEventArgs e)
         {
@@ -1363,6 +1364,8 @@ namespace ProBIDplus
                             dr.Cells["Amount"].Value = dAmount;
                             dr.Cells["Percent"].Value = (dAmount / ProBIDMDI.ContractAmount);
                         }
+                            else
+                                ProBIDMDI.iMsgBox("\"" + dr.Cells["Description"].Value.ToString().Trim() + "\" is already in the budget; give this item another description.");
                         }
                         catch(Exception)
                         { throw; }

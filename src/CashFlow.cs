@@ -650,12 +650,7 @@ namespace ProBIDplus
                     return;
                 }
 
-                // Every running Excel process is ended before a new Excel instance is started.
-                Process[] excelPROC = Process.GetProcessesByName("Excel");
-                foreach (Process proc in excelPROC)
-                {
-                    proc.Kill();
-                }
+                // A new Excel instance is started; Excel windows already open are left alone.
                 worker.ReportProgress(20);
                 string strReadFilename = "";
                 // The tab-separated text gets an .xls name so Excel opens it as a workbook. Its

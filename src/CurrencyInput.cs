@@ -166,10 +166,12 @@ namespace ProBIDplus
                     return;
                 }
 
+                string oldLabel = ProBIDMDI.CurrencyLabel, oldNormLabel = ProBIDMDI.BudgetNormperMillion;
                 try
                 {
-                    // Settings are written only after the dataset has been rescaled. A failure
-                    // here is ignored, and the master file save still runs.
+                    // Settings are written only after the dataset has been rescaled. If they
+                    // cannot be written, the master is read back from its file and the labels are
+                    // put back, so nothing is converted and nothing is saved.
                     DataSet appConfData = new DataSet();
                     appConfData.ReadXml(ProBIDMDI.strApplicationPath + "AppConfig.xml");
                     DataRow row = appConfData.Tables["Settings"].Rows[0];
@@ -183,8 +185,13 @@ namespace ProBIDplus
                     appConfData.WriteXml(ProBIDMDI.strApplicationPath + "AppConfig.xml");
 
                 }
-                catch
+                catch (Exception ex)
                 {
+                    ProBIDMDI.objMDI.LoadMaster();
+                    ProBIDMDI.CurrencyLabel = oldLabel;
+                    ProBIDMDI.BudgetNormperMillion = oldNormLabel;
+                    ProBIDMDI.iMsgBox(ex.Message);
+                    return;
                 }
 
                 try

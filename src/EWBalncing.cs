@@ -285,15 +285,7 @@ namespace ProBIDplus
                     else
                     {
 
-                        // Every process named Excel on the machine is ended here, including
-                        // workbooks open outside this form, and unsaved work in them is lost.
-                        Process[] xlProcess = Process.GetProcessesByName("Excel");
-
-                        foreach (Process process in xlProcess)
-                        {
-
-                            process.Kill();
-                        }
+                        // A new Excel instance is started; Excel windows already open are left alone.
                         xlObj = new Excel.Application();
 
                         wbs = xlObj.Workbooks;
@@ -335,13 +327,7 @@ namespace ProBIDplus
                 {
 
 
-                    Process[] xlProcess = Process.GetProcessesByName("Excel");
-
-                    foreach (Process process in xlProcess)
-                    {
-
-                        process.Kill();
-                    }
+                    // A new Excel instance is started; Excel windows already open are left alone.
                     xlObj = new Excel.Application();
 
                     wbs = xlObj.Workbooks;
@@ -675,15 +661,7 @@ namespace ProBIDplus
 
             try
             {
-                // Ends every running Excel process before starting a new instance, so any open
-                // Excel work is lost.
-                Process[] xlProcess = Process.GetProcessesByName("Excel");
-
-                foreach (Process process in xlProcess)
-                {
-
-                    process.Kill();
-                }
+                // A new Excel instance is started; Excel windows already open are left alone.
                 xlObj = new Excel.Application();
 
                 wbs = xlObj.Workbooks;

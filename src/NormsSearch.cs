@@ -661,7 +661,7 @@ namespace ProBIDplus
             if (rbStandards.Checked)
             {
                 cmbStandard.Enabled = true;
-                cmbStandard.SelectedIndex = 3;
+                cmbStandard.SelectedIndex = Math.Min(3, cmbStandard.Items.Count - 1);
                 btnLoad.Enabled = false;
                 txtPath.Enabled = false;
             }
@@ -672,12 +672,18 @@ namespace ProBIDplus
                 txtPath.Enabled = true;
                 if (txtPath.Text.Trim() != "")
                 {
-                    ProBIDFile pb = new ProBIDFile();
-                    dsNormsSearch = new ProjectDataSet();
-                    pb = ProBIDMDI.PBFDeserialize(txtPath.Text);
-                    dsNormsSearch = pb.Data;
-                    DataLoad();
-
+                    try
+                    {
+                        ProBIDFile pb = new ProBIDFile();
+                        dsNormsSearch = new ProjectDataSet();
+                        pb = ProBIDMDI.PBFDeserialize(txtPath.Text);
+                        dsNormsSearch = pb.Data;
+                        DataLoad();
+                    }
+                    catch
+                    {
+                        ProBIDMDI.iMsgBox("Invalid File ");
+                    }
                 }
             }
         }

@@ -26,7 +26,7 @@ namespace ProBIDplus
             int id;
             int failed = 0;
             string lastError = "";
-            string connectionString = "Data Source=db.example;Initial Catalog=DemoDB;Persist Security Info=True;User ID=sa;Password=<password>";
+            string connectionString = ProBIDMDI.dsAppConfig.Tables[0].Rows[0]["OmsConnection"].ToString();
             using (SqlConnection cn = new SqlConnection(connectionString))
             {
                 foreach (MasterDataSet.BoqRow row in ProBIDMDI.dsMaster.Boq.Rows)
@@ -87,14 +87,7 @@ namespace ProBIDplus
 
                 }
             }
-            // Ends every running process named Excel before opening the workbook, so any other
-            // open workbooks close without being saved.
-            Process[] processes = Process.GetProcessesByName("Excel");
-
-            foreach (Process process in processes)
-            {
-                process.Kill();
-            }
+            // A new Excel instance is started; Excel windows already open are left alone.
 
             Excel.Application excel = new Excel.Application();
             string filename = @"E:\Projects\AEC MAN\ProBID_OMS\oms.xls";
@@ -190,7 +183,7 @@ namespace ProBIDplus
             int id;
             int failed = 0;
             string lastError = "";
-            string connectionString = "Data Source=db.example;Initial Catalog=DemoDB;Persist Security Info=True;User ID=sa;Password=<password>";
+            string connectionString = ProBIDMDI.dsAppConfig.Tables[0].Rows[0]["OmsConnection"].ToString();
             using (SqlConnection cn = new SqlConnection(connectionString))
             {
                 foreach (MasterDataSet.BoqRow row in ProBIDMDI.dsMaster.Boq.Rows)

@@ -111,7 +111,7 @@ namespace ProBIDplus
         private void XLCostSummaryReport(string path, System.ComponentModel.BackgroundWorker worker, System.ComponentModel.DoWorkEventArgs e)
         {
             worker.ReportProgress(10);
-            string currentSection = "Blank Section";
+            string currentSection = "";
             Excel.Application excelApp = new Excel.ApplicationClass();
             worker.ReportProgress(12);
             if (excelApp == null)
@@ -227,9 +227,8 @@ namespace ProBIDplus
                 // only runs when rows exist.
                 worker.ReportProgress(25 + Convert.ToInt16(rowCount * 100 / totalRows / 2));
                 string section = boqRow["Section"].ToString().ToUpper().Trim();
-                // Blank sections are grouped under the same label as the starting value of
-                // currentSection. Leading blank-section rows therefore get no header row of their
-                // own.
+                // Blank sections are grouped under the label "Blank Section". currentSection
+                // starts empty, so the first rows always get a header row, blank section or not.
                 if (section == null || section == "")
                 {
                     section = "Blank Section";
@@ -742,6 +741,13 @@ namespace ProBIDplus
                             analyzer = (Analyzer)activeMdiChild;
                             analyzer.rptPNM();
                         }
+                        else
+                        {
+                            // Shift+Alt+F2 still reaches this item from the start page and
+                            // Compose; with no report started, the flag is given back.
+                            flgRp_gen = true;
+                            strNameRp_gen = "";
+                        }
                     }
                     else if (strNameRp_gen == "Plant && Machinery")
                     {
@@ -754,6 +760,8 @@ namespace ProBIDplus
                 }
                 catch (Exception exception)
                 {
+                    flgRp_gen = true;
+                    strNameRp_gen = "";
                     iMsgBox(exception.Message);
                 }
             }

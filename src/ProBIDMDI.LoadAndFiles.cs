@@ -635,6 +635,7 @@ namespace ProBIDplus
             }
             catch
             {
+                throw;
             }
             
         }

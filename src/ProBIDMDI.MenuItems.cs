@@ -67,7 +67,7 @@ namespace ProBIDplus
                                     RateAnalysis.ProBIDMasterFile F = new RateAnalysis.ProBIDMasterFile();
                                     F = OldPBMFDeserialize(fn);
 
-                                    dsProject.NewDataSet MasterData = new dsProject.NewDataSet();
+                                    dsProject.NewDataSet MasterData = F.Data;
 
                                     foreach (dsProject.NewDataSet.ResourcesRow rowOldResource in MasterData.Tables["Resources"].Rows)
                                     {

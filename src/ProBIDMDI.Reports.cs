@@ -431,8 +431,9 @@ namespace ProBIDplus
                     {
                         if (flgRp_gen)
                         {
-                            // flgRp_gen is cleared here and never set back in this handler, so
-                            // later reports stay blocked until some other code resets it.
+                            // flgRp_gen is cleared here and set back when the report's worker
+                            // completes, or here when no Analyzer is active (Shift+F2 still
+                            // reaches this item from the start page and Compose).
                             flgRp_gen = false;
                             strNameRp_gen = "Cost Summary";
                             Form objForm = ActiveMdiChild;
@@ -441,6 +442,10 @@ namespace ProBIDplus
                                 case "Analyzer":
                                     Analyzer analyzer = (Analyzer)objForm;
                                     analyzer.rptSummaryCost();
+                                    break;
+                                default:
+                                    flgRp_gen = true;
+                                    strNameRp_gen = "";
                                     break;
                             }
                         }
@@ -455,6 +460,8 @@ namespace ProBIDplus
                     }
                     catch (Exception ex)
                     {
+                        flgRp_gen = true;
+                        strNameRp_gen = "";
                         iMsgBox(ex.Message);
                     }
                 }
@@ -741,7 +748,7 @@ namespace ProBIDplus
                 if (!flgProgress)
                 {
                     // The generation flag is taken before the resource dialog opens and given back
-                    // when the dialog is cancelled.
+                    // when the dialog is cancelled or the dongle check fails.
                     if (flgRp_gen)
                     {
                         flgRp_gen = false;
@@ -771,6 +778,8 @@ namespace ProBIDplus
                             }
                             else
                             {
+                                flgRp_gen = true;
+                                strNameRp_gen = "";
                                 iMsgBox("Dongle Missing or Invalid Dongle");
                             }
                         }

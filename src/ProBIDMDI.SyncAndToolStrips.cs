@@ -512,7 +512,7 @@ namespace ProBIDplus
 
                 worker.ReportProgress(100);
             }
-            catch { }
+            catch { throw; }
         }
 
         /// <summary>

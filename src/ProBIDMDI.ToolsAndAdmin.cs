@@ -692,7 +692,7 @@ namespace ProBIDplus
 
         /// <summary>
         /// This is the same merge as LandataRefresh, run after RefreshControls. Any exception is
-        /// swallowed silently.
+        /// shown.
         /// </summary>
         private void refreshToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -839,8 +839,9 @@ namespace ProBIDplus
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                iMsgBox(ex.Message);
             }
         }
 
@@ -884,7 +885,7 @@ namespace ProBIDplus
         private void LandataRefresh()
         {
             // If Open fails, the failure is swallowed here. The first ExecuteReader then throws on
-            // the closed connection, and that exception reaches the caller's catch.
+            // the closed connection, and the catch below shows that error.
             System.Data.SqlClient.SqlConnection CN = new System.Data.SqlClient.SqlConnection(strProBIDConection);
             try
             {
@@ -1041,6 +1042,10 @@ namespace ProBIDplus
             }
 
             DRR.Close();
+            }
+            catch (Exception ex)
+            {
+                iMsgBox(ex.Message);
             }
             finally
             {

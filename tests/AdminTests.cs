@@ -240,6 +240,18 @@ namespace ProBIDplus.Tests
                 Click(c, "button1");
             }));
             Assert.Equal(mat.ResRate / 2, MasterOnDisk().Resources.FindByResId(mat.ResId).ResRate);
+
+            // The settings file gone during a conversion: nothing is converted or saved.
+            Drive(() => Menu(mdi, "convertDatabaseToolStripMenuItem_Click"), Pass("admin"), On<CurrencyInput>(c =>
+            {
+                C<TextBox>(c, "txtConvRate").Text = "2";
+                File.Delete(dir + "AppConfig.xml");
+                Click(c, "button1");
+                c.Close();
+            }));
+            Assert.Contains("AppConfig.xml", messages.Last());
+            Assert.Equal(mat.ResRate / 2, MasterOnDisk().Resources.FindByResId(mat.ResId).ResRate);
+            Assert.Equal(mat.ResRate / 2, ProBIDMDI.dsMaster.Resources.FindByResId(mat.ResId).ResRate);
         }
 
         [Fact]

@@ -566,5 +566,19 @@ namespace ProBIDplus.Tests
             Assert.Equal(NormQty(An.CurBOQID).Length, An.dgNorms.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
             Assert.Equal(Rate(An.CurBOQID), Num(Field<TextBox>("txtRARate").Text));
         }
+
+        [Fact]
+        public void UploadOldData_AddsTheOldMastersNewResources()
+        {
+            OpenNew();
+            dsProject.NewDataSet old = new dsProject.NewDataSet();
+            old.Resources.AddResourcesRow(7, "Quarry dust", "Cum", 450, "Material", 0, 0, "", 0, 0, "", 0, 0, 0, "", null, new byte[0]);
+            string path = Path.Combine(dir, "OldMaster.pbd");
+            using (FileStream fs = System.IO.File.Create(path))
+                new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(fs, new RateAnalysis.ProBIDMasterFile { Data = old });
+            Answer(Fill("Password", "txtPassword", "admin", "btnOk"), File(path));
+            Call(mdi, "uploadOldDataToolStripMenuItem_Click", mdi, EventArgs.Empty);
+            Assert.Equal(450m, ((MasterDataSet.ResourcesRow)ProBIDMDI.dsMaster.Resources.Select("ResItem='Quarry dust'").Single()).ResRate);
+        }
     }
 }

@@ -50,10 +50,13 @@ namespace ProBIDplus.Tests
         {
             string file = Path.Combine(Path.GetTempPath(), "ewinput.xls");
             File.WriteAllText(file, "Chainage\tCut\tFill\n0\t500\t100\n200\t0\t250\n300\t100\t0\n1500\t0\t120\n");
-            Excel.Application xl = new Excel.Application();
-            xl.Workbooks.Open(file, null, false, null, null, null, null, null, null, null, null, null, null, null, null);
             EWBalncing ew = new EWBalncing();
-            typeof(EWBalncing).GetField("xlObj", Any).SetValue(ew, xl);
+            Get<TextBox>(ew, "txtPath").Text = file;
+            System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 100 }; // OKs the form's message box
+            answer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray()) f.DialogResult = DialogResult.OK; };
+            answer.Start();
+            Call(ew, "btnOK_Click");
+            answer.Stop();
             Get<ComboBox>(ew, "cmbChain").Text = "A";
             Get<ComboBox>(ew, "cmbCut").Text = "B";
             Get<ComboBox>(ew, "cmbFil").Text = "C";
@@ -73,7 +76,12 @@ namespace ProBIDplus.Tests
         [Fact]
         public void CutFillBalancing_BalancesTheSheetWithinTheLead()
         {
+            string other = Path.Combine(Path.GetTempPath(), "Excel"); // Excel open with the user's own workbooks
+            File.Copy("/bin/sleep", other, true);
+            System.Diagnostics.Process excel = System.Diagnostics.Process.Start(other, "60");
             EWBalncing ew = LoadSheet("1000");
+            Assert.False(excel.HasExited);
+            excel.Kill();
             // Columns 4-10: suitable cut, net fill to import, surplus, got within lead, borrow, suitable to disposal, unsuitable.
             // Ch 200 needs 250: 80 from ch 300 (nearest), 170 from ch 0; ch 1500 is 1200 from any surplus: all borrow.
             Assert.Equal(new double[] { 400, 0, 300, 0, 0, 130, 100 }, Row(ew, 0));

@@ -185,6 +185,12 @@ namespace ProBIDplus.Tests
             app.FileClose(MSProject.PjSaveType.pjSave, M);
             Drive(() => Menu("tsbSynFromMSP_Click"), () => !ProBIDMDI.flgProgress, FileDialog(other));
             Assert.Equal(40, row.Duration);
+
+            string damaged = dir + "Damaged.mpp"; // a file that cannot be read: the error is shown
+            File.WriteAllText(damaged, "TASK\tbroken\n");
+            Drive(() => Menu("tsbSynFromMSP_Click"), () => !ProBIDMDI.flgProgress, FileDialog(damaged));
+            Assert.StartsWith("An error occurred: ", messages.Last());
+            Assert.Equal(40, row.Duration);
         }
 
         [Fact]

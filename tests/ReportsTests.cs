@@ -204,6 +204,39 @@ namespace ProBIDplus.Tests
         }
 
         [Fact]
+        public void CostSummaryAndPlantReportsOutsideTheAnalyzerLeaveTheOthersFree()
+        {
+            // Shift+F2 and Shift+Alt+F2 still reach these two items from the start page.
+            ProBIDMDI.objAnalyzer.Hide();
+            ProBIDMDI.objStartUp.Show();
+            ProBIDMDI.objStartUp.Activate();
+            Drive(() => { Menu("tsbCostSummary_Click"); Menu("plantMachineryToolStripMenuItem_Click"); }, () => true);
+            Assert.Empty(messages);
+            Assert.True(ProBIDMDI.flgRp_gen);
+
+            ProBIDMDI.objStartUp.Dispose(); // with no window open, the error is shown and reports stay free
+            ProBIDMDI.objAnalyzer.Dispose();
+            Drive(() => { Menu("tsbCostSummary_Click"); Menu("plantMachineryToolStripMenuItem_Click"); }, () => true);
+            Assert.True(ProBIDMDI.flgRp_gen);
+            Assert.DoesNotContain(messages, m => m.StartsWith("Wait!"));
+        }
+
+        [Fact]
+        public void ExcelCostSummarySubtotalsEverySectionAlsoALeadingBlankOne()
+        {
+            ProBIDMDI.dsProject.Boq.FindByBoqId(1).Section = "";
+            ProBIDMDI.objAnalyzer.CreateNormsQry();
+            ProBIDMDI.dsRpSummery.WriteXml(dir + "Summery.xml"); // the summary the report reads beside the program
+            string xls = dir + "SummaryCost.xls";
+            System.ComponentModel.BackgroundWorker worker = (System.ComponentModel.BackgroundWorker)Field(mdi, "bgwXLCostSummery");
+            Drive(() => Menu("costSummaryToolStripMenuItem1_Click"), () => File.Exists(xls) && !worker.IsBusy);
+
+            string[][] subtotals = File.ReadAllLines(xls).Select(l => l.Split('\t')).Where(r => r.Length > 7 && r[6].Contains("Total :")).ToArray();
+            Assert.Equal("Blank Section Sub Total :", subtotals[0][6]);
+            Assert.All(subtotals, r => Assert.Matches(@"^=SUM\(H\d+:H\d+\)$", r[7]));
+        }
+
+        [Fact]
         public void MajorResourceSummaryKeepsTheRowsReachingTheContractShare()
         {
             string shown = null;
@@ -262,6 +295,7 @@ namespace ProBIDplus.Tests
             DataGridView grid = null;
             string total = null;
             double sum = 0;
+            int items = 0;
             Drive(() => Menu("tsbBudget_Click"), () => grid != null, f =>
             {
                 if (!(f is Budget)) return false;
@@ -271,6 +305,12 @@ namespace ProBIDplus.Tests
                 DataGridViewRow row = grid.Rows[0];
                 row.Cells[3].Value = 10.0;
                 typeof(Budget).GetMethod("dgvBudget_CellEndEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { grid, new DataGridViewCellEventArgs(3, 0) });
+                // An item named as one already in the budget is not stored again, and the user is told.
+                ((CheckBox)f.Controls.Find("chkAllowNewRow", true)[0]).Checked = true;
+                DataGridViewRow added = grid.Rows.Cast<DataGridViewRow>().Single(r => "Enter Text".Equals(r.Cells[0].Value));
+                added.Cells[0].Value = ProBIDMDI.dsProject.BudgetData[ProBIDMDI.dsProject.BudgetData.Count - 1].Description;
+                items = ProBIDMDI.dsProject.BudgetData.Count;
+                typeof(Budget).GetMethod("dgvBudget_RowLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { grid, new DataGridViewCellEventArgs(0, added.Index) });
                 f.Close();
                 return true;
             });
@@ -283,6 +323,8 @@ namespace ProBIDplus.Tests
             Assert.Equal(qty * (double)data.RatePerCost * (double)data.Depreciation * months, Convert.ToDouble(edited.Cells[7].Value), 6);
             Assert.True(sum > 0);
             Assert.StartsWith("Budget Total Amount in INR (" + sum.ToString("#,#") + ")", total);
+            Assert.Equal(items, ProBIDMDI.dsProject.BudgetData.Count);
+            Assert.Contains(messages, m => m.EndsWith("is already in the budget; give this item another description."));
         }
 
         [Fact]

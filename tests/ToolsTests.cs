@@ -340,8 +340,12 @@ namespace ProBIDplus.Tests
         {
             Analyzer a = OpenProject(withCat: "material");
             int id = Convert.ToInt32(SelectResource(a, "material").Cells[0].Value);
+            int task = Convert.ToInt32(((DataRowView)Get<BindingSource>(a, "boqDataTableBindingSource").Current)["BoqId"]);
+            ProBIDMDI.dsProject.Norms.FindByBoqIdResId(task, id).NormsQty = 0.25m; // a quarter unit of the material
+            string qty = null;
             WithDialogs(() => Call(a, "materialRateToolStripMenuItem_Click", a, EventArgs.Empty),
-                Fill("OK", "txtBasicCost", "200", "txtOther", "20", "txtLead", "10", "txtLeadRate", "3"));
+                f => { qty = Find(f, "txtNormsQty").Text; Fill("OK", "txtBasicCost", "200", "txtOther", "20", "txtLead", "10", "txtLeadRate", "3")(f); });
+            Assert.Equal(0.25m.ToString(ProBIDMDI.FormationCode_Coeff), qty);
             ProjectDataSet.ResourcesRow r = ProBIDMDI.dsProject.Resources.FindByResId(id);
             Assert.Equal(220m, r.ResRate);
             Assert.Equal(10m, r.Lead);
@@ -382,7 +386,7 @@ namespace ProBIDplus.Tests
             List<int> threads = new List<int>();
             ProBIDMDI.dsProject.Norms.RowChanged += (s, e) => threads.Add(Thread.CurrentThread.ManagedThreadId);
             Get<TextBox>(a, "txtRARate").TextChanged += (s, e) => threads.Add(Thread.CurrentThread.ManagedThreadId);
-            WithDialogs(() => a.SearchNorms(), f =>
+            List<string> shown = WithDialogs(() => a.SearchNorms(), f =>
             {
                 DataGridView tasks = (DataGridView)Find(f, "dgvTasks");
                 DataGridViewRow row = tasks.Rows.Cast<DataGridViewRow>().First(r => r.Cells[2].Value.ToString() == cur.PriceDescription);
@@ -390,8 +394,13 @@ namespace ProBIDplus.Tests
                 ButtonText(f, "Set Assignments to Current Task").PerformClick();
                 System.ComponentModel.BackgroundWorker bg = Get<System.ComponentModel.BackgroundWorker>(f, "bgGen");
                 while (bg.IsBusy) Pump(100);
+                // A previous project that has since moved: the error is shown, and the standards come back.
+                Find(f, "txtPath").Text = dir + "Moved.pbd";
+                ((RadioButton)Find(f, "rbProject")).Checked = true;
+                ((RadioButton)Find(f, "rbStandards")).Checked = true;
                 f.Close();
             }, Answer("OK"));
+            Assert.Contains("Invalid File ", shown);
             int masterNorms = ProBIDMDI.dsMaster.Norms.Select("BoqId=" + cur.BoqId).Length;
             Assert.Equal(masterNorms, cur.GetChildRows("Boq_Norms").Length);
             Assert.Equal(new[] { Thread.CurrentThread.ManagedThreadId }, threads.Distinct());
