@@ -650,7 +650,7 @@ namespace ProBIDplus
                     return;
                 }
 
-                // A new Excel instance is started; Excel windows already open are left alone.
+                // Excel windows already open are left alone; the workbook below gets an instance of its own.
                 worker.ReportProgress(20);
                 string strReadFilename = "";
                 // The tab-separated text gets an .xls name so Excel opens it as a workbook. Its

@@ -624,20 +624,12 @@ namespace ProBIDplus
 
         private void bgwSynMSP_DoWork(object sender, DoWorkEventArgs e)
         {
-            try
+            BackgroundWorker worker = sender as BackgroundWorker;
+            this.SyncMSProject(string.Empty, worker, e);
+            if ((worker.CancellationPending == true))
             {
-                BackgroundWorker worker = sender as BackgroundWorker;
-                this.SyncMSProject(string.Empty, worker, e);
-                if ((worker.CancellationPending == true))
-                {
-                    e.Cancel = true;
-                }
+                e.Cancel = true;
             }
-            catch
-            {
-                throw;
-            }
-            
         }
 
         private void bgwSynMSP_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)

@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace ProBIDplus.Tests
 {
